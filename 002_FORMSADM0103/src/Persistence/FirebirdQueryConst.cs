@@ -1,0 +1,490 @@
+#region ▶ Using Namespaces
+
+#endregion
+
+namespace FORM.SADM0103.Persistence {
+    class FirebirdQueryConst {
+        #region ▶ 쿼리 정의
+
+        /// <summary>
+        /// 회계년도변경 Update
+        /// </summary>
+        public static string FADM0103_ZU_GISUCHANGE() {
+            string Query = string.Empty;
+            Query += @"
+EXECUTE BLOCK
+AS
+    DECLARE VARIABLE CONFCODE varchar(4) = {0};
+    DECLARE VARIABLE GISU_BEFORE integer = {1};
+    DECLARE VARIABLE GISU_AFTER integer = {2};
+BEGIN
+    UPDATE FTA_RCVBILL
+    SET PRD_ACCOUNTS = :GISU_AFTER;
+
+    UPDATE FTA_RCVBILL2
+    SET PRD_ACCOUNTS = :GISU_AFTER, PRD_ACCSLIP = :GISU_AFTER, PRD_ACCBILL = :GISU_AFTER;
+
+    UPDATE FTA_PRDBILL
+    SET PRD_ACCOUNTS = :GISU_AFTER;
+    UPDATE FTA_PRDBILL2
+    SET PRD_ACCOUNTS = :GISU_AFTER, PRD_ACCSLIP = :GISU_AFTER, PRD_ACCBILL = :GISU_AFTER;
+
+    UPDATE FTA_UNPAYRVF
+    SET PRD_ACCOUNTS = :GISU_AFTER;
+     
+    UPDATE FTA_UNPAYRVS
+    SET PRD_ACCOUNTS = :GISU_AFTER, PRD_ACCSLIP = :GISU_AFTER, PRD_ACCUNPAY = :GISU_AFTER;
+
+    UPDATE FTA_LOANMN
+    SET PRD_ACCOUNTS = :GISU_AFTER;
+     
+    UPDATE FTA_LOANLOG
+    SET PRD_ACCOUNTS = :GISU_AFTER, PRD_ACCSLIP = :GISU_AFTER, PRD_ACCLOAN = :GISU_AFTER;
+END
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경 Update
+        /// ZuFADM0103.CS의 UpdateData함수내 2번 쿼리부분
+        /// </summary>
+        public static string FADM0103_ZCU_GISUCHANGE() {
+            string Query = string.Empty;
+            Query += @"
+EXECUTE BLOCK
+AS
+    DECLARE VARIABLE CONFCODE varchar(4) = {0};
+    DECLARE VARIABLE GISU_BEFORE integer = {1};
+    DECLARE VARIABLE GISU_AFTER integer = {2};
+BEGIN
+
+    IF( EXISTS(SELECT 1 FROM FTAM_VATDATA WHERE CD_DOM = :CONFCODE AND PRD_ACCOUNT = :GISU_BEFORE) )
+    BEGIN
+        INSERT FTAM_VATDATA
+        ( CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN
+            , TY_MONTH, TY_UNITED, PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT
+            , DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY
+            )
+        SELECT
+            CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN
+            , TY_MONTH, TY_UNITED, PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT
+            , DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY 
+        FROM FTAM_VATDATA
+        WHERE CD_DOM = :CONFCODE AND PRD_ACCOUNT = :GISU_BEFORE;
+    END
+END
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경 할 년도 정보 가져오기
+        /// </summary>
+        public static string FADM0103_MR_YEARLIST() {
+            string Query = @"
+SELECT ALL_DATA.FILENAME, ALL_DATA.""DBTYPE""
+  FROM (
+        SELECT FILENAME FROM USP_FADM0103_MR_YEARLIST({0})
+) ALL_DATA
+WHERE ALL_DATA.FILENAME IS NOT NULL
+
+            ";
+            return Query;
+        }
+        
+        /// <summary>
+        /// 회사코드가 존재하는지 쿼리를 정의
+        /// </summary>
+        public static string FABC0102_MR_EXIST_CDCOM() {
+            string Query = @"
+SELECT COUNT(*) CNT FROM FTB_COM WHERE CD_COM = {0}
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회사정보
+        /// </summary>
+        public static string BC_MR_CORPINFO() {
+            string Query = @"
+SELECT C.*, NM_TAXOFF 
+FROM FTB_COM C LEFT OUTER JOIN FTS_TAXOFFICE T ON C.KEY_TAXOFFCOM = T.KEY_TAXOFFICE
+WHERE C.CD_COM = {0}
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// Method : CopyFirebird
+        /// </summary>
+        public static string FADM0103_ZU_CORPINFO() {
+            string Query = string.Empty;
+
+            Query += @"
+";
+            Query += @"
+EXECUTE BLOCK
+AS
+    DECLARE VARIABLE CD_COM         VARCHAR(4) = {0};
+    DECLARE VARIABLE NM_KRCOM       VARCHAR(60) = {1};
+    DECLARE VARIABLE YN_PRIVATE     INTEGER = {2};
+    DECLARE VARIABLE YN_DISABLED    INTEGER = {3};
+    DECLARE VARIABLE PRD_ACCOUNTS   INTEGER = {4};
+    DECLARE VARIABLE DA_ACCBEGIN    VARCHAR(16) = {5};
+    DECLARE VARIABLE DA_ACCEND      VARCHAR(16) = {6};
+    DECLARE VARIABLE NO_BIZ         VARCHAR(20) = {7};
+    DECLARE VARIABLE NO_CORPOR      VARCHAR(26) = {8};
+    DECLARE VARIABLE TY_ADDTAX      INTEGER = {9};
+    DECLARE VARIABLE NM_CEO         VARCHAR(40) = {10};
+    DECLARE VARIABLE YN_FORCEO      INTEGER = {11};
+    DECLARE VARIABLE YN_RESIDENT    INTEGER = {12};
+    DECLARE VARIABLE NO_CEOSOC      VARCHAR(26) = {13};
+    DECLARE VARIABLE TY_PCEO        INTEGER = {14};
+    DECLARE VARIABLE ZIP_COM        VARCHAR(12) = {15};
+    DECLARE VARIABLE ADD_COM1       VARCHAR(160) = {16};
+    DECLARE VARIABLE ADD_COM2       VARCHAR(80) = {17};
+    DECLARE VARIABLE TEL_COM1       VARCHAR(8) = {18};
+    DECLARE VARIABLE TEL_COM2       VARCHAR(8) = {19};
+    DECLARE VARIABLE TEL_COM3       VARCHAR(8) = {20};
+    DECLARE VARIABLE FAX_COM1       VARCHAR(8) = {21};
+    DECLARE VARIABLE FAX_COM2       VARCHAR(8) = {22};
+    DECLARE VARIABLE FAX_COM3       VARCHAR(8) = {23};
+    DECLARE VARIABLE ZIP_CEO        VARCHAR(12) = {24};
+    DECLARE VARIABLE ADD_CEO1       VARCHAR(160) = {25};
+    DECLARE VARIABLE ADD_CEO2       VARCHAR(80) = {26};
+    DECLARE VARIABLE TEL_CEO1       VARCHAR(8) = {27};
+    DECLARE VARIABLE TEL_CEO2       VARCHAR(8) = {28};
+    DECLARE VARIABLE TEL_CEO3       VARCHAR(8) = {29};
+    DECLARE VARIABLE KEY_TAXOFFCOM  INTEGER = {30};
+    DECLARE VARIABLE CD_TAXOFFCOM   VARCHAR(3) = {31};
+    DECLARE VARIABLE KEY_TAXOFFCEO  INTEGER = {32};
+    DECLARE VARIABLE CD_TAXOFFCEO   VARCHAR(3) = {33};
+    DECLARE VARIABLE KEY_LAWCOM     INTEGER = {34};
+    DECLARE VARIABLE CD_LAWCOM      VARCHAR(12) = {35};
+    DECLARE VARIABLE KEY_LAWCEO     INTEGER = {36};
+    DECLARE VARIABLE CD_LAWCEO      VARCHAR(12) = {37};
+    DECLARE VARIABLE TY_INCOM       INTEGER = {38};
+    DECLARE VARIABLE KEY_BIZTY      INTEGER = {39};
+    DECLARE VARIABLE CD_BIZTYP      VARCHAR(6) = {40};
+    DECLARE VARIABLE NM_BIZCOND     VARCHAR(60) = {41};
+    DECLARE VARIABLE NM_ITEM        VARCHAR(160) = {42};
+    DECLARE VARIABLE NM_CITAXOFF    VARCHAR(32) = {43};
+    DECLARE VARIABLE DA_BUILD       VARCHAR(16) = {44};
+    DECLARE VARIABLE DA_START       VARCHAR(16) = {45};
+    DECLARE VARIABLE DA_END         VARCHAR(16) = {46};
+    DECLARE VARIABLE NM_COBK        VARCHAR(40) = {47};
+    DECLARE VARIABLE NO_BNKACCT     VARCHAR(60) = {48};
+    DECLARE VARIABLE YN_JIJUM       INTEGER = {49};
+    DECLARE VARIABLE CD_BON         VARCHAR(4) = {50};
+    DECLARE VARIABLE TY_NABOO       INTEGER = {51};
+    DECLARE VARIABLE PW_COM         VARCHAR(20) = {52};
+    DECLARE VARIABLE ID_CPS         VARCHAR(16) = {53};
+    DECLARE VARIABLE TY_BUBIN       INTEGER = {54};
+    DECLARE VARIABLE YN_LARGECOM    INTEGER = {55};
+    DECLARE VARIABLE TY_BIFG        INTEGER = {56};
+    DECLARE VARIABLE NO_MAINSOC     VARCHAR(26) = {57};
+    DECLARE VARIABLE TY_GMAIN       INTEGER = {58};
+    DECLARE VARIABLE NM_DTEM        VARCHAR(40) = {59};
+    DECLARE VARIABLE CEL_DTEM1      VARCHAR(8) = {60};
+    DECLARE VARIABLE CEL_DTEM2      VARCHAR(8) = {61};
+    DECLARE VARIABLE CEL_DTEM3      VARCHAR(8) = {62};
+    DECLARE VARIABLE EM_DTEM        VARCHAR(510) = {63};
+    DECLARE VARIABLE ZIP_BONCOM     VARCHAR(12) = {64};
+    DECLARE VARIABLE KEY_BANK       INTEGER = {65};
+    DECLARE VARIABLE CD_BANK        VARCHAR(3) = {66};
+    DECLARE VARIABLE ADD_BONCOM1    VARCHAR(160) = {67};
+    DECLARE VARIABLE ADD_BONCOM2    VARCHAR(80) = {68};
+    DECLARE VARIABLE CD_JR          INTEGER = {69};
+    DECLARE VARIABLE YN_JOIN        INTEGER = {70};
+    DECLARE VARIABLE NM_ENCOM       VARCHAR(60) = {71};
+    DECLARE VARIABLE ADD_ENCOM      VARCHAR(160) = {72};
+    DECLARE VARIABLE NM_ENCEO       VARCHAR(80) = {73};
+    DECLARE VARIABLE URL_COM        VARCHAR(160) = {74};
+    DECLARE VARIABLE NO_OK          VARCHAR(20) = {75};
+    DECLARE VARIABLE DA_BIZBEGIN    VARCHAR(8) = {76};
+    DECLARE VARIABLE DA_BIZEND      VARCHAR(8) = {77};
+    DECLARE VARIABLE TY_REPORT      INTEGER = {78};
+    DECLARE VARIABLE ADD_RPT01      VARCHAR(24) = {79};
+    DECLARE VARIABLE ADD_RPT02      VARCHAR(20) = {80};
+    DECLARE VARIABLE ADD_RPT03      VARCHAR(28) = {81};
+    DECLARE VARIABLE ADD_RPT04      VARCHAR(28) = {82};
+    DECLARE VARIABLE ADD_RPT05      VARCHAR(2) = {83};
+    DECLARE VARIABLE ADD_RPT06      VARCHAR(12) = {84};
+    DECLARE VARIABLE ADD_RPT07      VARCHAR(8) = {85};
+    DECLARE VARIABLE ADD_RPT08      VARCHAR(60) = {86};
+    DECLARE VARIABLE ADD_RPT09      VARCHAR(12) = {87};
+    DECLARE VARIABLE ADD_RPT10      VARCHAR(12) = {88};
+    DECLARE VARIABLE ADD_RPT11      VARCHAR(8) = {89};
+    DECLARE VARIABLE ADD_RPT12      VARCHAR(8) = {90};
+    DECLARE VARIABLE ZIP_RPT13      VARCHAR(12) = {91};
+    DECLARE VARIABLE YN_SNGUNT      INTEGER = {92};
+    DECLARE VARIABLE CD_AFFBIZ      VARCHAR(5) = {93};
+    DECLARE VARIABLE CD_TRUTRADE    VARCHAR(5) = {94};
+BEGIN
+
+    IF ( EXISTS (SELECT 1 FROM FTB_COM WHERE CD_COM = :CD_COM)) THEN
+    BEGIN
+        DELETE FROM FTB_COM WHERE CD_COM = :CD_COM;
+    END
+
+    INSERT INTO FTB_COM(CD_COM, NM_KRCOM, YN_PRIVATE, YN_DISABLED, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND,
+        NO_BIZ, NO_CORPOR, TY_ADDTAX, NM_CEO, YN_FORCEO, YN_RESIDENT, NO_CEOSOC, TY_PCEO, ZIP_COM, ADD_COM1, ADD_COM2,
+        TEL_COM1, TEL_COM2, TEL_COM3, FAX_COM1, FAX_COM2, FAX_COM3, ZIP_CEO, ADD_CEO1, ADD_CEO2, TEL_CEO1, TEL_CEO2, TEL_CEO3,
+        KEY_TAXOFFCOM, CD_TAXOFFCOM, KEY_TAXOFFCEO, CD_TAXOFFCEO, KEY_LAWCOM, CD_LAWCOM, KEY_LAWCEO, CD_LAWCEO, TY_INCOM,
+        KEY_BIZTY, CD_BIZTYP, NM_BIZCOND, NM_ITEM, NM_CITAXOFF, DA_BUILD, DA_START, DA_END, NM_COBK, NO_BNKACCT, YN_JIJUM,
+        CD_BON, TY_NABOO, PW_COM, ID_CPS, TY_BUBIN, YN_LARGECOM, TY_BIFG, NO_MAINSOC, TY_GMAIN, NM_DTEM, CEL_DTEM1, CEL_DTEM2,
+        CEL_DTEM3, EM_DTEM, ZIP_BONCOM, KEY_BANK, CD_BANK, ADD_BONCOM1, ADD_BONCOM2, CD_JR, YN_JOIN, NM_ENCOM, ADD_ENCOM,
+        NM_ENCEO, URL_COM, NO_OK, DA_BIZBEGIN, DA_BIZEND, TY_REPORT
+        , ADD_RPT01, ADD_RPT02, ADD_RPT03, ADD_RPT04, ADD_RPT05, ADD_RPT06, ADD_RPT07, ADD_RPT08, ADD_RPT09, ADD_RPT10, ADD_RPT11, ADD_RPT12
+        , ZIP_RPT13, YN_SNGUNT, CD_AFFBIZ, CD_TRUTRADE )
+    VALUES(:CD_COM, :NM_KRCOM, :YN_PRIVATE, :YN_DISABLED, :PRD_ACCOUNTS, :DA_ACCBEGIN, :DA_ACCEND, 
+        :NO_BIZ, :NO_CORPOR, :TY_ADDTAX, :NM_CEO, :YN_FORCEO, :YN_RESIDENT, :NO_CEOSOC, :TY_PCEO, :ZIP_COM, :ADD_COM1, :ADD_COM2, 
+        :TEL_COM1, :TEL_COM2, :TEL_COM3, :FAX_COM1, :FAX_COM2, :FAX_COM3, :ZIP_CEO, :ADD_CEO1, :ADD_CEO2, :TEL_CEO1, :TEL_CEO2, :TEL_CEO3, 
+        :KEY_TAXOFFCOM, :CD_TAXOFFCOM, :KEY_TAXOFFCEO, :CD_TAXOFFCEO, :KEY_LAWCOM, :CD_LAWCOM, :KEY_LAWCEO, :CD_LAWCEO, :TY_INCOM, 
+        :KEY_BIZTY, :CD_BIZTYP, :NM_BIZCOND, :NM_ITEM, :NM_CITAXOFF, :DA_BUILD, :DA_START, :DA_END, :NM_COBK, :NO_BNKACCT, :YN_JIJUM, 
+        :CD_BON, :TY_NABOO, :PW_COM, :ID_CPS, :TY_BUBIN, :YN_LARGECOM, :TY_BIFG, :NO_MAINSOC, :TY_GMAIN, :NM_DTEM, :CEL_DTEM1, :CEL_DTEM2, 
+        :CEL_DTEM3, :EM_DTEM, :ZIP_BONCOM, :KEY_BANK, :CD_BANK, :ADD_BONCOM1, :ADD_BONCOM2, :CD_JR, :YN_JOIN, :NM_ENCOM, :ADD_ENCOM, 
+        :NM_ENCEO, :URL_COM, :NO_OK, :DA_BIZBEGIN, :DA_BIZEND, :TY_REPORT
+        , :ADD_RPT01, :ADD_RPT02, :ADD_RPT03, :ADD_RPT04, :ADD_RPT05, :ADD_RPT06, :ADD_RPT07, :ADD_RPT08, :ADD_RPT09, :ADD_RPT10, :ADD_RPT11, :ADD_RPT12
+        , :ZIP_RPT13, :YN_SNGUNT, :CD_AFFBIZ, :CD_TRUTRADE);
+END
+";
+
+            return Query;
+        }
+
+        /// <summary>
+        /// 회사코드가 존재하는지 쿼리를 정의
+        /// </summary>
+        public static string FADM0103_SR_EXIST_CDCOM() {
+            string Query = @"
+EXECUTE BLOCK
+RETURNS
+(
+    RESULT integer
+)
+AS
+    DECLARE VARIABLE CORPCODE VARCHAR(4)  = {0};
+
+    DECLARE VARIABLE CNT INT;
+
+BEGIN
+
+    SELECT COUNT(*)
+    FROM FTB_COM
+    WHERE CD_COM = :CORPCODE
+    INTO :CNT;
+
+    IF (:CNT > 0) THEN
+    BEGIN
+        RESULT = 1;
+
+        FOR
+        SELECT :RESULT
+          FROM RDB$DATABASE
+          INTO :RESULT
+        DO SUSPEND;
+    END
+
+    -- 회사코드가 존재하지 않는 경우를 체크한다
+
+    SELECT DB_EXIST
+    FROM USP_FSYS0000_SR_CHECKDBEXIST(:CORPCODE, '', 1)
+    INTO :CNT;
+
+    IF (:CNT > 0) THEN
+    BEGIN
+        RESULT = 2;
+    END
+    ELSE
+    BEGIN
+        RESULT = 0;
+    END
+
+    FOR
+    SELECT :RESULT
+      FROM RDB$DATABASE
+      INTO :RESULT
+    DO SUSPEND;
+
+END
+
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경 년도&사업년도 DB리스트 정보를 가져옴
+        /// ZuFADM0103의 SubFTAP0103_MR_GetDBFile()함수에서 사용되는 쿼리
+        /// </summary>
+        public static string FADM0103_MR_DBLIST_ALL() {
+            string Query = string.Empty;
+            Query = @"
+SELECT ALL_DATA.FILENAME, ALL_DATA.""DBTYPE""
+  FROM (
+	SELECT FILENAME, 'GISU' ""DBTYPE"" FROM USP_FADM0103_MR_GISULIST({0})
+    UNION
+    SELECT FILENAME, 'YEAR' ""DBTYPE"" FROM USP_FADM0103_MR_YEARLIST({0})
+) ALL_DATA
+WHERE ALL_DATA.FILENAME IS NOT NULL
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경 사업년도 DB리스트 정보를 가져옴
+        /// </summary>
+        public static string FADM0103_MR_GISULIST() {
+            string Query = @"
+SELECT ALL_DATA.FILENAME, ALL_DATA.""DBTYPE""
+  FROM (
+SELECT FILENAME, 'GISU' ""DBTYPE"" FROM USP_FADM0103_MR_GISULIST({0})
+) ALL_DATA
+WHERE ALL_DATA.FILENAME IS NOT NULL
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경에서 서버리스트 정보를 가져옴
+        /// ZuFADM0103의 SubFTAP0103_MR_GetDBFile()에서 서버리스트로 접속해서 실행시키는 명령
+        /// </summary>
+        public static string FADM0103_MR_SERVERLIST() {
+            string Query = @"
+SELECT NM_SERVER, IP_SERVER, NO_PORT FROM FTS_SVLIST
+";
+
+            return Query;
+        }
+
+        /// <summary>
+        /// 회계년도변경에서 연결이 되어있는지 확인함
+        /// </summary>
+        public static string FADM0103_SR_CONNCOUNT() {
+            string Query = @"
+SELECT NULL ConnCount FROM RDB$DATABASE
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 사업년도DB파일을 적당한 폴더에 저장함
+        /// </summary>
+        public static string FADM0103_SR_READDBFILE() {
+            string Query = @"
+SELECT NULL DB_CONTENTS, NULL LOG_CONTENTS FROM RDB$DATABASE
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// 회사코드범위관리 회사정보를 가져온다.
+        /// </summary>
+        public static string FTBCOM_SR_CORPINFO() {
+            string Query = @"
+SELECT * FROM FTB_COM WHERE CD_COM = {0}
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// ZuFADM0103.CS의 FTAP0103_ZU_CDCOM_CHANGE 내부의 SQL
+        /// </summary>
+        public static string FADM0103_ZU_CDCOM_CHANGE() {
+            string Query = @"
+EXECUTE BLOCK
+AS
+    DECLARE VARIABLE CD_COM_BEFORE varchar(4) = {0};
+    DECLARE VARIABLE CD_COM_AFTER varchar(4) = {1};
+BEGIN
+    ---- 사업용 계좌 개설 신고서 FABK0104.DLL
+    UPDATE FTA_BUACCT
+    SET CD_COM = :CD_COM_AFTER
+    WHERE CD_COM = :CD_COM_BEFORE;
+    
+    UPDATE FTA_BUCOM
+    SET CD_COM = :CD_COM_AFTER
+    WHERE CD_COM = :CD_COM_BEFORE;
+    
+    ---- 납부서(세목총괄)
+    UPDATE FTA_PAYMNT
+    SET CD_COM = :CD_COM_AFTER
+    WHERE CD_COM = :CD_COM_BEFORE;
+    
+    --- 사업자단위과세의 사업장별....
+    UPDATE FTA_BUTAXRTN
+    SET CD_DEPT = :CD_COM_AFTER
+    WHERE CD_DEPT = :CD_COM_BEFORE;
+    
+    --사업장별(환급)...
+    UPDATE FTA_TAXBUSPLS
+    SET CD_DEPT = :CD_COM_AFTER
+    WHERE CD_DEPT = :CD_COM_BEFORE;
+END
+";
+            return Query;
+        }
+
+        /// <summary>
+        /// ZuFADM0103에 관련 프로시저 FTAP0103_ZC_COMTAX
+        /// </summary>
+        public static string FADM0103_ZC_COMTAX() {
+            string Query = string.Empty;
+
+            Query += @"
+EXECUTE BLOCK
+AS
+BEGIN
+    DELETE FROM FTB_COMTAX
+    WHERE  CD_COM = {1};
+
+    INSERT INTO FTB_COMTAX (CD_COM, CD_BANKRDF, KEY_BANK, CD_BANK, NM_COBK, NO_BNKACCT)
+    SELECT {1}, CD_BANKRDF, KEY_BANK, CD_BANK, NM_COBK, NO_BNKACCT
+    FROM   FTB_COMTAX
+    WHERE  CD_COM = {0};
+
+END
+            ";
+            return Query;
+        }
+
+        #region [ 회사코드범위관리 : ZuFADM0103]
+
+        /// <summary>
+        /// ZuFADM0103.CS의 FTAP0103_ZU_CDCOM_CHANGE 내부의 SQL
+        /// </summary>
+        public static string ZU_FADM0103_CDCOM_CHANGE() {
+            string Query = @"
+EXECUTE BLOCK
+AS
+    DECLARE VARIABLE CD_COM_BEFORE varchar(4) = {0};
+    DECLARE VARIABLE CD_COM_AFTER varchar(4) = {1};
+
+BEGIN
+
+    DELETE FTAM_VATDATA WHERE CD_COM = :CD_COM_AFTER;
+
+    IF( EXISTS(SELECT 1 FROM FROM FTAM_VATDATA WHERE CD_COM = :CD_COM_BEFORE)) THEN
+    BEGIN
+        INSERT FTAM_VATDATA
+        (
+            CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN, TY_MONTH, TY_UNITED
+            , PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT, DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY
+        )
+        SELECT :CD_COM_AFTER CD_COM_AFTER, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN, TY_MONTH, TY_UNITED
+                , PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT, DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY
+        FROM FTAM_VATDATA
+        WHERE CD_COM = :CD_COM_BEFORE;
+    END
+END
+";
+            return Query;
+        }
+
+        #endregion
+
+        #endregion
+
+    }
+}

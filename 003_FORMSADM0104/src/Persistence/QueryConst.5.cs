@@ -1,0 +1,97 @@
+namespace FORM.SADM0104.Persistence
+{
+    internal class QueryConst
+    {
+        public static string FSYS0000_SR_CHECKDBEXIST()
+        {
+            return @"
+DECLARE
+    @CORPCODE varchar(10),
+    @WORKCODE varchar(10),
+    @DBGUBUN integer
+
+    SET @CORPCODE = {0}
+    SET @WORKCODE = {1}
+    SET @DBGUBUN = {2}
+
+SELECT @CORPCODE, @WORKCODE, @DBGUBUN
+INTO @CORPCODE, @WORKCODE, @DBGUBUN
+
+BEGIN
+	DECLARE @DB_PATH LONG VARCHAR, @CMD LONG VARCHAR
+	DECLARE @DB_EXIST INTEGER
+    
+	SET @DB_EXIST = 0
+
+    SELECT @CMD = NM_VALUE FROM FTS_REPOSITORY WHERE NM_PATH = 'Melralia/Digital/Install/iPlus' AND NM_KEY = 'AppPath'
+    SELECT @DB_PATH = NM_VALUE FROM FTS_REPOSITORY WHERE NM_PATH = 'Melralia/Digital/Install/iPlus' AND NM_KEY = 'DBPath'
+
+	SET @WORKCODE = ISNULL(@WORKCODE, '')
+	SET @DB_PATH = STRING(@DB_PATH, '\\', @CORPCODE, '\\')
+
+	IF @WORKCODE <> ''
+		SET @DB_PATH = STRING(@DB_PATH, @WORKCODE, '\\')
+
+	SET @DB_PATH = STRING('', @DB_PATH, 'FUZZY', STRING(@DBGUBUN), '.DB')
+	--SET @DB_PATH = REPLACE(STRING(@DB_PATH, 'FUZZY', STRING(@DBGUBUN), '.DB'), ' ', '{@SPACE}')
+
+    EXECUTE @DB_EXIST =  dbo.xp_cmdshell STRING('', @CMD,'\\Util\\FuzzyDBUtils.exe -EXIST ', @DB_PATH, ''), 'NO_OUTPUT'
+
+	SELECT DB_EXIST = @DB_EXIST
+END"
+;
+		}
+
+        public static string EAF_BACKUP()
+        {
+            return @"
+DECLARE
+    @BACKUP_DIR long varchar
+
+    SET @BACKUP_DIR = {0}
+
+SELECT @BACKUP_DIR
+INTO @BACKUP_DIR
+
+BEGIN
+    DECLARE @MASTER_PATH VARCHAR(255)
+    DECLARE @CHAR_POS INT
+    DECLARE @VER VARCHAR(20)
+    
+    SET @MASTER_PATH = DB_PROPERTY('File')
+    
+    IF LENGTH(@MASTER_PATH) > 0 
+    BEGIN
+        SET @MASTER_PATH = REVERSE(@MASTER_PATH)
+        SET @CHAR_POS = CHARINDEX('\\', @MASTER_PATH)
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, @CHAR_POS)
+        
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, 2)
+        SET @CHAR_POS = CHARINDEX('\\', @MASTER_PATH)
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, @CHAR_POS)
+        
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, 2)
+        SET @CHAR_POS = CHARINDEX('\\', @MASTER_PATH)
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, @CHAR_POS)
+
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, 2)
+        SET @CHAR_POS = CHARINDEX('\\', @MASTER_PATH)
+        SET @MASTER_PATH = SUBSTRING(@MASTER_PATH, @CHAR_POS)
+        
+        SET @MASTER_PATH = REVERSE(@MASTER_PATH)
+        
+        SET @MASTER_PATH = STRING(@MASTER_PATH, 'BACKUP\\DATA_LAYER')
+    END
+    
+    SET @MASTER_PATH = STRING(@MASTER_PATH, '\\', @BACKUP_DIR)
+    
+    EXEC USP_UPDT0000_ZC_MAKEDIR @MASTER_PATH
+    
+    DECLARE @DN_CMD LONG VARCHAR
+    SET @DN_CMD = STRING('', UDF_FSYS0001_SR_GETDBLIBPATH(), 'dbbackup.exe -c eng=', PROPERTY('Name'), ';commlinks=shmem;uid=DBA;pwd=', UDF_PWD(), ';dbn=', DB_PROPERTY('Alias'), ' ', @MASTER_PATH, ' -y')
+    EXECUTE dbo.xp_cmdshell @DN_CMD,'no_output'
+END"
+;
+		}
+    }
+}

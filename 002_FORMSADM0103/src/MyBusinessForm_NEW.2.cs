@@ -8,22 +8,17 @@ using Melralia.Fuzzy.Windows.Interface ;
 using Melralia.Exceptions ;
 using Melralia.Interface ;
 using Melralia.Interface.Business ;
-using Melralia.Interface.Business.Data ;
 using Melralia.Interface.Business.DB ;
-using Melralia.Interface.Business.DB.Values;
 using Melralia.Interface.Data ;
 using Melralia.Interface.Business.View ;
 using DD = Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBox;
 
 using INTERFACE.HideCompanyAuthorityManager;
 
-using DATABASE = CONTROL.DatabaseExt.DAL;
 
 using Melralia.BizOn.SmartA.ExpansionPack ;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Controls;
-using Melralia.BizOn.SmartA.ExpansionPack.Interface;
 
 
 namespace FORM.SADM0103

@@ -1,36 +1,18 @@
 using System;
 using System.Windows.Forms;
-using COM;
-using Melralia.BizOn.SA.Headquarter;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Data;
-using Melralia.BizOn.SmartA.ExpansionPack.Dialogs;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Framework;
-using Melralia.BizOn.SmartA.ExpansionPack.Logics;
-using Melralia.BizOn.SmartA.ExpansionPack.Managers;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Resource;
-using Melralia.BizOn.SmartA.ExpansionPack.Tools;
-using Melralia.BizOn.SmartA.ExpansionPack.Windows.Controls;
-using Melralia.Cryptography;
 using Melralia.Fuzzy.History;
 using Melralia.Fuzzy.Windows.UI;
-using Melralia.Fuzzy.Windows.UI.Controls.ListControl;
-using Melralia.Fuzzy.Windows.UI.EventArguments.Editing;
-using Melralia.Fuzzy.Windows.UI.EventArguments.Selection;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.UI.UIElements;
-using Melralia.Fuzzy.Windows.UI.UIElements.ToolbarForm;
-using Melralia.Framework.Extensions.Windows.UI.Forms.ControlHelp;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Interface;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
-using Melralia.Utility.Controls;
-using H_Dialog;
-using H_Logic;
 
 namespace FORM.SADM0103
 {

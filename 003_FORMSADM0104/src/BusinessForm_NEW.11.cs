@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Security;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.Fuzzy.Windows.UI.Controls;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.Fuzzy.Windows.UI.Menu;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;

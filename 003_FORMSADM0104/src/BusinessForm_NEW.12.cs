@@ -2,24 +2,14 @@ using System;
 using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Common.Controls.PopupHelp;
-using Melralia.BizOn.SmartA.ExpansionPack.DbHelpers;
 using Melralia.Framework.Windows.Interfaces;
 
-using TDLogin;
-using Melralia.Windows.Print;
-using Melralia.Common.BpControls;
 using Melralia.Fuzzy.Windows.UI.UIElements;
-using Melralia.Fuzzy.Windows.Action;
-using Melralia.Fuzzy.Framework.Data;
 
 using Melralia.Interface.Data;
 using Melralia.Interface.Business.Object;
-using Melralia.Interface.Business.Action;
 using Melralia.Interface;
 using Melralia.Interface.Business;
-using Melralia.Digital.SystemRepository.Business.Control;
-using Melralia.Digital.SystemRepository.Business.Dto;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.Interface;

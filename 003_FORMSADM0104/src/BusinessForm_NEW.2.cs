@@ -7,34 +7,16 @@ namespace FORM.SADM0104
     using System.Drawing;
     using System.Windows.Forms;
 
-    using BzActnEntry;
 
     using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-    using Melralia.BizOn.SmartA.ExpansionPack.Services;
-    using Melralia.Common.Forms;
-    using Melralia.Common.Forms.Help;
     using Melralia.Common.Util;
-    using Melralia.Common.Controls;
-    using Melralia.E.ESUtile;
-    using Melralia.BizOn.Windows.MultiPrint;
-    using Melralia.Common.FileRepository;
 
-    using Melralia.FZFrameworkLib;
-    using Melralia.Web.Finder;
-    using Melralia.Windows.Print;
 
-    using melralia.prm.funcs;
-    using FORM.SADM0104.Dialogs;
-    using FORM.SADM0104.Functions;
 
     using Dialog = System.Windows.Forms.Form;
 
-    using Melralia.Common.BpControls;
     using Melralia.Fuzzy.Windows.Interface;
     using Melralia.Fuzzy.Windows.UI.UIElements;
-    using Melralia.Fuzzy.Windows.UI.UserPlus;
-    using Melralia.Fuzzy.Windows.UI.SuperPlusUtils;
-	using Dialog.DMCommonBalance;
     #endregion
 
     internal partial class BusinessForm_NEW : SmartAForm

@@ -6,28 +6,16 @@ using System.Data;
 using System.Collections;
 
 using Melralia.Framework.Windows.Interfaces;
-using Melralia.Framework.Windows.ToolBar;
-using Melralia.Framework.Windows.UI.BaseControls;
-using Melralia.Framework.Windows.UI.CommAwareControls;
-using Melralia.Framework.Windows.UI.CommBase;
-using Melralia.Framework.Windows.UI.ComponentInterfaces;
-using Melralia.Framework.Windows.UI.Printer;
-using Melralia.Framework.Windows.UI.UtilityControls;
 
 using Melralia.Fuzzy.Windows.UI.Forms;
 
 using Melralia.Fuzzy.Windows.UI.CompositeUI;
-using Melralia.Fuzzy.Windows.UI.DataExpression;
 using Melralia.Fuzzy.Windows.UI.UIElements;
-using Melralia.Fuzzy.Windows.UI.ViewUtility;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Framework.Windows.UI.Forms;
-using Melralia.Framework.Windows.UI.CAEditors;
 
 using Melralia.Fuzzy.Windows.Interface;
 
-using Melralia.Framework.Business.Impl.Windows;
 
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
@@ -35,11 +23,9 @@ using Melralia.Interface.Business.View;
 using Melralia.Interface.Data;
 using Melralia.Interface.Business.Object;
 using System.Windows.Forms.Design;
-using Melralia.Fuzzy.Windows.UI.SuperPlus;
 using System.Security;
 using System.Security.Cryptography;
 
-using Form.SADM0104;
 
 namespace FORM.SADM0104
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Melralia.Fuzzy;
+using Melralia.Fuzzy.History;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Business.Logic;
 using Melralia.Interface.Business;

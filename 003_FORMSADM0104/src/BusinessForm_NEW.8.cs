@@ -5,19 +5,18 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Windows;
 using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy.Windows.Interface;
 using Melralia.Fuzzy.Windows.UI.CompositeUI;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.UI.UIElements;
+using Melralia.Framework.Windows.UI.BaseUIElements;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Business.View;
 using Melralia.Interface.Data;
 using Melralia.Exceptions;
-using Melralia.Fuzzy.Windows.UI.BaseUIElements;
 using Melralia.Interface.Business.Object;
 
 #endregion Imports

@@ -1,19 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Managers;
-using Melralia.Common.Control;
 using Melralia.Common.Util;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Framework.Windows.Shared.Common;
-using Melralia.Framework.Windows.UI.SuperPlus.Utils;
-using Melralia.Framework.Windows.UI.SuperPlus.Binders;
 using Melralia.Fuzzy.Data.OleDb;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.Fuzzy.Windows.UI.Controls;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.Fuzzy.Windows.UI.SuperPlus;
-using Melralia.Fuzzy.Windows.UI.SuperPlus.Utils;
 using Melralia.Interface;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
@@ -21,7 +14,6 @@ using CONTROL.SecurityIPLUS;
 using Melralia.Framework.Windows.UI.BaseUIElements;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using DzSpCalendar = Melralia.Fuzzy.Windows.UI.UIElements.DzSpCalendar;
-using Melralia.Framework.Windows.Shared;
 
 namespace FORM.SADM0104
 {

@@ -1,10 +1,5 @@
-using CommonBase10;
-using Melralia.ERPU;
-using Melralia.ERPU.Utils;
-using Melralia.Windows.Print;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using System.Windows.Forms;
-using Melralia.ERPU.MF.CommonForm;
 
 namespace FORM.SADM0104
 {

@@ -11,15 +11,13 @@ using Melralia.Framework;
 using Melralia.Interface.Business.DB;
 using System.IO;
 using Melralia.Framework.Windows;
-using Melralia.Framework.Windows.Business;
 using Melralia.Fuzzy.Windows;
-using Melralia.Interface.Business.Commands;
 using Melralia.Framework.Windows.UI;
 using System.Windows.Forms;
 using Melralia.Fuzzy.Framework;
 using Melralia.Digital.SystemRepository;
 
-namespace Form.SADM0104
+namespace FORM.SADM0104
 {
     /// <summary>
     /// 데이터베이스가 다양하게 되면서, 기존처럼 간단히 쓸 수 없게 된 DBSettingManager.

@@ -4,39 +4,14 @@ using System.Data;
 using System.Windows.Forms;
 using System.Security;
 
-using Melralia.BizOn.SmartA.ExpansionPack.Constants;
-using Melralia.BizOn.SmartA.ExpansionPack.SubForms;
-using Melralia.BizOn.SmartA.ExpansionPack.Managements;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 
-using Melralia.Windows.Print;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Framework.Windows.UI.BaseUIElements;
-using Melralia.Framework.Windows.UI.DataUIComponents.InputControls;
 using Melralia.Framework.Windows.UI;
-using Melralia.Framework.Windows.UI.GridUIComponents.GridControls;
-using Melralia.Framework.Windows.UI.GridUIComponents.GridControls.AxControls;
-using Melralia.Framework.Windows.UI.ToolBars;
-using Melralia.Framework.Windows.UI.Docking;
-using Melralia.Framework.Windows.UI.DataUIComponents.DateControls;
-using Melralia.Framework.Windows.UI.DataUIComponents.DropDownControls;
-using Melralia.Framework.Windows.UI.DataUIComponents.NumericControls;
-using Melralia.Framework.Windows.UI.Filters;
-using Melralia.Framework.Windows.UI.DataUIComponents.CommonDialogControls;
 
 using Melralia.Framework.Business;
-using Melralia.Framework.Business.Controls;
-using Melralia.Framework.Business.Interfaces;
-using Melralia.Framework.Business.Interfaces.Data;
-using Melralia.Framework.Business.Interfaces.Message;
-using Melralia.Framework.Business.Interfaces.Task;
-using Melralia.Framework.Business.Interfaces.Window;
-using Melralia.Framework.DataAccess;
-using Melralia.Framework.Shared.Interfaces.Controls;
-using Melralia.Framework.Shared.Interfaces.Managements;
-using Melralia.Framework.Shared.Interfaces.Security;
 using Melralia.Digital.SystemRepository;
-using Melralia.Framework.Windows.Shared;
 namespace FORM.SADM0104
 {
 	internal partial class BusinessForm_NEW : SmartAForm

@@ -1,16 +1,8 @@
 using System.Windows.Forms;
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
 using Melralia.Common.Util;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.Framework.Windows.Interfaces;
-using Melralia.Framework.Windows.Client.ControlTools;
-using Melralia.Framework.Windows.Client.UIEffect;
-using Melralia.Common.FormHelpUtil;
-using Melralia.Common.FormDocument;
 using Melralia.Framework.Windows;
-using Melralia.SPlus.Dev3.Business;
 
 namespace FORM.SADM0104
 {

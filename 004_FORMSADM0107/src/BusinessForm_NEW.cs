@@ -11,7 +11,6 @@ using Melralia.Interface.Business;
 using Melralia.Interface.Business.Object;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
-using Melralia.Interface.Data.DataIO;
 using Melralia.Fuzzy.Data.OleDb;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Fuzzy.Windows.UI.Forms;
@@ -21,10 +20,7 @@ using Melralia.BizOn.SmartA;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Data;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Security;
 
-using Melralia.Fuzzy.Windows.UI.Containers.FlexGrids.SuperPlus;
-using Melralia.Fuzzy.Cor.Controls.SuperPlus;
 
 namespace FORM.SADM0107
 {

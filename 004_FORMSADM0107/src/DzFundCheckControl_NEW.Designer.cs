@@ -274,7 +274,7 @@ namespace FORM.SADM0107
             // 
             // imgListCheckMenu
             // 
-            this.imgListCheckMenu.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListCheckMenu.ImageStream")));
+            this.imgListCheckMenu.Images.AddRange(new System.Drawing.Image[] { global::Form.SADM0107.Properties.Resources.DATA_0002, global::Form.SADM0107.Properties.Resources.DATA_0003 });
             this.imgListCheckMenu.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListCheckMenu.Images.SetKeyName(0, "DATA_0002.png");
             this.imgListCheckMenu.Images.SetKeyName(1, "DATA_0003.png");

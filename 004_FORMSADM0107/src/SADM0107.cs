@@ -3,24 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Parsers;
 
-using Melralia.Common.BpBase;
-using Melralia.Common.BpBase.Interface;
-using Melralia.Common.BpBase.Objects;
 
-using Melralia.Common.BpBase.Util;
 
-using Melralia.Common.Controls;
-using Melralia.Common.BpBase.Text;
-using Melralia.Common.Util;
 using Melralia.Windows.Print;
-using Melralia.Common.Forms;
-using CzQuery = Melralia.Common.BpBase.Query;
 
-using Melralia.ERPU;
-using Melralia.ERPU.MF;
-using Melralia.Common.Excel;
 namespace FORM.SADM0107
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Operations;
 using Melralia.Fuzzy.Data.OleDb;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.Object;

@@ -1,7 +1,6 @@
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
 using Melralia.Interface.Business.Object;
 using Melralia.Interface.Business;
-using Melralia.BizOn.SmartA.ExpansionPack.Operations;
 using Melralia.Interface.Data;
 
 

@@ -4,7 +4,7 @@ using System.Data;
 namespace FORM.SADM0107
 {
     /// <summary>전기분대차차액_NEW에 대한 요약 설명입니다.</summary>
-    public class 전기분대차차액_NEW : Melralia.BizOn.Erpu.ApprovalBase.BPMain전표_NEW
+    public class 전기분대차차액_NEW : BPMain전표_NEW
     {
         public 전기분대차차액_NEW(Melralia.Interface.Business.IBusinessItem businessItem, Melralia.Interface.Business.IBusinessItemContainer businessItemContainer) : base(businessItem, businessItemContainer)
         {

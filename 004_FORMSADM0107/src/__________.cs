@@ -2,20 +2,13 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Melralia.ERPU;
-using Melralia.ERPU.StartUp;
-using Melralia.ERPU.MF.Move;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.Common.Util;
-using Melralia.Common.BpControls;
-using Melralia.Common.BpBases.Common;
-using Melralia.ERPU.MF.Account;
 using Melralia.Interface.Data;
 
 
 namespace FORM.SADM0107
 {
-    public class 현장거래처별초기이월_NEW : Melralia.ERPU.StartUp.BPMain전표_NEW
+    public class 현장거래처별초기이월_NEW : BPMain전표_NEW
     {
 
         /// <summary>

@@ -2,15 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Data;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
-using Melralia.BizOn.Windows.Print;
-using Melralia.BizOn.Windows.Print.Dialogs;
-using Melralia.ERPU.MF.CommonForm;
-using Melralia.ERPU.MF.CommonForm.Win;
-using Melralia.Common.FileROB;
-using Melralia.Common.Forms.Help;
-using Melralia.BizOn.SmartA.ExpansionPack.CommonForm;
 
 namespace FORM.SADM0107
 {

@@ -2,21 +2,14 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Melralia.Common.Forms;
-using Melralia.Common.Forms.Help;
 
-using Melralia.Common.Util;
-using Melralia.Common.BpControls;
 
-using Melralia.ERPU;
-using Melralia.ERPU.MF;
 
-using Melralia.ERPU.MF.CommonForm;
 using Melralia.Windows.Print;
 
 namespace FORM.SADM0107
 {
-    public class 자금_초기이월복구_NEW : BpMain.자금_NEW.BPMain자금_NEW
+    public class 자금_초기이월복구_NEW : BPMain자금_NEW
     {
         private 자금관리_NEW m_nGbFund;
 

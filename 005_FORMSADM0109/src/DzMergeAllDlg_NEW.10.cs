@@ -2,9 +2,7 @@ using System;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using System.Data;
 using System.Windows.Forms;
-using Melralia.Common.BpControls;
 using Melralia.Fuzzy.Framework;
-using GERP90.Win.ConfirmSendData;
 
 namespace FORM.SADM0109
 {

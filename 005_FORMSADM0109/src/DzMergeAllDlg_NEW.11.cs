@@ -6,20 +6,13 @@ using System.Windows.Forms;
 
 using Melralia.Windows.Forms;
 
-using Melralia.Common.Forms.Help;
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms;
 using Melralia.Common.Util;
-using Melralia.Common.Controls;
 
 using Melralia.BizOn.SmartA.ExpansionPack;
-using Melralia.BizOn.SmartA.ExpansionPack.Enums;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 
-using Melralia.Fuzzy.Framework.Data;
 using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy.Data.OleDb;
-using Melralia.Fuzzy.Data.SqlClient;
 
 using FORM.SADM0109.Logics;
 

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
 using Melralia.BizOn.Windows;
 using Melralia.BizOn.Windows.Forms;
 
 using Melralia.Fuzzy.Framework;
 using Melralia.BizOn;
-using Melralia.BizOn.Windows.Controls;
 
 namespace FORM.SADM0109
 {

@@ -2,48 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms.Help;
 using Melralia.Windows.Print;
-using Melralia.BizOn.Windows.Print.ReportHelper;
 using Melralia.Common.Util;
-using FORM.SADM0109.Constants;
-using FORM.SADM0109.Dialogs;
-using Melralia.Common.FileUpload;
-using Melralia.Common.TreeView;
-using Melralia.BizOn.Windows.Print.Management;
-using CZ.CZPS0120.Constants;
-using Melralia.Windows.Print.Core;
 using System.Data.OleDb;
 
-using Id = FORM.SADM0109.Constants.Id.DzMergeAllDlg_NEW;
-using ResFinance = Melralia.Common.Util.Resource.DerpResService_Finance;
-using ResService =  FORM.SADM0109.Constants.Resource.DzMergeAllDlg_NEW;
 using Melralia.Framework.Windows.Interface;
 using FORM.SADM0109.Logics;
 using Melralia.Interface.Data;
 using Melralia.Interface.Business;
 using Melralia.BizOn.AppVirtualzation;
-using FORM.SelectWonga.SuperPlus;
 using Melralia.Digital.SystemRepository;
-using Melralia.Framework.Windows.UI.SuperPlus;
-using Melralia.Windows.Print.Report;
-using PrintInterface.UTIL;
-using Form.SelectWonga.SuperPlus;
 using System.IO.Compression;
-using Melralia.BizOn.SmartA.ExpansionPack.Utility;
-using Melralia.Windows.UI.SuperPlus;
-using Melralia.Fuzzy.Windows.UI.SuperPlus;
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Framework.WinContainers;
 using Melralia.Fuzzy.History;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.BizOn.SmartA.ExpansionPack.Utility.Registry;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 
-using Melralia.Common.Forms.Commands;
 
 namespace FORM.SADM0109
 {

@@ -4,13 +4,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Handler.Parameter;
-using Melralia.BizOn.SmartA.ExpansionPack.Handler.Parameter.Customer;
-using Melralia.BizOn.SmartA.ExpansionPack.Handler.Parameter.Structure;
 using Melralia.Fuzzy.Data.OleDb;
-using Melralia.Exception;
 using Melralia.Fuzzy.Framework;
-using Melralia.BizOn.SmartA.ExpansionPack.Handler;
 
 namespace FORM.SADM0109
 {

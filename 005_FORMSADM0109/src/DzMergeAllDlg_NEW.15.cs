@@ -4,10 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Windows.Forms;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
-using Melralia.Common.BpControls;
-using Melralia.Window;											// loadlibrary.
 using Melralia.Framework.Windows.UI;					// Fuzzy 객체
 using Melralia.Windows.Print;
 using Melralia.Security;

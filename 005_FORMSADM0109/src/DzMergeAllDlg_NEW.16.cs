@@ -1,16 +1,7 @@
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Common.BpBase.Db;
 using Melralia.Framework;
 using Melralia.Framework.Windows.Interface;
-using Melralia.Framework.Windows.Shared.Messages;
-using Melralia.Framework.Windows.UI.ProgressBar;
-using Melralia.Framework.Windows.UserControls;
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Windows.Control;
-using Melralia.Fuzzy.Windows.Config;
-using Melralia.Fuzzy.Windows.Drawing.SuperPlus;
-using Melralia.Fuzzy.Windows.UI.SuperPlus.Controls;
-using Melralia.FuzzyXmlKit;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Business.Logic;
@@ -20,7 +11,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Form.SelectWonga;
-using CONTROL.DatabaseExt;
 using System.Diagnostics;
 
 namespace FORM.SADM0109

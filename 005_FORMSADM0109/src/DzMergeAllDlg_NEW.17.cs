@@ -6,17 +6,12 @@ using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Data;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Utils;
-using Melralia.BizOn.SmartA.ExpansionPack.Remoting;
-using Melralia.BizOn.SmartA.ExpansionPack.QueryHelpers;
 
 using Melralia.Interface.Business.DB;
-using CNS = Melralia.BizOn.SmartA.ExpansionPack.Common.SmartConstant;
 using Melralia.Fuzzy.Framework;
 using System.Text;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.Fuzzy.Framework.Business;
 
 
 namespace FORM.SADM0109

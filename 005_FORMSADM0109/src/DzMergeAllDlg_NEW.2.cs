@@ -7,7 +7,6 @@ using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy.Windows.Interface;
 using FORM.SADM0109.Logics;
-using CONTROL.DatabaseExt;
 
 namespace FORM.SADM0109
 {

@@ -10,15 +10,8 @@ using System.Data;
 
 using C1.Win.C1FlexGrid;
 using Melralia.Windows.Forms;
-using Melralia.Common.Forms;
-using Melralia.Common.BpControls;
-using Melralia.Common.Dialogs;
 
-using Melralia.BizOn.SmartA.ExpansionPack.ExportService.Proxies.Sales;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Forms.Interfaces;
-using Melralia.BizOn.SmartA.ExpansionPack.Extensions;
-using Melralia.BizOn.SmartA.ExpansionPack.Security;
 
 using Melralia.Interface.Business.DB;
 using Melralia.Fuzzy.Framework;

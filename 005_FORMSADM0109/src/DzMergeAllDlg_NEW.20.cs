@@ -3,19 +3,14 @@ using System.Data;
 using System.Windows.Forms;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Framework;
 
-using Melralia.Common.Forms;
 using Melralia.Common.Util;
-using Melralia.Common.BpControls;
 
 using Melralia.Windows.Print;
 
 using Melralia.Fuzzy.Data;
 using Melralia.Fuzzy.Data.OleDb;
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Windows.Drawing.SuperPlus;
-using Melralia.Fuzzy.Windows.Drawing.SuperPlus.Compatible;
 
 using FORM.SADM0109.Logics;
 

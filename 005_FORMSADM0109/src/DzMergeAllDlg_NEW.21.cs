@@ -31,14 +31,14 @@ namespace FORM.SADM0109
                     int count = 0;
                     if (IsMonthMerge())
                     {
-                        count = base.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFS", null);
+                        count = this.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFS", null);
                     }
                     if (count == 0)
                     {
                         // The table is emptied first so the parent rows replace what it held
                         // instead of being added to it.
-                        base.TruncateGisuTable("FTA_CFS");
-                        base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFS", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFS"]);
+                        this.TruncateGisuTable("FTA_CFS");
+                        this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFS", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFS"]);
                     }
                 }
             }
@@ -65,12 +65,12 @@ namespace FORM.SADM0109
                     // target has no FTA_CFSACT rows.
                     if (IsMonthMerge())
                     {
-                        count = base.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSACT", null);
+                        count = this.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSACT", null);
                     }
                     if (count == 0)
                     {
-                        base.TruncateGisuTable("FTA_CFSACT");
-                        base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSACT", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSACT"]);
+                        this.TruncateGisuTable("FTA_CFSACT");
+                        this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSACT", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSACT"]);
                     }
                 }
             }
@@ -95,12 +95,12 @@ namespace FORM.SADM0109
                     // target has no FTA_CFSADDAT rows.
                     if (IsMonthMerge())
                     {
-                        count = base.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSADDAT", null);
+                        count = this.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSADDAT", null);
                     }
                     if (count == 0)
                     {
-                        base.TruncateGisuTable("FTA_CFSADDAT");
-                        base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSADDAT", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSADDAT"]);
+                        this.TruncateGisuTable("FTA_CFSADDAT");
+                        this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSADDAT", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSADDAT"]);
                     }
                 }
             }
@@ -125,12 +125,12 @@ namespace FORM.SADM0109
                     // target has no FTA_CFSATCAL rows.
                     if (IsMonthMerge())
                     {
-                        count = base.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSATCAL", null);
+                        count = this.GetRecordCount(this.m_strServerIP, this.m_strServerPort, this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, "FTA_CFSATCAL", null);
                     }
                     if (count == 0)
                     {
-                        base.TruncateGisuTable("FTA_CFSATCAL");
-                        base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSATCAL", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSATCAL"]);
+                        this.TruncateGisuTable("FTA_CFSATCAL");
+                        this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CFSATCAL", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CFSATCAL"]);
                     }
                 }
             }
@@ -413,8 +413,8 @@ namespace FORM.SADM0109
                 // When m_dsParent has no FTA_CREDISALE entry, the target table is not touched.
                 if (this.m_dsParent.ContainsKey("FTA_CREDISALE"))
                 {
-                    base.TruncateGisuTable("FTA_CREDISALE");
-                    base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CREDISALE", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CREDISALE"]);
+                    this.TruncateGisuTable("FTA_CREDISALE");
+                    this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CREDISALE", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CREDISALE"]);
                 }
             }
             catch
@@ -432,8 +432,8 @@ namespace FORM.SADM0109
             {
                 if (this.m_dsParent.ContainsKey("FTA_CREDITCUST"))
                 {
-                    base.TruncateGisuTable("FTA_CREDITCUST");
-                    base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CREDITCUST", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CREDITCUST"]);
+                    this.TruncateGisuTable("FTA_CREDITCUST");
+                    this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_CREDITCUST", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_CREDITCUST"]);
                 }
             }
             catch
@@ -999,8 +999,8 @@ namespace FORM.SADM0109
                 // When m_dsParent has no FTA_FIXFPLAN entry, the target table is not touched.
                 if (this.m_dsParent.ContainsKey("FTA_FIXFPLAN"))
                 {
-                    base.TruncateGisuTable("FTA_FIXFPLAN");
-                    base.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_FIXFPLAN", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_FIXFPLAN"]);
+                    this.TruncateGisuTable("FTA_FIXFPLAN");
+                    this.UploadData(this.m_strServerIP, this.m_strServerPort, "FTA_FIXFPLAN", this.m_strCorpCode, this.m_strGisu, DatabaseTypeEnum.OleDb, this.m_dsParent["FTA_FIXFPLAN"]);
                 }
             }
             catch

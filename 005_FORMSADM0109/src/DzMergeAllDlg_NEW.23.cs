@@ -1,20 +1,11 @@
 using System.Data;
 using System.Windows.Forms;
-using Melralia.BizOn.Exceptions;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Common.BpControls;
-using Melralia.Common.Controls;
-using Melralia.Common.Forms;
 using Melralia.Common.Util;
-using Melralia.ERPU;
-using Melralia.ERPU.MF.CommonForm;
 using Melralia.Windows.Print;
 using Melralia.DBMS.Provider;
-using Melralia.Common.ExceptionLogCollector;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
-using Melralia.Interface.Business.Service;
-using Melralia.Interface.Data.Service;
 
 using SAM = FORM.SADM0109;
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Misc;
-using Melralia.BizOn.SmartA.ExpansionPack.Resources;
 
 namespace FORM.SADM0109
 {

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using Melralia.BizOn.SmartA.ExpansionPack.DataBase.Helper;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Logics;
 
 using Melralia.Fuzzy.Framework;
 using Melralia.Interface.Data;

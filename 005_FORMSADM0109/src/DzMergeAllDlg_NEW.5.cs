@@ -7,7 +7,6 @@ using Melralia.Fuzzy.Framework;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
 
-using Melralia.BizOn.SmartA.ExpansionPack.Forms.Log;
 using FORM.SADM0109.Logics;
 
 namespace FORM.SADM0109

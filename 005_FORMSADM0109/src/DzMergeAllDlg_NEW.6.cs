@@ -3,20 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using Melralia.Common.Controls;
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms;
 using Melralia.Common.Util;
-using Melralia.Common.Forms.Help;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.BizOn.SmartA.ExpansionPack.Copy;
 using FORM.SADM0109.Logics;
 using System.Data.Common;
 using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy.Data;
 using Melralia.Fuzzy.Data.OleDb;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.BizOn.CT.HR.Inventory.AccountingSetting;
 
 namespace FORM.SADM0109
 {

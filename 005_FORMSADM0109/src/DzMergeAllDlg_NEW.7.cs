@@ -2,20 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 
-using Melralia.Common.BpControls;
 using Melralia.BizOn.SmartA.ExpansionPack;
-using Melralia.Fuzzy.Windows.UI.SuperPlus;
-using Melralia.Fuzzy.Windows.UI.SuperPlus.HelpHub;
 using Melralia.Framework.Windows.UI.Containers;
 using Melralia.Fuzzy.Windows;
 using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy;
 using Melralia.Common.Util;
-using Melralia.Common.Forms;
 using Melralia.Interface.Business;
 using Melralia.Interface.Data;
 using Melralia.Fuzzy.Windows.Interface;
-using Melralia.Fuzzy.Windows.Drawing.SuperPlus;
 
 namespace FORM.SADM0109
 {
@@ -943,7 +938,7 @@ namespace FORM.SADM0109
 
                                 drSource["IMSI_FROM"] = 1;
                                 
-                                InsertDataRow(dtSource, ref drSource);
+                                InsertDataRow(dtSource, ref drSource, -1);
 
                                 if (bRe)
                                 {

@@ -4,19 +4,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Common.Forms;
-using Melralia.Common.Forms.Help;
 using Melralia.Common.Util;
 using Melralia.Framework.Windows;
-using Melralia.Framework.Windows.Helps;
 using Melralia.Fuzzy.Framework;
 
-using Melralia.Fuzzy.Windows.UI.Controls;
-using Melralia.Common.Controls;
-using Melralia.Commons.FlexGrid;
 
 using FORM.SADM0109.Logics;
-using FORM.SelectWonga;
 
 namespace FORM.SADM0109
 {

@@ -1029,5 +1029,147 @@ namespace FORM.SADM0109
                 throw;
             }         
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.lblWorkUnit = new System.Windows.Forms.Label();
+            this.lblWorkCorp = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.plainBackgroundPainter1 = new ProgressODoom.PlainBackgroundPainter();
+            this.gradientGlossPainter1 = new ProgressODoom.GradientGlossPainter();
+            this.plainBorderPainter1 = new ProgressODoom.PlainBorderPainter();
+            this.plainProgressPainter2 = new ProgressODoom.PlainProgressPainter();
+            this.plainProgressPainter1 = new ProgressODoom.PlainProgressPainter();
+            this.roundGlossPainter1 = new ProgressODoom.RoundGlossPainter();
+            this.stripedProgressPainter1 = new ProgressODoom.StripedProgressPainter();
+            this.roundGlossPainter2 = new ProgressODoom.RoundGlossPainter();
+            this.waveProgressPainter1 = new ProgressODoom.WaveProgressPainter();
+            this.metalProgressPainter1 = new ProgressODoom.MetalProgressPainter();
+            this.progressBarEx1 = new ProgressODoom.DualProgressBar();
+            this.lblDesc = new System.Windows.Forms.Label();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.timer4 = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // backgroundWorker1
+            // 
+            this.backgroundWorker1.WorkerSupportsCancellation = true;
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Image = new System.Drawing.Bitmap(16, 16);
+            this.pictureBox5.Location = new System.Drawing.Point(20, 24);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(16, 16);
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Image = new System.Drawing.Bitmap(16, 16);
+            this.pictureBox6.Location = new System.Drawing.Point(20, 50);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(16, 16);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(42, 26);
+            this.label4.Name = "label4";
+            this.label4.Text = "작업 회사 :";
+            // 
+            // lblWorkCorp
+            // 
+            this.lblWorkCorp.AutoSize = true;
+            this.lblWorkCorp.ForeColor = System.Drawing.Color.Blue;
+            this.lblWorkCorp.Location = new System.Drawing.Point(130, 26);
+            this.lblWorkCorp.Name = "lblWorkCorp";
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(42, 52);
+            this.label1.Name = "label1";
+            this.label1.Text = "작업 단위 :";
+            // 
+            // lblWorkUnit
+            // 
+            this.lblWorkUnit.AutoSize = true;
+            this.lblWorkUnit.ForeColor = System.Drawing.Color.Blue;
+            this.lblWorkUnit.Location = new System.Drawing.Point(130, 52);
+            this.lblWorkUnit.Name = "lblWorkUnit";
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(42, 78);
+            this.label5.Name = "label5";
+            this.label5.Text = "진행 상황 :";
+            // 
+            // lblDesc
+            // 
+            this.lblDesc.Location = new System.Drawing.Point(130, 78);
+            this.lblDesc.Name = "lblDesc";
+            this.lblDesc.Size = new System.Drawing.Size(380, 30);
+            // 
+            // progressBarEx1
+            // 
+            this.plainProgressPainter1.GlossPainter = this.gradientGlossPainter1;
+            this.progressBarEx1.BackgroundPainter = this.plainBackgroundPainter1;
+            this.progressBarEx1.BorderPainter = this.plainBorderPainter1;
+            this.progressBarEx1.ProgressPainter = this.plainProgressPainter1;
+            this.progressBarEx1.Location = new System.Drawing.Point(20, 115);
+            this.progressBarEx1.Name = "progressBarEx1";
+            this.progressBarEx1.Size = new System.Drawing.Size(490, 20);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.ForeColor = System.Drawing.Color.Red;
+            this.label6.Location = new System.Drawing.Point(20, 145);
+            this.label6.Name = "label6";
+            this.label6.Text = "통합 작업 중에는 프로그램을 종료하지 마십시오.";
+            // 
+            // DzMergeAllDlg_NEW
+            // 
+            this.ClientSize = new System.Drawing.Size(530, 175);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lblWorkCorp);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblWorkUnit);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblDesc);
+            this.Controls.Add(this.progressBarEx1);
+            this.Controls.Add(this.label6);
+            this.Name = "DzMergeAllDlg_NEW";
+            this.Text = "데이터 통합";
+            this.Load += new System.EventHandler(this.DzMergeAllDlg_NEW_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
     }
 }

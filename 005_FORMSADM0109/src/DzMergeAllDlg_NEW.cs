@@ -15,7 +15,6 @@ using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
-using XMLParser;
 using QueryStringHelper_SDB = FORM.SADM0109.Logics.QueryStringHelper_SDB;
 
 namespace FORM.SADM0109

@@ -5,34 +5,22 @@ using System.Windows.Forms;
 using Melralia.Interface;
 using Melralia.Interface.Business;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using Melralia.Framework.Windows.UI.Containers;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
 using Melralia.Fuzzy.Windows.Interface;
 using Melralia.Fuzzy.Windows.UI.UIElements;
-using Melralia.Framework.Windows.UI.Controls;
-using Melralia.Fuzzy.Windows.Drawing;
-using Melralia.Exception;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Windows.Modal;
 using System.Diagnostics;
 using System.Data;
-using Melralia.Fuzzy.Windows.UI.Layout;
 using System.CodeDom;
 using Melralia.Interface.Business.Object;
-using Melralia.Interface.Data.Property;
 using Melralia.Fuzzy.Windows.UI;
-using Melralia.Fuzzy.Windows.UI.DzCompositeControl;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.Internal;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Business.Logic;
-using Melralia.Diagnostics;
 using Melralia.Digital.SystemRepository;
 using Melralia.Interface.Data;
-using Melralia.Interface.Data.Param;
-using Melralia.Interface.Business.Lib;
 
 namespace FORM.SADM0109
 {

@@ -14,7 +14,6 @@ using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.View;
 using Melralia.Interface.Data;
-using Form.SelectWonga.SuperPlus;
 
 namespace FORM.SADM0109
 {
@@ -436,7 +435,7 @@ namespace FORM.SADM0109
 				catch{}
                 
 				//이력처리
-				Melralia.Fuzzy.History history = new Melralia.Fuzzy.History(this.WorkspaceContext);
+				Melralia.Fuzzy.History.History history = new Melralia.Fuzzy.History.History(this.WorkspaceContext);
 				string historyMessage  = strParentIP + "|" + strParentCorpCode + ":" + lblCorpName_All_A.Text;
 			
 				string historyMessage2 = string.Empty;

@@ -7,30 +7,20 @@ namespace FORM.SADM0109
 	using System.Linq;
 	using System.Windows.Forms;
 
-	using Melralia.Common.Control;
-	using Melralia.Common.Forms;
-	using Melralia.Common.Forms.Help;
 	using Melralia.Common.Util;
-	using Melralia.ERPU;
-	using Melralia.ERPU.MF.CommonForm;
 	using Melralia.Windows.Print;
 	using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 	using Melralia.Interface.Business;
 	using Melralia.Interface.Data;
 	using Melralia.Fuzzy.Windows.UI.Forms;
 	using Melralia.Framework.Windows.UI.Containers.FlexGrids;
-	using Melralia.Fuzzy.Data.Common;
 	using Melralia.Interface;
 	using Melralia.Fuzzy.Framework;
-	using Melralia.Fuzzy.Windows.UI.SuperPlus;
 	using Melralia.Fuzzy.Windows.UI;
 
-	using Control.DatabaseExt;
 	using Melralia.Fuzzy.Windows.UI.UIElements;
-	using Melralia.Framework.Windows.UI.SuperPlus;
 	using Melralia.Data.Common;
 	using Melralia.Framework;
-	using CommonModule;
 
 	public partial class MyBusinessForm_NEW : Melralia.BizOn.SmartA.ExpansionPack.Forms.SmartAForm
 	{

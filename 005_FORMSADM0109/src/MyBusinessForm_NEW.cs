@@ -197,7 +197,6 @@ namespace FORM.SADM0109
         private DzSpLabel dzLabel11;
         private DzSpLabel dzSpLabel2;
         private DzSpLabel dzSpLabel3;
-        private DataTable m_dtAll;
         private void BindDataTable_All(DataTable dt)
         {
             // Only rows with TY_ALLMONTH = 0 are kept. The two tab binders filter this copy again

@@ -7,14 +7,12 @@ using C1.Win.C1FlexGrid;
 
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.Fuzzy.Windows.Drawing;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Interface.Business.DB;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
 using Melralia.Fuzzy.Windows.Interface;
 using System.Data.SqlClient;
-using Melralia.Framework.Windows.UI.Controls;
 using Melralia.BizOn.AppVirtualzation;
 using Melralia.Fuzzy.Windows.UI;
 

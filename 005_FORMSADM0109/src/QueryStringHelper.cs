@@ -733,7 +733,7 @@ FROM FTA_ECST";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FITEM(string strWhere)
+		public static string Get_FTA_FITEM(string strWhere = null)
 		{
 			string strQuery = @"SELECT CD_FITEM, NM_FITEM, CD_FSUM, YN_USERDEF, NM_LINECOLOR FROM FTA_FITEM";
 
@@ -746,7 +746,7 @@ FROM FTA_ECST";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FIXAST(string strWhere)
+		public static string Get_FTA_FIXAST(string strWhere = null)
 		{
 			// MN_FTDEPSUM and MN_CODEPRE are cast to INTEGER, so any fractional part stored in
 			// them does not reach the caller. A stored value outside the integer range of plus or
@@ -777,7 +777,7 @@ FROM FTA_FIXAST";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FIXASTADD(string strWhere)
+		public static string Get_FTA_FIXASTADD(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -794,7 +794,7 @@ FROM FTA_FIXASTADD";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FIXASTADJN(string strWhere)
+		public static string Get_FTA_FIXASTADJN(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -811,7 +811,7 @@ FROM FTA_FIXASTADJN";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FIXASTLOG(string strWhere)
+		public static string Get_FTA_FIXASTLOG(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -844,7 +844,7 @@ FROM FTA_FIXFPLAN";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_FSUM(string strWhere)
+		public static string Get_FTA_FSUM(string strWhere = null)
 		{
 			string strQuery = @"SELECT CD_FSUM, NM_FSUM, YN_INOUT, YN_USERDEF, NM_LINECOLOR FROM FTA_FSUM";
 
@@ -999,7 +999,7 @@ FROM FTA_HJCHOGIB";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_LOANLOG(string strWhere)
+		public static string Get_FTA_LOANLOG(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1016,7 +1016,7 @@ FROM FTA_LOANLOG";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_LOANMN(string strWhere)
+		public static string Get_FTA_LOANMN(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1034,7 +1034,7 @@ FROM FTA_LOANMN";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_LOANPLAN(string strWhere)
+		public static string Get_FTA_LOANPLAN(string strWhere = null)
 		{
 			string strQuery = @"SELECT KEY_PLAN, KEY_LOAN, PRD_ACCLOAN, DA_REFUND, MN_PRIN, MN_INTEREST, NM_LINECOLOR FROM FTA_LOANPLAN";
 
@@ -1300,7 +1300,7 @@ FROM FTA_PNLU";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_PRDBILL(string strWhere)
+		public static string Get_FTA_PRDBILL(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1317,7 +1317,7 @@ FROM FTA_PRDBILL";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_PRDBILL2(string strWhere)
+		public static string Get_FTA_PRDBILL2(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1334,7 +1334,7 @@ FROM FTA_PRDBILL2";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_RCVBILL(string strWhere)
+		public static string Get_FTA_RCVBILL(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1352,7 +1352,7 @@ FROM FTA_RCVBILL";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_RCVBILL2(string strWhere)
+		public static string Get_FTA_RCVBILL2(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1519,7 +1519,7 @@ FROM FTA_UNPAYRVF";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTA_UNPAYRVS(string strWhere)
+		public static string Get_FTA_UNPAYRVS(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1536,7 +1536,7 @@ FROM FTA_UNPAYRVS";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_ACCTCD(string strWhere)
+		public static string Get_FTB_ACCTCD(string strWhere = null)
 		{
 			// REPLACE removes every space from NM_ACCTIT, interior ones included. A stored name 'A
 			// B C' reaches the caller as 'ABC'. The alias reuses the column name, so anything
@@ -1560,7 +1560,7 @@ FROM FTB_ACCTCD";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_ACCTRMK(string strWhere)
+		public static string Get_FTB_ACCTRMK(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1579,7 +1579,7 @@ FROM FTB_ACCTRMK";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_ATCONF(string strWhere)
+		public static string Get_FTB_ATCONF(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1595,7 +1595,7 @@ FROM FTB_ATCONF";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_BJ(string strWhere)
+		public static string Get_FTB_BJ(string strWhere = null)
 		{
 			string strQuery = @"SELECT KEY_ACCTIT, CD_ACCTIT, CD_BJOH, NM_BJOH, YN_BJOH FROM FTB_BJ";
 
@@ -1608,7 +1608,7 @@ FROM FTB_ATCONF";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_FIELD(string strWhere)
+		public static string Get_FTB_FIELD(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1625,7 +1625,7 @@ FROM FTB_FIELD";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_FLDMONEY(string strWhere)
+		public static string Get_FTB_FLDMONEY(string strWhere = null)
 		{
 			string strQuery = @"SELECT CD_FIELD, SQ_MONEY, DA_MONEY, MN_CONTRACT, MN_PREPAY, MN_BILL, RMK_MONEY FROM FTB_FLDMONEY";
 
@@ -1680,7 +1680,7 @@ FROM FTB_GTRADE";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_OUTRMA(string strWhere)
+		public static string Get_FTB_OUTRMA(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1699,7 +1699,7 @@ FROM FTB_OUTRMA";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_OUTRSU(string strWhere)
+		public static string Get_FTB_OUTRSU(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1718,7 +1718,7 @@ FROM FTB_OUTRSU";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_PJT(string strWhere)
+		public static string Get_FTB_PJT(string strWhere = null)
 		{
 			string strQuery = @"
 SELECT 
@@ -1784,7 +1784,7 @@ FROM FTB_TRADE";
 		/// </summary>
 		/// <param name="strWhere">필터 문자열</param>
 		/// <returns>쿼리 문자열</returns>
-		public static string Get_FTB_TRADEA(string strWhere)
+		public static string Get_FTB_TRADEA(string strWhere = null)
 		{
 			// The base query already carries a WHERE clause, so a caller filter must begin with
 			// AND or ORDER BY, not WHERE. A filter beginning with OR would bring back the short

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
-using Melralia.Framework.Windows.Forms;
 using Melralia.Framework;
 using Melralia.Framework.Windows.Interfaces;
 using System.IO;
@@ -113,7 +112,7 @@ namespace FORM.SADM0109
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
+            this.pictureBox1.Image = new System.Drawing.Bitmap(32, 32);
             this.pictureBox1.Location = new System.Drawing.Point(21, 48);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(32, 32);

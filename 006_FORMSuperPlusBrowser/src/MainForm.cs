@@ -1136,7 +1136,8 @@ namespace FORM.SuperPlus.Browser {
             style |= WindowStyle.WS_TABSTOP;
             // SetWindowLong returns the previous style, so windowStyle no longer holds the new
             // value after this line.
-            windowStyle = SetWindowLong(Handle, GWL_STYLE, (int)style);
+            // Mono has no SetWindowLong: there the style stays as WinForms set it.
+            try { windowStyle = SetWindowLong(Handle, GWL_STYLE, (int)style); } catch (EntryPointNotFoundException) { }
 
             _workspaceContext = WorkspaceContext.Clone();
 
@@ -1771,7 +1772,7 @@ namespace FORM.SuperPlus.Browser {
                           dlg.fYear, dlg.fMonth, dlg.fDay, dlg.tYear, dlg.tMonth, dlg.tDay,
                           EscapeSqlText(dlg.textCompCode));
 
-            ExecuteNonQuery(_workspaceContext.Clone(), DatabaseTypeEnum.SybaseAsa, query, null);
+            ExecuteNonQueryCommand(_workspaceContext.Clone(), DatabaseTypeEnum.SybaseAsa, query, null);
             return false;
         }
 

@@ -11,18 +11,13 @@ using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Interface.Data;
 using EAF.Interface;
-using Melralia.Fuzzy.Windows.UI.Logics;
-using Melralia.Fuzzy.Windows.UI.Managers.Manager.Layout;
-using Melralia.Fuzzy.Windows.UI.Managers.Manager.Layout.OptionUtils;
-using Melralia.Fuzzy.Windows.UI.Controlers;
-using Melralia.Fuzzy.Windows.UI.Managers;
 using Melralia.Fuzzy.Windows.Interface;
 using FORM.SABM0117.Dialog;
 
 namespace FORM.SABM0117
 {
     [Melralia.Interface.Business.유지보수검증(false)]
-    public partial class BusinessFormFA_2016_NEW : Melralia.Framework.Business.Impl.View.BusinessFormBase_NEW
+    public partial class BusinessFormFA_2016_NEW : BusinessFormBase_NEW
     {
         string m_chkDate = "";
         DataTable _accountTable = null;

@@ -8,9 +8,7 @@ using System.Windows.Forms;
 // 추가 usings
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Validations;
 using Melralia.BizOn.SmartA.ExpansionPack.Data;
-using Melralia.BizOn.SmartA.ExpansionPack.Controls;
 
 using FORM.SABM0117.Dialog;
 using Melralia.Interface.Business;
@@ -24,15 +22,11 @@ using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Interface.Business.Object;
 
 using EAF.Interface;
-using EAF.Util;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
-using Melralia.Framework.Business.Impl.Helper;
 using Proxy.BalanceSheet;
 
 
 
-using UF = Melralia.Framework.Windows.Shared.Common.UtilFormat;
-using XLSV = Melralia.Framework.Windows.Shared.Common.ExportToXlsx.Validator;
 
 
 namespace FORM.SABM0117

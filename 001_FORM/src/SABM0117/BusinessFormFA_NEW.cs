@@ -1,7 +1,7 @@
 namespace FORM.SABM0117
 {
     using Melralia.Framework.Windows.Shared.Common;
-    using Melralia.Fuzzy.Framework.FuzzyFramework.Loader;
+    using Melralia.Fuzzy.Framework;
     using Melralia.Fuzzy.Windows.Interface;
     using Melralia.Fuzzy.Windows.UI.CompositeUI;
     using Melralia.Fuzzy.Windows.UI.Configure.EAF.Link;
@@ -1420,7 +1420,7 @@ namespace FORM.SABM0117
                                     // continue, and a cancel aborts the whole run. An exception
                                     // from WriteProperty is caught here and does not stop the
                                     // closing.
-                                    IBusinessForm p = BusinessFormLoader.LoadDirectly(this, "EAF.Library.SuperPlus.PropertyDialog",
+                                    IBusinessForm p = FuzzyFramework.Loader.BusinessFormLoader.LoadDirectly(this, "EAF.Library.SuperPlus.PropertyDialog",
                                         base.WorkspaceContext, "EAF.Library.SuperPlus.dll");
                                     ((IPropertyDialog)p).Property = this.Property;
                                     

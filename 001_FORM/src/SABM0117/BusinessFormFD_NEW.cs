@@ -16,44 +16,31 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using Melralia.Common.Forms.Help;
 using Melralia.Windows.Forms;
 
 using Melralia.Common.BpControls;
-using Melralia.Controls.Grid.Help;
 using Melralia.ERPU;
-using Melralia.ERPU.MF.CommonDialog;
 
 using Melralia.Fuzzy.Data.OleDb;
 
-using EAF.Framework;
 using EAF.Interface;
 
 using Melralia.Interface;
 using Melralia.Interface.Business;
 using Melralia.Interface.Data;
 using Melralia.BizOn.SmartA.ExpansionPack;
-using Melralia.BizOn.SmartA.ExpansionPack.Attributes;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.Systems;
-using Melralia.BizOn.SmartA.ExpansionPack.Systems.Resources;
-using Melralia.Common.Control;
 
-using Melralia.Framework.Services;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
-using Melralia.Fuzzy.Windows.Interface.GridControl;
 using Melralia.Fuzzy.Windows.UI.Configure.EAF;
 using Melralia.Fuzzy.Windows.UI.Configure.EAF.Link;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.Framework.Services;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
-using Melralia.Fuzzy.Windows.Interface.GridControl;
 using Melralia.Fuzzy.Windows.UI.Configure.EAF;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Fuzzy.Windows.UI.Forms;
 #endregion
-using SA = Melralia.SA;
 
 namespace FORM.SABM0117
 {
@@ -67,7 +54,7 @@ namespace FORM.SABM0117
 
         private System.ComponentModel.IContainer components = null;
         private YearDateTimeControl		dateControl;
-        private DzSpSplitContainer dzSplitContainer1;
+        private Melralia.Fuzzy.Windows.UI.CompositeUI.DzSpSplitContainer dzSplitContainer1;
         private SpFlexGrid grid2;
         private SpFlexGrid grid1;
         private DzSpLabel dzLabel38;
@@ -95,7 +82,7 @@ namespace FORM.SABM0117
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.dateControl = new Melralia.Fuzzy.Windows.YearDateTimeControl();
+            this.dateControl = new YearDateTimeControl();
             this.dzSplitContainer1 = new Melralia.Fuzzy.Windows.UI.CompositeUI.DzSpSplitContainer();
             this.grid2 = new Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid();
             this.grid1 = new Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid();

@@ -12,7 +12,6 @@ using Melralia.Fuzzy.Windows.UI;
 using Melralia.Fuzzy.Windows.UI.Configure.EAF.Link;
 using Melralia.Fuzzy.Windows.UI.CompositeUI;
 using Melralia.Framework.Windows.UI.Containers.FlexGrids;
-using Melralia.Fuzzy.Windows.UI.Containers;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.UI.UIElements;
 using Melralia.Fuzzy.Windows.Interface;
@@ -23,8 +22,8 @@ using Melralia.Framework.Windows.Shared;
 using Melralia.Interface.Windows;
 using Melralia.Interface.Business;
 using Melralia.Fuzzy.Windows;
-using Melralia.Fuzzy.Windows.Interface.EAF;
 using EAF.Interface;
+using Melralia.Interface.Data;
 using Melralia.Framework.Windows.UI.SuperPlus;
 using C1.Win.C1FlexGrid;
 
@@ -567,7 +566,7 @@ namespace FORM.SABM0117
                 }
 
 
-                if ((int)DialogResult.OK == DialogController_NEW.Show(DialogType.ProcessView, this.Property, this.Operations, this))
+                if ((int)DialogResult.OK == (int)DialogController_NEW.Show(DialogType.ProcessView, this.Property, this.Operations, this))
                 {
                     Collection<ErrorEventArgs> list = (Collection<ErrorEventArgs>)DialogController_NEW.Output["ERROR_LIST"];
 
@@ -849,7 +848,7 @@ namespace FORM.SABM0117
             }
 
             // The current MN_OPTION is passed in. On OK, the dialog's text and value replace it.
-            if ((int)DialogResult.OK == DialogController_NEW.Show(DialogType.SelectedDialog, type, (int)row["MN_OPTION"]))
+            if ((int)DialogResult.OK == (int)DialogController_NEW.Show(DialogType.SelectedDialog, type, (int)row["MN_OPTION"]))
             {
                 row["NM_OPTION"] = (string)DialogController_NEW.Output["OPTION_STRING"];
                 row["MN_OPTION"] = (int)DialogController_NEW.Output["OPTION_VALUE"];

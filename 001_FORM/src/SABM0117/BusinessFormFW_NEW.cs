@@ -8,7 +8,6 @@ namespace FORM.SABM0117
     using Melralia.Framework.Windows.Interfaces;
     using Melralia.Framework.Windows.UI.Containers.FlexGrids;
     using Melralia.Interface.Business;
-    using EAF.Framework;
     using EAF.Interface;
     using FORM.SABM0117.Dialog;
     using System;

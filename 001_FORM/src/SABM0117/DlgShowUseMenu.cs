@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.Framework.SuperPlus.Business;
 using Melralia.Fuzzy.Windows.UI.Forms;
-using Melralia.SPlus.Dev3.Business;
 
 namespace FORM.SABM0117
 {

@@ -317,7 +317,7 @@ namespace FORM.SABM0117
                 {
                     if (base.WorkspaceContext.Business.BusinessID == "SABM0117")
                     {
-                        if (dataFiles[i].EndsWith("FUZZ2.DDF"))
+                        if (dataFiles[i].EndsWith("FUZZY2.DDF"))
                             searchFileName = destinationLocation + "\\" + dataFiles[i];
                     }
 

@@ -14,7 +14,6 @@ using Melralia.BizOn.SmartA.ExpansionPack.Data;
 using Melralia.BizOn.SmartA.ExpansionPack.Forms;
 using Melralia.BizOn.SmartA.ExpansionPack.IO.Serialization;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
-using Melralia.BizOn.SmartA.ExpansionPack.UI.Serialization;
 using Melralia.DBMS.Provider;
 using Melralia.Fuzzy;
 using Melralia.Fuzzy.Data.OleDb;
@@ -565,7 +564,7 @@ namespace FORM.SABM0117
         {
             try
             {
-                var history = new History(WorkspaceContext);
+                var history = new Melralia.Fuzzy.History.History(WorkspaceContext);
                 var logics = string.Empty;
                 if (value == 1)
                 {

@@ -2,13 +2,8 @@ using System.Windows.Forms;
 using Melralia.Windows.Print;
 using Melralia.Common.Util;
 using Melralia.Common.Controls;
-using Melralia.Common.Forms;
-using Melralia.Common.Forms.Help;
 using Melralia.Common.BpControls;
 using Melralia.ERPU;
-using Melralia.SmartA;
-using Melralia.ERPU.MF.CommonForm;
-using Melralia.Common.Printing;
 
 namespace FORM.SABM0117 {
     /// <summary>

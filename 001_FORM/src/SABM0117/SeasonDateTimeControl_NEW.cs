@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Framework.DataObjects;
 using Melralia.Fuzzy.Windows.Interface;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Windows.UI.UIElements;

@@ -15,7 +15,6 @@ using Melralia.Framework.Windows.UI.Containers.FlexGrids;
 using Melralia.Interface.Business;
 using Melralia.Interface.Business.Object;
 using Melralia.Interface.Data;
-using Melralia.Framework.Business.Metadata;
 using Melralia.Framework.Windows.UI.Containers;
 
 namespace FORM.SABM0117

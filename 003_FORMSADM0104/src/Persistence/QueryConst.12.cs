@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace FORM.SADM0104.Persistence
 {
-    class QueryConst
+    partial class QueryConst
     {
 
 public static string FADM0104_ZU_ACTTAX_COMMON_DATE()

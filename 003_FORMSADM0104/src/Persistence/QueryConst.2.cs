@@ -3,7 +3,7 @@ namespace FORM.SADM0104.Persistence
     /// <summary>
     /// 전표찾기바꾸기 관련 SQL 쿼리 관리 클래스
     /// </summary>
-    internal class QueryConst
+    internal partial class QueryConst
     {
         /// <summary>
         /// 전표찾기바꾸기 자금계정 존재  BCK

@@ -1,7 +1,5 @@
 #region ▶ using
 
-using Melralia.BizOn.SmartA.ExpansionPack.Util;
-using Melralia.Common.BpControls;
 using System.Windows.Forms;
 
 #endregion ▶ using

@@ -1,5 +1,3 @@
-using Melralia.Common.BpControls;
-using Melralia.Common.Controls;
 
 namespace FORM.SADM0104.Persistence 
 {

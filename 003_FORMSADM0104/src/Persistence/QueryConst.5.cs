@@ -1,6 +1,6 @@
 namespace FORM.SADM0104.Persistence
 {
-    internal class QueryConst
+    internal partial class QueryConst
     {
         public static string FSYS0000_SR_CHECKDBEXIST()
         {

@@ -1,5 +1,5 @@
 namespace FORM.SADM0104.Persistence {
-    class QueryConst
+    partial class QueryConst
     {
 
         public static string FADM0104_ZU_ACTTAX_COMMON_ACCTIT()

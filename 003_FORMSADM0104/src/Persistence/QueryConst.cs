@@ -3,7 +3,7 @@ namespace FORM.SADM0104.Persistence
     /// <summary>
     /// 쿼리상수선언
     /// </summary>
-    internal class QueryConst
+    internal partial class QueryConst
     {
         /// <summary>
         /// 계정과목 전환

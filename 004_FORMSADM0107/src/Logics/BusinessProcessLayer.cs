@@ -6,12 +6,10 @@ using CONTROL.DatabaseExt;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
 
-using Melralia.Fuzzy.Windows.MessageBoxBiz;
 
 using Melralia.Fuzzy.Framework;
 
 using Melralia.Fuzzy.Windows.UI;
-using Melralia.Fuzzy.Windows.UI.Grids;
 
 using Melralia.Fuzzy.Data;
 using Melralia.Fuzzy.Data.OleDb;
@@ -21,8 +19,6 @@ using Melralia.Interface.Business.Object;
 
 using Melralia.Fuzzy.Cor.Controls;
 
-using Melralia.Fuzzy.Windows.UI.Grids.SuperPlus;
-using Melralia.Interface.Business.Object.Resources;
 
 
 namespace FORM.SADM0107.Logics

@@ -6,7 +6,7 @@ namespace FORM.SADM0107.Logics
     /// Each method only builds SQL text and runs nothing. The caller executes it and reads ERR_CODE
     /// and the code columns.
     /// </summary>
-    public class QueriesString_SDB
+    public partial class QueriesString_SDB
     {
         /// <summary>
         /// 연결계정에 등록되지 못한 계정체크

@@ -1,6 +1,6 @@
 namespace FORM.SADM0107.Logics
 {
-    public class QueriesString_SDB
+    public partial class QueriesString_SDB
     {
         public static string FADM0107_MR_RECOVER_MODIFY_ACTTAX1(string INPARAMS, int delete)
         {

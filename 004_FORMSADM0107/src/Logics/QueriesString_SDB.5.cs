@@ -3,7 +3,7 @@ namespace FORM.SADM0107.Logics
     /// <summary>
     /// SDB 쿼리문 클래스
     /// </summary>
-    public class QueriesString_SDB
+    public partial class QueriesString_SDB
     {
         /// <summary>
         /// MR 자금팀 자금담당자 검토(B)

@@ -6,7 +6,7 @@ namespace FORM.SADM0107.Logics
 	/// placeholder. The caller must fill it with a format call that supplies at least two
 	/// arguments. Any other braces added to the SQL would also be read as placeholders.
 	/// </summary>
-	public class QueriesString_SDB
+	public partial class QueriesString_SDB
 	{
 		/// <summary>
 		/// Check query for tax rows with CD_BJOH '15' against the loan log and loan master. Every

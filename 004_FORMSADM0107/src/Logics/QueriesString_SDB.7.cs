@@ -5,7 +5,7 @@ namespace FORM.SADM0107.Logics
     /// their *_SELECT readers share the temporary table ERR_RESULT_TMP, so they must run on the
     /// same database session.
     /// </summary>
-    public class QueriesString_SDB
+    public partial class QueriesString_SDB
     {
         /// <summary>
         /// Lists tax records with code CD_BJOH '12' that don't match their received bill, one row

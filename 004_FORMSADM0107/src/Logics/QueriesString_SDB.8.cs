@@ -1,21 +1,6 @@
 using System.Windows.Forms;
-using Melralia.Common.Forms;
-using Melralia.Common.Controls;
-using Melralia.Common.BpControls;
-using Melralia.Common.Forms.Help;
-using Melralia.Common.Util;
-using Melralia.ERPU;
-using Melralia.Common.FileUpLoader;
-using Melralia.Common.FileUpLoader.Ado;
-using Melralia.Common.Collection;
 using Melralia.Windows.Print;
-using Melralia.Common.Dialogs;
 using C1.Win.C1FlexGrid;
-using Melralia.Common.BpBase;
-using Melralia.Common.Util.Imaging;
-using Melralia.E.BpCommon.Utility;
-using Melralia.E.BpCommon.XmlData;
-using Melralia.ERPU.BO.Ext.Controls;
 
 namespace FORM.SADM0107.Logics
 {
@@ -23,7 +8,7 @@ namespace FORM.SADM0107.Logics
 	/// Static SQL text for the fund maintenance screen. Each method only builds a statement string;
 	/// executing it and binding any placeholders is the caller's job.
 	/// </summary>
-	public class QueriesString_SDB
+	public partial class QueriesString_SDB
 	{
 		#region 기금정보 재생성
 		/// <summary>

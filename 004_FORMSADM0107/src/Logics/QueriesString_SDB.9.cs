@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace FORM.SADM0107.Logics
 {
-    public class QueriesString_SDB
+    public partial class QueriesString_SDB
     {
         #region 기본 쿼리
         /// <summary>

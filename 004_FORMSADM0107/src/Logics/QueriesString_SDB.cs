@@ -1,11 +1,10 @@
-using Melralia.ERPU;
 
 namespace FORM.SADM0107.Logics
 {
     /// <summary>
 	/// 쿼리생성 클래스
 	/// </summary>
-	public class QueriesString_SDB
+	public partial class QueriesString_SDB
 	{
         /// <summary>
         /// 재무제표 변환 자료 조회검사 - BS

@@ -1,5 +1,3 @@
-using Melralia.Common.BpControls;
-using Melralia.ERPU;
 
 namespace FORM.SADM0107.Persistence
 {
@@ -7,7 +5,7 @@ namespace FORM.SADM0107.Persistence
     /// Holds the SQL text for the fund-tax consistency checks. Each method returns one batch whose
     /// rows share a single layout, so one grid can show results from either check.
     /// </summary>
-    class QueryConst
+    partial class QueryConst
     {
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace FORM.SADM0107.Persistence
 {
-    internal class QueryConst
+    internal partial class QueryConst
     {
         #region 조회용
 

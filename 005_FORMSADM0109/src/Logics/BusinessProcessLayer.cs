@@ -18,7 +18,6 @@ using Melralia.Interface.Business.DB;
 using Melralia.Fuzzy.Windows.UI;
 using Melralia.BizOn.AppVirtualzation;
 using Melralia.DBMS.Provider;
-using CONTROL.DatabaseExt;
 using System.Data;
 namespace FORM.SADM0109.Logics
 {

@@ -705,7 +705,7 @@ FROM   FTA_FFTRADE
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FITEM(string strWhere)
+        public static string Get_FTA_FITEM(string strWhere = null)
         {
             string strQry = @"
 SELECT CD_FITEM,
@@ -720,7 +720,7 @@ FROM   FTA_FITEM
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FIXAST(string strWhere)
+        public static string Get_FTA_FIXAST(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -740,7 +740,7 @@ FROM FTA_FIXAST
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FIXASTADD(string strWhere)
+        public static string Get_FTA_FIXASTADD(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -753,7 +753,7 @@ FROM FTA_FIXASTADD
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FIXASTADJN(string strWhere)
+        public static string Get_FTA_FIXASTADJN(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -766,7 +766,7 @@ FROM FTA_FIXASTADJN
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FIXASTLOG(string strWhere)
+        public static string Get_FTA_FIXASTLOG(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -791,7 +791,7 @@ FROM FTA_FIXFPLAN
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_FSUM(string strWhere)
+        public static string Get_FTA_FSUM(string strWhere = null)
         {
             string strQry = @"
 SELECT CD_FSUM,
@@ -940,7 +940,7 @@ FROM   FTA_ICFORW
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_LOANLOG(string strWhere)
+        public static string Get_FTA_LOANLOG(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -953,7 +953,7 @@ FROM FTA_LOANLOG
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_LOANMN(string strWhere)
+        public static string Get_FTA_LOANMN(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -967,7 +967,7 @@ FROM FTA_LOANMN
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_LOANPLAN(string strWhere)
+        public static string Get_FTA_LOANPLAN(string strWhere = null)
         {
             string strQry = @"
 SELECT KEY_PLAN,
@@ -1230,7 +1230,7 @@ FROM FTA_PNLU
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_PRDBILL(string strWhere)
+        public static string Get_FTA_PRDBILL(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1243,7 +1243,7 @@ FROM FTA_PRDBILL
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_PRDBILL2(string strWhere)
+        public static string Get_FTA_PRDBILL2(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1256,7 +1256,7 @@ FROM FTA_PRDBILL2
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_RCVBILL(string strWhere)
+        public static string Get_FTA_RCVBILL(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1270,7 +1270,7 @@ FROM FTA_RCVBILL
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_RCVBILL2(string strWhere)
+        public static string Get_FTA_RCVBILL2(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1401,7 +1401,7 @@ FROM FTA_UNPAYRVF
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTA_UNPAYRVS(string strWhere)
+        public static string Get_FTA_UNPAYRVS(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1586,7 +1586,7 @@ ORDER BY CODE;
 
         #region -- 계정과목
 
-        public static string Get_FTB_ACCTCD(string strWhere)
+        public static string Get_FTB_ACCTCD(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1607,7 +1607,7 @@ FROM FTB_ACCTCD
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_ACCTRMK(string strWhere)
+        public static string Get_FTB_ACCTRMK(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1626,7 +1626,7 @@ FROM FTB_ACCTRMK
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_ATCONF(string strWhere)
+        public static string Get_FTB_ATCONF(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1638,7 +1638,7 @@ FROM FTB_ATCONF
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_BJ(string strWhere)
+        public static string Get_FTB_BJ(string strWhere = null)
         {
             string strQry = @"
 SELECT KEY_ACCTIT,
@@ -1655,7 +1655,7 @@ FROM   FTB_BJ
 
         #endregion
 
-        public static string Get_FTB_FIELD(string strWhere)
+        public static string Get_FTB_FIELD(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1668,7 +1668,7 @@ FROM FTB_FIELD
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_FLDMONEY(string strWhere)
+        public static string Get_FTB_FLDMONEY(string strWhere = null)
         {
             string strQry = @"
 SELECT CD_FIELD,
@@ -1718,7 +1718,7 @@ FROM   FTB_OUTREM
             return AttachWhere(strQry, strWhere) + " LIMIT 1";
         }
 
-        public static string Get_FTB_OUTRMA(string strWhere)
+        public static string Get_FTB_OUTRMA(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1737,7 +1737,7 @@ FROM FTB_OUTRMA
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_OUTRSU(string strWhere)
+        public static string Get_FTB_OUTRSU(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1755,7 +1755,7 @@ FROM FTB_OUTRSU
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_PJT(string strWhere)
+        public static string Get_FTB_PJT(string strWhere = null)
         {
             string strQry = @"
 SELECT 
@@ -1822,7 +1822,7 @@ FROM FTB_TRADE
             return AttachWhere(strQry, strWhere);
         }
 
-        public static string Get_FTB_TRADEA(string strWhere)
+        public static string Get_FTB_TRADEA(string strWhere = null)
         {
             string strQry = @"
 SELECT 

@@ -1179,8 +1179,8 @@ namespace FORM.SuperPlus.Browser.Base
 					if (System.Windows.Forms.Cursor.Current == System.Windows.Forms.Cursors.Default)
 					{
 						// Capture is released before the message is sent to the form's own handle.
-						ReleaseCapture();
-						SendMessage(this.Handle, 0xA1, 0x2, 0);
+						// Mono has no ReleaseCapture: there the window is not dragged by its caption.
+						try { ReleaseCapture(); SendMessage(this.Handle, 0xA1, 0x2, 0); } catch (EntryPointNotFoundException) { }
 					}
 				}
 			}

@@ -196,7 +196,7 @@ namespace FORM.SuperPlus.Browser.Controls
                     	_searchBox.Focus();
                     	// A Return KeyUp is posted to the box so its KeyUp handler reports the
                     	// choice. Posting queues it after the focus change.
-                    	PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(Keys.Return), (0));
+                    	try { PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(Keys.Return), (0)); } catch (EntryPointNotFoundException) { } // not on Mono
 					}
 					return;
 				}
@@ -289,7 +289,7 @@ namespace FORM.SuperPlus.Browser.Controls
 				this.Parent.Hide();
 				
 				_searchBox.Focus();
-                PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(e.KeyCode), (0));
+                try { PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(e.KeyCode), (0)); } catch (EntryPointNotFoundException) { } // not on Mono
 
 			} else if (e.KeyCode == Keys.Escape) {
 				this.Parent.Hide();
@@ -300,7 +300,7 @@ namespace FORM.SuperPlus.Browser.Controls
 				// the box.
 				_searchBox.Select(_searchBox.Text.Length, 1);
 				_searchBox.Focus();
-                PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(e.KeyCode), (0));
+                try { PostMessage(_searchBox.Handle, WM_KEYUP, Convert.ToInt32(e.KeyCode), (0)); } catch (EntryPointNotFoundException) { } // not on Mono
 			}
 			this.Invalidate();
 			_keyPressed = false;

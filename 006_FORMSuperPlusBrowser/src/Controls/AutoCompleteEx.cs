@@ -324,7 +324,8 @@ namespace FORM.SuperPlus.Browser.Controls
 						_form.Location = location;
 						// 4 is the ShowWindow code for showing without activating, so focus and
 						// typing stay in the text box.
-						ShowWindow(_form.Handle, WM_SHOWNOACTIVATE);
+						// Mono has no ShowWindow: there the popup is shown and the focus given back to the box.
+						try { ShowWindow(_form.Handle, WM_SHOWNOACTIVATE); } catch (EntryPointNotFoundException) { _form.Show(); _searchBox.Focus(); }
 					} else {
 						_form.DataSource = null;
 						_form.Hide();

@@ -433,7 +433,7 @@ namespace FORM.SuperPlus.Browser.Controls
             if (_bigMenuList != null && _bigMenuList.Count > 0)
             {
                 IPlusMenu iplus = (IPlusMenu)_bigMenuList[0].Tag;
-                _menuToolBar.RecentMenuProc(true, iplus.moduleID, (Control)sender,슈퍼북모듈);
+                _menuToolBar.RecentMenuProc(true, iplus.moduleID, (System.Windows.Forms.Control)sender,슈퍼북모듈);
             }
 
         }

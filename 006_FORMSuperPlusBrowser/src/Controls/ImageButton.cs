@@ -10,7 +10,7 @@ namespace FORM.SuperPlus.Browser.Controls
     /// an optional 5-pixel shadow can be drawn on top.
     /// </summary>
     [ToolboxItem(true)]    
-    public class ImageButton : Control       
+    public class ImageButton : System.Windows.Forms.Control       
     {        
         private Image _ImgOver = null;        
         private Image _ImgNormal = null;        

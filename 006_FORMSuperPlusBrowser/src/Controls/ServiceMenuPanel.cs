@@ -22,7 +22,7 @@ namespace FORM.SuperPlus.Browser.Controls
         private MID_MENU_STATE _state = MID_MENU_STATE.Open;
         private PictureBox _coreTitle;
         private MID_MENU_TYPE _menuTpye;
-        private Control _menuToolBar = null;
+        private System.Windows.Forms.Control _menuToolBar = null;
 
         private Brush _titleBrush;
         private int _titleHeight;
@@ -351,7 +351,7 @@ namespace FORM.SuperPlus.Browser.Controls
             }
         }
 
-        public Control MenuToolbar
+        public System.Windows.Forms.Control MenuToolbar
         {
             set
             {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace FORM.SuperPlus.Browser.Controls
 {
-	public class VCTextBox : Control
+	public class VCTextBox : System.Windows.Forms.Control
 	{
 		private System.Drawing.Image activatedBackgroundImage = null;
 		private Image deactivatedBackgroundImage = null;

@@ -192,7 +192,7 @@ namespace FORM.SuperPlus.Browser.Controls
 		{
 			// The close button sits in this tab's Controls, so its Parent is the tab. Tag must
 			// hold the owning mTabMdiSingle or the cast throws.
-			mTabButton mTabBtn = (mTabButton)((Control)sender).Parent;
+			mTabButton mTabBtn = (mTabButton)((System.Windows.Forms.Control)sender).Parent;
 			mTabMdiSingle owner = (mTabMdiSingle)mTabBtn.Tag;
 
 			foreach (mTabButton mtb in owner.DicButton.Keys)

@@ -240,7 +240,7 @@ namespace FORM.SuperPlus.Browser.Dialog
         /// </summary>
         private void OnThumbnailContent_ClickThumbnailItem(object sender, System.EventArgs e)
         {
-            Control _ThumbNail = sender as Control;
+            System.Windows.Forms.Control _ThumbNail = sender as System.Windows.Forms.Control;
             if (_ThumbNail == null)
                 return;
 

@@ -62,7 +62,7 @@ namespace FORM.SuperPlus.Browser.Dialog
         private void labelMenu_Paint(object sender, PaintEventArgs e)
         {
             Rectangle rt = new Rectangle(0,0,this.ClientRectangle.Width, 5);
-            using (Image img = Utility.Drawing.CreateStretchImage(Resources.menu_shadow, rt))
+            using (Image img = Melralia.BizOn.Windows.Forms.Utility.Drawing.CreateStretchImage(Resources.menu_shadow, rt))
             {
                 e.Graphics.DrawImage(img, 0, 0, this.ClientRectangle.Width, 5);
             }

@@ -141,9 +141,9 @@ namespace FORM.SuperPlus.Browser.Dialog
         /// 컨텐츠 제어 넣어주기
         /// </summary>
         /// <param name="content"></param>
-        public void SetContent(Control content)
+        public void SetContent(System.Windows.Forms.Control content)
         {
-            Control control = content;
+            System.Windows.Forms.Control control = content;
             if (control == null) return;
 
             // Content fills the client area inside the 4-pixel padding: 361 by 426 gives (4, 4)

@@ -311,7 +311,7 @@ namespace FORM.SuperPlus.Browser.Dialog
         /// 컨텐츠 실행
         /// </summary>
         /// <param name="control"></param>
-        public void SetContent(Control control)
+        public void SetContent(System.Windows.Forms.Control control)
         {
         }
         /// <summary>

@@ -19,7 +19,7 @@ namespace FORM.SuperPlus.Browser.Login {
         /// NONE is the field default. The PType setter gives NONE the same branding as the CPA
         /// editions, because only the two LANNOLIN values take the first branch.
         /// </summary>
-        public enum ProductType { NONE = 0, CPA_EDU, CPA_EXEM, LANNOLIN_EDU, LANNOLIN_EXEM };
+        public enum ProductType { NONE = 0, CPA_EDU, CPA_EXEM, LANNOLIN_EDU, LANNOLIN_EXEM, KCCI_EDU };
 
         public event EventHandler<MetroCommandEventArgs> OnMetroCommand;
 

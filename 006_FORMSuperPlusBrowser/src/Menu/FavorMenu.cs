@@ -373,7 +373,7 @@ namespace FORM.SuperPlus.Browser.Menu
         {
             // Every control in the panel is cast to FavorMenuPanel; InitFavorMenu adds nothing
             // else, and any other control type would throw here.
-            foreach (Control menu in _FavorMenuLayoutPanel.Controls)
+            foreach (System.Windows.Forms.Control menu in _FavorMenuLayoutPanel.Controls)
             {
                 FavorMenuPanel favorMenu = (FavorMenuPanel)menu;
 

@@ -15,7 +15,7 @@ namespace FORM.SuperPlus.Browser.Menu
 		private MID_MENU_STATE _state = MID_MENU_STATE.Open;
 		private Font _fovorMenuFont = new Font("굴림체", 9);
 		private List<mMenuButton> _fovorMenuList = new List<mMenuButton>();
-		private Control _menuToolBar = null;
+		private System.Windows.Forms.Control _menuToolBar = null;
 
 		private int _menuHeight = 23;
 		private int _menuWidth = 197;
@@ -484,7 +484,7 @@ namespace FORM.SuperPlus.Browser.Menu
 				this._titleWidth = value;
 			}
 		}
-		public Control MenuToolbar
+		public System.Windows.Forms.Control MenuToolbar
 		{
 			set
 			{

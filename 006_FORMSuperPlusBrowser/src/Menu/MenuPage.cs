@@ -585,11 +585,11 @@ namespace FORM.SuperPlus.Browser.Menu
             bool exit = false;
             // Looks two levels down, page to group panel to button. Controls at other depths are
             // ignored.
-            foreach (Control con in panel.Controls)
+            foreach (System.Windows.Forms.Control con in panel.Controls)
             {
                 if (con != null)
                 {
-                    foreach (Control con2 in con.Controls)
+                    foreach (System.Windows.Forms.Control con2 in con.Controls)
                     {
                         if (con2 is mMenuButton)
                         {

@@ -1260,9 +1260,9 @@ namespace FORM.SuperPlus.Browser.Menu
                 return false;
             // Pages hold group panels, and the group panels hold the buttons, so the search goes
             // two levels deep.
-            foreach (Control ctrl in panel.Controls)
+            foreach (System.Windows.Forms.Control ctrl in panel.Controls)
             {
-                foreach (Control childCtl in ctrl.Controls)
+                foreach (System.Windows.Forms.Control childCtl in ctrl.Controls)
                 {
                     if (childCtl is Controls.mMenuButton)
                     {

@@ -12,7 +12,7 @@ namespace FORM.SuperPlus.Browser.Menu
     public class PopupMenu : Form
     {
         private Font _midMenuFont 	= new Font("굴림체", 9, FontStyle.Regular);
-        private Control _menuToolBar = null;
+        private System.Windows.Forms.Control _menuToolBar = null;
         private List<mMenuButton> _midMenuList			= new List<mMenuButton>();
         private int _menuHeight = 0;
         private int _menuWidth = 0;
@@ -274,7 +274,7 @@ namespace FORM.SuperPlus.Browser.Menu
             set { _menuWidth = value; }
         }
 
-        public Control MenuToolbar
+        public System.Windows.Forms.Control MenuToolbar
         {
             set { _menuToolBar = value; }
         }

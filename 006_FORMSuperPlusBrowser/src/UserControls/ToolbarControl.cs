@@ -9,7 +9,7 @@ using FORM.SuperPlus.Browser.Controls;
 
 namespace FORM.SuperPlus.Browser.UserControls
 {
-    public class ToolbarControl : Control
+    public class ToolbarControl : System.Windows.Forms.Control
     {
         /// <summary>
         /// Assigned by the owner. MenuProc uses it without a null check.
@@ -221,7 +221,7 @@ namespace FORM.SuperPlus.Browser.UserControls
         {
             // A new stretched image is made on every paint. It is disposed in finally so it is
             // released even if DrawImage throws.
-            Image image = Utility.Drawing.CreateStretchImage(Properties.Resources.container_headermenubg, this.ClientRectangle.Width, this.ClientRectangle.Height);
+            Image image = Melralia.BizOn.Windows.Forms.Utility.Drawing.CreateStretchImage(Properties.Resources.container_headermenubg, this.ClientRectangle.Width, this.ClientRectangle.Height);
             try
             {
                 e.Graphics.DrawImage(image, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);

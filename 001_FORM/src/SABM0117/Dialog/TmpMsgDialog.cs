@@ -1,31 +1,21 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Melralia.Common.Forms;
 using Melralia.Framework.Windows.Interfaces;
 using Melralia.Windows.Print;
 
 using Melralia.Common.Controls;
-using SuperPlus.Data;
 
 using System.Data.Common;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using Melralia.Fuzzy.Framework;
-using Melralia.Fuzzy.Windows.Shared;
 using Melralia.Fuzzy.History;
 using Melralia.Fuzzy.Windows.UI;
 using Melralia.Fuzzy.Windows.UI.UIElements;
-using Melralia.Fuzzy.Windows.UI.CustomControls;
 
-using Melralia.QReport;
 using Melralia.Fuzzy.Windows.Interface;
 
 using Melralia.ERPU;
-using Melralia.ERPU.Control;
-using Melralia.ERPU.MF.Control;
-using Melralia.ERPU.MF.General;
-using FORM.SABM0117.Report;
 using Melralia.Framework.Windows.UI;
-using Melralia.Fuzzy.Windows.UI.UIElements.ExceptionStyles;
 
 namespace FORM.SABM0117.Dialog
 { 

@@ -6,7 +6,6 @@ using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
 using Melralia.Interface.Business.Object;
-using Melralia.BizOn.SmartA.ExpansionPack.Helpers;
 using EAF.Interface;
 
 namespace FORM.SABM0117.Logics

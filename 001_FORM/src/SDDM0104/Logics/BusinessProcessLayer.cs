@@ -3,6 +3,7 @@ using Melralia.BizOn.SmartA.ExpansionPack.Objects;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
 using CONTROL.DatabaseExt;
+using QueriesString_SDB = FORM.SWDM0110.Logics.QueriesString_SDB;
 
 namespace FORM.SDDM0104.Logics
 {

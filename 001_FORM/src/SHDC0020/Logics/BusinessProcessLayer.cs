@@ -6,8 +6,8 @@ using Melralia.Interface.Business;
 using Melralia.Interface.Business.DB;
 using Melralia.Interface.Data;
 using Melralia.Interface.Business.Object;
-using Melralia.BizOn.SmartA.ExpansionPack.Helpers;
 using EAF.Interface;
+using QueriesString_SDB = FORM.SABM0117.Logics.QueriesString_SDB;
 
 namespace FORM.SHDC0020.Logics
 {

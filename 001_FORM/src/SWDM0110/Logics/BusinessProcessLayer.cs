@@ -6,6 +6,7 @@ using Melralia.Interface.Business.DB;
 using Melralia.BizOn.SmartA.ExpansionPack;
 using Melralia.BizOn.SmartA.ExpansionPack.Objects;
 using CONTROL.DatabaseExt;
+using QueryConst = FORM.SDDM0104.Logics.QueryConst;
 
 namespace FORM.SWDM0110.Logics
 {  

@@ -60,6 +60,10 @@ namespace Melralia.Factory
             {
                 return new MainForm();
             }
+            if (identity == "DIALOG.SideHelpWindow.BusinessDialog")
+            {
+                return new DIALOG.SideHelpWindow.BusinessDialog();
+            }
             
 			// Unknown identities end here, after the domain marker has already been written.
 			throw new Exception("'" + Assembly.GetExecutingAssembly().ManifestModule.ToString() + "' 어셈블리는 '" + identity + "' 클래스를 지원하지 않습니다.");
@@ -75,6 +79,7 @@ namespace Melralia.Factory
             classIDList.Add("FORM.SuperPlus.Browser.ViewContainer0");
             classIDList.Add("FORM.SuperPlus.Browser.ViewContainer1");
             classIDList.Add("FORM.SuperPlus.Browser.ViewContainer2");
+            classIDList.Add("DIALOG.SideHelpWindow.BusinessDialog");
             return classIDList;
         }
         #endregion

@@ -1,0 +1,146 @@
+namespace FORM.SADM0107.Logics
+{
+    public partial class QueriesString_SDB
+    {
+        /// <summary>
+        /// 전표번호 중복: 일반전표(1~50000)의 입금/출금 전표와 매입매출전표(50001~99999) 머리의 같은 일자/번호
+        /// </summary>
+        public static string FADM0107_MR_CHECK_ACTTAX_DUP()
+        {
+            return @"
+SELECT 'FAERR0058' AS ERR_CODE, DA_DATE, NO_ACCT, 1 AS GB_ACTTAX
+FROM FTA_ACTTAX2
+WHERE TY_GUBN IN (1,2) AND NO_ACCT BETWEEN 1 AND 50000
+GROUP BY DA_DATE, NO_ACCT
+HAVING COUNT(NO_ACCT) > 1
+
+UNION ALL
+
+SELECT 'FAERR0059' AS ERR_CODE, DA_DATE, NO_ACCT, 2 AS GB_ACTTAX
+FROM FTA_ACTTAX1
+WHERE NO_ACCT BETWEEN 50001 AND 99999
+GROUP BY DA_DATE, NO_ACCT
+HAVING COUNT(NO_ACCT) > 1
+
+ORDER BY ERR_CODE, DA_DATE, NO_ACCT";
+        }
+
+        /// <summary>
+        /// 회계 DB 의 트리거 목록
+        /// </summary>
+        public static string FADM0107_MR_CHECK_FUZZY2_TRIGGER()
+        {
+            return @"
+SELECT name AS NM_TRIGGER, tbl_name AS NM_TABLE
+FROM sqlite_master
+WHERE type = 'trigger'
+ORDER BY name";
+        }
+
+        /// <summary>
+        /// 차입금 자료정리: 지워진 전표를 가리키는 회계기간({0}~{1}) 안의 차입금 내역을 지운다.
+        /// </summary>
+        public static string FADM0107_MU_RECOVER_FUND_LOANLOG()
+        {
+            return @"
+CREATE TEMP TABLE ERR_RESULT_TMP
+AS
+SELECT
+	'' AS ERR_CODE,
+	'' AS DA_DATE,
+	'' AS NO_BILL,
+	0 AS CNT,
+	0 AS GB_FUND;
+
+DELETE FROM ERR_RESULT_TMP;
+
+CREATE TEMP TABLE TMP
+AS
+SELECT L2.DA_SLIP AS DA_DATE, L1.NO_LOAN AS NO_BILL, L2.SQ_ACTTAX2
+FROM FTA_LOANLOG L2
+LEFT OUTER JOIN FTA_ACTTAX2 T ON L2.SQ_ACTTAX2 = T.SQ_ACTTAX2
+LEFT OUTER JOIN FTA_LOANMN L1 ON L2.PRD_ACCOUNTS = L1.PRD_ACCOUNTS AND L2.KEY_LOAN = L1.KEY_LOAN
+WHERE L2.SQ_ACTTAX2 IS NOT NULL AND T.SQ_ACTTAX2 IS NULL
+  AND L2.DA_SLIP BETWEEN '{0}' AND '{1}';
+
+INSERT INTO ERR_RESULT_TMP
+SELECT 'FUREC1D01' AS ERR_CODE, DA_DATE, NO_BILL, 0 AS CNT, 4 AS GB_FUND FROM TMP;
+
+DELETE FROM FTA_LOANLOG
+WHERE SQ_ACTTAX2 IN (SELECT SQ_ACTTAX2 FROM TMP);
+";
+        }
+
+        public static string FADM0107_MU_RECOVER_FUND_LOANLOG_SELECT()
+        {
+            return @"
+SELECT ERR_CODE, DA_DATE, NO_BILL, CNT, GB_FUND
+FROM ERR_RESULT_TMP
+ORDER BY ERR_CODE, DA_DATE";
+        }
+
+        /// <summary>
+        /// 미불관리 자료정리: 지워진 전표를 가리키는 미불 반제 내역을 지운다.
+        /// </summary>
+        public static string FADM0107_MU_RECOVER_FUND_UNPAYRVS_CREATE()
+        {
+            return @"
+CREATE TEMP TABLE ERR_RESULT_TMP
+AS
+SELECT
+	'' AS ERR_CODE,
+	'' AS DA_DATE,
+	'' AS NO_BILL,
+	0 AS CNT,
+	0 AS GB_FUND;
+
+DELETE FROM ERR_RESULT_TMP;
+
+CREATE TEMP TABLE TMP
+AS
+SELECT U.DA_ABILL AS DA_DATE, UF.NO_UNPAYRCV AS NO_BILL, U.SQ_ACTTAX2
+FROM FTA_UNPAYRVS U
+LEFT OUTER JOIN FTA_ACTTAX2 T ON U.SQ_ACTTAX2 = T.SQ_ACTTAX2
+LEFT OUTER JOIN FTA_UNPAYRVF UF ON U.PRD_ACCOUNTS = UF.PRD_ACCOUNTS AND U.SQ_UNPAYRCV = UF.SQ_UNPAYRCV
+WHERE U.SQ_ACTTAX2 IS NOT NULL AND T.SQ_ACTTAX2 IS NULL;
+
+INSERT INTO ERR_RESULT_TMP
+SELECT 'FUREC1E01' AS ERR_CODE, DA_DATE, NO_BILL, 0 AS CNT, 5 AS GB_FUND FROM TMP;
+
+DELETE FROM FTA_UNPAYRVS
+WHERE SQ_ACTTAX2 IN (SELECT SQ_ACTTAX2 FROM TMP);
+";
+        }
+
+        public static string FADM0107_MU_RECOVER_FUND_UNPAYRVS_SELECT()
+        {
+            return @"
+SELECT ERR_CODE, DA_DATE, NO_BILL, CNT, GB_FUND
+FROM ERR_RESULT_TMP
+ORDER BY ERR_CODE, DA_DATE";
+        }
+
+        /// <summary>
+        /// 계좌관리: 매입매출 머리(FTA_ACTTAX1)가 없어진 분개 줄
+        /// </summary>
+        public static string USER_FTA_ACTTAX2_SELECT()
+        {
+            return @"
+SELECT T2.SQ_ACTTAX2, T2.DA_DATE, T2.NO_ACCT
+FROM FTA_ACTTAX2 T2
+LEFT OUTER JOIN FTA_ACTTAX1 T1 ON T2.SQ_ACTTAX1 = T1.SQ_ACTTAX1
+WHERE COALESCE(T2.SQ_ACTTAX1, 0) <> 0 AND T1.SQ_ACTTAX1 IS NULL
+ORDER BY T2.DA_DATE, T2.NO_ACCT";
+        }
+
+        /// <summary>
+        /// 분개 줄 하나를 지운다. {0}: SQ_ACTTAX2
+        /// </summary>
+        public static string USER_FTA_ACTTAX2_DELETE()
+        {
+            return @"
+DELETE FROM FTA_ACTTAX2
+WHERE SQ_ACTTAX2 = {0}";
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FORM.SuperPlus.Browser
+{
+    public enum CurrentWizardPage
+    {
+        SelectRegisterMethod, AutoSearch, ManualRegister
+    }
+}

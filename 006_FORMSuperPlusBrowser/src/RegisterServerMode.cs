@@ -1,0 +1,7 @@
+namespace FORM.SuperPlus.Browser
+{
+    public enum RegisterServerMode
+    {
+        Unknown, Auto, Manual
+    }
+}

@@ -1,0 +1,7 @@
+namespace FORM.SuperPlus.Browser.Temp.Controls
+{
+    public enum ImageAlign
+    {
+        Left, Right
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for the third-party grid (C1FlexGrid), built on the WinForms DataGridView.
+namespace C1.Win.C1FlexGrid
+{
+    public delegate void OwnerDrawCellEventHandler(object sender, OwnerDrawCellEventArgs e);
+}

@@ -1,0 +1,19 @@
+// Stand-in for the vendor framework: reports the exceptions nothing caught (the host hands Application.ThreadException here).
+using System;
+using System.Windows.Forms;
+
+namespace Melralia.Fuzzy.Framework
+{
+    public class UnhandledExceptionMonitor
+    {
+        public event EventHandler<Melralia.Digital.ExeceptionMonitor.UnhandledExceptionEventArgs> OnReportUnhandledException;
+
+        /// <summary>Tells the subscribers (the shell shows its own message for known failures); otherwise shows the exception.</summary>
+        public void Report(Exception exception)
+        {
+            var args = new Melralia.Digital.ExeceptionMonitor.UnhandledExceptionEventArgs { Exception = exception };
+            if (OnReportUnhandledException != null) OnReportUnhandledException(this, args);
+            else MessageBox.Show(exception.Message, exception.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}

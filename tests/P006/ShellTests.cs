@@ -1,0 +1,412 @@
+extern alias P006;
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Melralia.Fuzzy.Framework;
+using Melralia.Fuzzy.Windows.Business.Data.Main;
+using Melralia.Fuzzy.Windows.UI.Forms;
+using Melralia.Interface.Business;
+using Xunit;
+using Shell = P006::FORM.SuperPlus.Browser;
+
+namespace Tests.P006
+{
+    /// <summary>
+    /// Part 006, the main shell, started as the launcher starts it, on a temp copy of the seed
+    /// (company 1001, period 5, user ADMIN, the programs of parts 001..005 in the menus).
+    /// </summary>
+    public class ShellTests : IDisposable
+    {
+        private readonly string root;
+        private readonly List<string> messages = new List<string>();
+        private readonly Shell.MainForm main;
+        private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
+
+        /// <summary>The shell's files beside the program that tests write: kept and put back.</summary>
+        private static readonly string[] ConfigFiles = { @"config/Repository.xml", @"\Config\RecentForms.xml", @"\config\DatabaseSetting.xml", @"\config\Notice.xml" };
+
+        public ShellTests()
+        {
+            foreach (string name in ConfigFiles)
+            {
+                string file = name.StartsWith("\\") ? FuzzyFramework.BaseDirectory + name : Path.Combine(FuzzyFramework.BaseDirectory, name);
+                savedFiles[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            }
+            root = Path.Combine(Path.GetTempPath(), "p006-" + Guid.NewGuid().ToString("N"));
+            Launcher.Host.CreateDataRoot(root, Launcher.Host.FindDbFolder());
+            Launcher.Host.BuildWorkspace(root, "1001", "ADMIN", "1");
+            DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return DialogResult.Yes; };
+            main = (Shell.MainForm)Launcher.Host.CreateMainForm();
+            main.Show();
+            Pump(() => main.LoginUser.ToolStripMenu != null, 20000);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f != main) f.Dispose();
+            main.Dispose();
+            DzSpMessageBox.Answer = null;
+            foreach (KeyValuePair<string, byte[]> saved in savedFiles)
+            {
+                if (saved.Value != null) File.WriteAllBytes(saved.Key, saved.Value);
+                else if (File.Exists(saved.Key)) File.Delete(saved.Key);
+            }
+            try { Directory.Delete(root, true); } catch (IOException) { }
+        }
+
+        private static void Pump(Func<bool> done, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        private IPlusMenu Menu(string menuID)
+        {
+            return main.LoginUser.ToolStripMenu.Values.SelectMany(l => l.Values).SelectMany(m => m).First(m => m.menuID == menuID);
+        }
+
+        private string TabOf(string menuID)
+        {
+            return main.TabController.TabSingle.DicButton.Keys.Select(b => b.Name).FirstOrDefault(n => n.StartsWith(menuID + "/"));
+        }
+
+        [Fact]
+        public void StartShowsCompanyPeriodAndTheSeededMenus()
+        {
+            Assert.Contains("[1001] (주)한빛상사", Field<Control>(main, "compChangeButton").Text);
+            Assert.StartsWith("5기 2024.01.01-2024.12.31", Field<Control>(main, "seasonChangeButton").Text);
+            Assert.Equal(new[] { "FA", "FD", "FH", "FS", "FW" }, main._menuToolBar.ModuleInfo.Keys.OrderBy(k => k));
+            string[] programs = { "SABM0117", "SWDM0110", "SHDC0020", "SDDM0104", "SADM0103", "SADM0104", "SADM0107", "SADM0109" };
+            foreach (string id in programs) Assert.Equal(id, Menu(id).menuID);
+        }
+
+        /// <summary>Answers the next modal dialog of type T with the given action, from the message loop.</summary>
+        private static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        private static TControl Child<TControl>(Control parent, string name) where TControl : Control
+        {
+            return (TControl)parent.Controls.Find(name, true).First();
+        }
+
+        private string ReadMaster(string sql)
+        {
+            using (var con = Melralia.Fuzzy.Data.SdbDatabase.OpenFile(Melralia.Fuzzy.Data.SdbDatabase.GetFile(null, null, 0)))
+                return Convert.ToString(Melralia.Fuzzy.Data.SdbDatabase.Scalar(con, null, sql));
+        }
+
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in All(n.Nodes)) yield return c;
+            }
+        }
+
+        [Fact]
+        public void TreeMenuRunsAProgramInATabOnceAndTheTabCloses()
+        {
+            main._menuToolBar.ShowTreeMenu("FS", null, null);
+            var tree = Application.OpenForms.OfType<Shell.Menu.WorkToolBarTreeMenu>().Single();
+            TreeView view = Field<TreeView>(tree, "_treeviewMenu");
+            TreeNode node = All(view.Nodes).First(n => n.Text.Contains("회사코드변환"));
+            tree.GetType().GetMethod("RunMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { node });
+            string tab = TabOf("SADM0103");
+            Assert.Equal("SADM0103/FS/1001/G5", tab);
+
+            Shell.Framework.RunMenu(Menu("SADM0103"), false);
+            Assert.Single(main.TabController.TabSingle.DicButton.Keys.Where(b => b.Name == tab));
+
+            main.TabController.DeleteTab(tab);
+            Assert.Null(TabOf("SADM0103"));
+        }
+
+        [Fact]
+        public void FullMenuPageShowsTheSiteMapAndItsButtonRunsTheProgram()
+        {
+            var tabs = main.TabController.TabSingle;
+            tabs.GetType().GetMethod("btnTotMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { null, EventArgs.Empty });
+            Assert.Contains(tabs.DicButton.Keys, b => b.Name == "MenuPage");
+            var buttons = Descendants(main.SiteMapMenuPageEx).OfType<Shell.Controls.mMenuButton>().ToList();
+            // The page shows the module of the last menu run (the first module before any).
+            var button = buttons.First(b => b.Tag is IPlusMenu && ((IPlusMenu)b.Tag).bMenu);
+            IPlusMenu program = (IPlusMenu)button.Tag;
+            Assert.Equal(Menu(program.menuID).menuName, program.menuName);
+            button.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.Equal(program.menuID + "/" + program.moduleID + "/1001/G5", TabOf(program.menuID));
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void ProgramsOfPart001OpenFromTheAssemblyThatServesThem()
+        {
+            foreach (string id in new[] { "SABM0117", "SHDC0020", "SWDM0110", "SDDM0104", "SADM0104", "SADM0107", "SADM0109" })
+            {
+                Shell.Framework.RunMenu(Menu(id), false);
+                Assert.NotNull(TabOf(id));
+            }
+            string dir = "", file = "";
+            Shell.Framework.GetExecuteFilePath("FORM.SHDC0020", "2024", ref dir, ref file);
+            Assert.Equal("FORM.SABM0117.dll", file);
+        }
+
+        [Fact]
+        public void AProgramNamedOnlyByAStringEndsAtTheLoadersErrorPath()
+        {
+            IPlusMenu missing = new IPlusMenu { menuID = "SABC0102", menuName = "회사등록", moduleID = "FA", bMenu = true };
+            Shell.Framework.RunMenu(missing, false);
+            Assert.Null(TabOf("SABC0102"));
+            Assert.Contains(messages, m => m.Contains("회사등록"));
+        }
+
+        [Fact]
+        public void CompanyChangeMakesTheChosenCompanyTheWorkspacesAndClosesMenus()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0107"), false);
+            WhenShown<Shell.AcademyProductDialog>(d =>
+            {
+                ListView list = Child<ListView>(d, "listCompany");
+                list.Items.Cast<ListViewItem>().First(i => i.Text == "1002").Selected = true;
+                Child<Button>(d, "btnOK").PerformClick();
+            });
+            main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.회사변경) });
+
+            Assert.Equal("1002", FuzzyFramework.Workspace.WorkspaceContext.Connection.회사);
+            Assert.Contains("[1002] 새봄유통", Field<Control>(main, "compChangeButton").Text);
+            Assert.StartsWith("3기", Field<Control>(main, "seasonChangeButton").Text);
+            Assert.Equal(8, main.LoginUser.ToolStripMenu.Values.SelectMany(l => l.Values).SelectMany(m => m).Count(m => m.bMenu));
+            Assert.Null(TabOf("SADM0107"));
+        }
+
+        [Fact]
+        public void PeriodChangeWritesFtbComAndTheCaptionFollows()
+        {
+            WhenShown<Shell.Dialogs.ChangeSeasonYearDialog>(d =>
+            {
+                Child<NumericUpDown>(d, "numNumber").Value = 6;
+                Child<DateTimePicker>(d, "dateFrom").Value = new DateTime(2025, 1, 1);
+                Child<DateTimePicker>(d, "dateTo").Value = new DateTime(2025, 12, 31);
+                Child<Button>(d, "btnOK").PerformClick();
+            });
+            main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.기수연도변경) });
+
+            Assert.Equal("6|20250101|20251231", ReadMaster("SELECT PRD_ACCOUNTS || '|' || DA_ACCBEGIN || '|' || DA_ACCEND FROM FTB_COM WHERE CD_COM = '1001'"));
+            Assert.Equal("6", FuzzyFramework.Workspace.WorkspaceContext.Connection.기수);
+            Assert.StartsWith("6기 2025.01.01-2025.12.31", Field<Control>(main, "seasonChangeButton").Text);
+        }
+
+        [Fact]
+        public void PeriodDialogRefusesAPeriodLongerThanAYear()
+        {
+            WhenShown<Shell.Dialogs.ChangeSeasonYearDialog>(d =>
+            {
+                Child<DateTimePicker>(d, "dateFrom").Value = new DateTime(2025, 1, 1);
+                Child<DateTimePicker>(d, "dateTo").Value = new DateTime(2026, 1, 1);
+                Child<Button>(d, "btnOK").PerformClick();
+                d.DialogResult = DialogResult.Cancel;
+            });
+            main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.기수연도변경) });
+            Assert.Equal("5", ReadMaster("SELECT PRD_ACCOUNTS FROM FTB_COM WHERE CD_COM = '1001'"));
+            Assert.Contains(messages, m => m.Contains("회계기간"));
+        }
+
+        [Fact]
+        public void SearchWithOneHitRunsItAndWithSeveralOpensTheResults()
+        {
+            MethodInfo search = main.GetType().GetMethod("SearchSubject", BindingFlags.NonPublic | BindingFlags.Instance);
+            search.Invoke(main, new object[] { "지점데이터", "", "", "", "" });
+            Assert.NotNull(TabOf("SADM0109"));
+
+            WhenShown<Shell.Dialog.DlgSearchResult>(d => d.Close());
+            search.Invoke(main, new object[] { "마감후이월", "", "", "", "" });
+            Assert.Null(TabOf("SABM0117"));
+        }
+
+        [Fact]
+        public void QuickMenuRunsTheProgramChosen()
+        {
+            WhenShown<P006::DIALOG.QuickMenu.DzQuickMenu>(d =>
+            {
+                Child<TextBox>(d, "textSearch").Text = "코드변환";
+                Child<ListBox>(d, "listMenu").SelectedIndex = 1;
+                Child<ListBox>(d, "listMenu").Focus();
+                d.DialogResult = DialogResult.OK;
+            });
+            Message msg = new Message();
+            main.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { msg, Keys.W | Keys.Control });
+            Assert.NotNull(TabOf("SADM0104"));
+        }
+
+        [Fact]
+        public void RecentMenusAreKeptInRecentFormsXml()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+            string file = FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml";
+            MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.SetFilePath(file);
+            var first = MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.Read().First();
+            Assert.Equal("FS|시스템|SADM0104|코드변환|510|", first.MenuID);
+        }
+
+        [Fact]
+        public void FavouritesAreAddedRemovedAndKeptAcrossARestart()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0107"), false);
+            main._menuToolBar.UpdateFavorMenu("등록", TabOf("SADM0107"));
+            var again = new Shell.Menu.MenuToolBar(main);
+            foreach (var level in main._menuToolBar.IPlusToolStripMenu)
+                foreach (var menus in level.Value)
+                    foreach (IPlusMenu m in menus.Value) again.AddMenuItem(level.Key, menus.Key, m, again.IPlusToolStripMenu);
+            again.MakeFavorMenu();
+            Assert.Equal("SADM0107", again.IPlusFavorMenu[3].Values.Single().Single().menuID);
+
+            main._menuToolBar.UpdateFavorMenu("삭제", "SADM0107");
+            Assert.False(main._menuToolBar.IsFavorMenu("SADM0107", "FS", 0));
+        }
+
+        [Fact]
+        public void SplitViewHistoryAndTheKeptSplitChoice()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0103"), false);
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+            main.TabController.HistoryPrev();
+            Assert.StartsWith("SADM0103/", main.TabController.TabSingle.CurForm.Name);
+            main.TabController.HistoryNext();
+            Assert.StartsWith("SADM0104/", main.TabController.TabSingle.CurForm.Name);
+
+            main.DivideWindows(false);
+            Assert.True(main.TabController.Splitter);
+            Assert.True(main.TabController.TabMulti.tabSub.FindMenu(TabOf2("SADM0104")));
+            main.GetType().BaseType.GetMethod("SaveDivideHorizontal", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { false });
+            using (var r = new Melralia.Digital.SystemRepository.Repository("48F20D29-041D-4bcf-AC7B-3F50DCE07F4A"))
+                Assert.Equal("false", r.Get("Melralia/Digital/Application/iPlus/MainBrowser", "DivideHorizontal"));
+            main.DivideWindows(false);
+            Assert.False(main.TabController.Splitter);
+
+            Form program = main.TabController.TabSingle.CurForm;
+            main.TabController.TabSingle.DetachWindows();
+            Assert.True(program.TopLevel);
+            main.TabController.TabSingle.AttachWindows();
+            Assert.False(program.TopLevel);
+        }
+
+        private string TabOf2(string menuID)
+        {
+            return menuID + "/FS/1001/G5";
+        }
+
+        [Fact]
+        public void ManualServerRegistrationIsSavedWhereTheConversionsReadIt()
+        {
+            Shell.Helper.MyUtility.DatabaseSetting.Add(new[] { new Shell.Dialogs.ServerInfo { ServerName = "대전지점", IP = "127.0.0.2", Channel = "채널1" } });
+            var settings = Activator.CreateInstance(Assembly.Load("FORM.SADM0103").GetType("FORM.SADM0103.DBSettingMgr_NEW", true), true);
+            DataRow row = (DataRow)settings.GetType().GetMethod("GetItem").Invoke(settings, new object[] { "대전지점" });
+            Assert.True("127.0.0.2" == (string)row["IP_MASTER"], File.ReadAllText(Path.Combine(FuzzyFramework.BaseDirectory, "config/DatabaseSetting.xml")));
+            Assert.Equal("127.0.0.1", Melralia.BizOn.Windows.Forms.Utility.Network.GetLocalIPv4());
+        }
+
+        [Fact]
+        public void TheKeyLockServiceIsAskedOnThisMachineAndRefuses()
+        {
+            using (var service = new Shell.com.cyneno.cert.KeyLockAuthService())
+                Assert.StartsWith("http://127.0.0.1", service.Url);
+            // The registration dialog asks the service on loading: the refusal leaves its Load for the
+            // message loop's exception handler (the launcher's, which reports it to the shell) and the dialog stays open.
+            var thrown = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += handler;
+            try
+            {
+                bool shown = false;
+                WhenShown<Shell.Dialogs.DlgProgramReg>(d => { shown = d.Visible; d.Close(); });
+                using (var dialog = new Shell.Dialogs.DlgProgramReg())
+                {
+                    dialog.KeyLockID = "";
+                    dialog.ShowDialog();
+                }
+                Assert.True(shown);
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            Assert.IsType<System.Net.WebException>(Assert.Single(thrown));
+            Assert.Throws<Melralia.Exceptions.Certification.CertificationNotFoundException>(() => Melralia.Digital.Certification.Certification.CreateInstance());
+        }
+
+        [Fact]
+        public void NoticesComeFromTheNoticeFileAndAReadOneIsMarked()
+        {
+            File.WriteAllText(P006::Control.Update.UcUpdate.NoticeFile,
+                "<NOTICES><NOTICE><KEY_NT>7</KEY_NT><SUBJECT>연말정산 안내</SUBJECT><CONTENTS>본문</CONTENTS><YN_READ>N</YN_READ></NOTICE></NOTICES>");
+            var notice = new P006::Control.Update.UcUpdate();
+            notice.연결체크();
+            Assert.True(notice.bDbConn);
+            Assert.Equal(1, notice.Get_Notify_From_Main("연말").Rows.Count);
+            notice.Set_Notify_From_Main(7, "연말정산 안내");
+            Assert.Equal("Y", notice.Get_Notify_From_Main("").Rows[0]["YN_READ"]);
+            Assert.False(new P006::UpdateInfo.UpdateUtil("acd").Get_Update_bool());
+        }
+
+        [Fact]
+        public void TheSideHelpWindowIsLoadedBesideTheShell()
+        {
+            Assert.IsType<P006::DIALOG.SideHelpWindow.BusinessDialog>(main.SideHelpWindow);
+            Assert.Same(main, main.SideHelpWindow.BusinessFormHost);
+        }
+
+        [Fact]
+        public void ExitAsksFirstAndANoKeepsTheShellOpen()
+        {
+            DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return DialogResult.No; };
+            var e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            main.GetType().GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { e });
+            Assert.True(e.Cancel);
+            Assert.Single(messages);
+        }
+    }
+}

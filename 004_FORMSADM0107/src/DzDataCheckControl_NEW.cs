@@ -43,6 +43,14 @@ namespace FORM.SADM0107
             dzTextPanel1.HidePanelEvent += new EventHandler(dzTextPanel1_HidePanelEvent);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // The scan's message event is static: a closed tab must stop listening.
+            if (disposing)
+                BPMain전표_NEW.CheckMessageEvent -= new EventHandler<CheckEventArgs_NEW>(BPMain_CheckMessageEvent);
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             dzTabControlEx1 = new Melralia.Fuzzy.Windows.UI.UIElements.DzSpTabControlEx();

@@ -41,6 +41,7 @@ namespace Tests.P006
             Launcher.Host.CreateDataRoot(root, Launcher.Host.FindDbFolder());
             Launcher.Host.BuildWorkspace(root, "1001", "ADMIN", "1");
             DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return DialogResult.Yes; };
+            Shell.Framework.fromRunMenu = "";
             main = (Shell.MainForm)Launcher.Host.CreateMainForm();
             main.Show();
             Pump(() => main.LoginUser.ToolStripMenu != null, 20000);
@@ -187,6 +188,11 @@ namespace Tests.P006
                 Shell.Framework.RunMenu(Menu(id), false);
                 Assert.NotNull(TabOf(id));
             }
+            // Payroll reads its close catalogue from the year database: its list fills.
+            Form payroll = main.TabController.TabSingle.DicButton.First(p => p.Key.Name.StartsWith("SWDM0110/")).Value;
+            Func<int> rows = () => (Field<Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid>(payroll, "grid1").GetDataSource() as System.Data.DataTable)?.Rows.Count ?? 0;
+            Pump(() => rows() > 0, 5000);
+            Assert.NotEqual(0, rows());
             string dir = "", file = "";
             Shell.Framework.GetExecuteFilePath("FORM.SHDC0020", "2024", ref dir, ref file);
             Assert.Equal("FORM.SABM0117.dll", file);

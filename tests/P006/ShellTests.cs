@@ -155,6 +155,32 @@ namespace Tests.P006
             Assert.Null(TabOf("SADM0103"));
         }
 
+        private static void Invoke(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        [Fact]
+        public void ModuleButtonOpensTheBigMenuWhosePopupRunsAProgramAndListsTheRecentOnes()
+        {
+            Invoke(main._menuToolBar.ModuleInfo["FS"], "OnClick", EventArgs.Empty);
+            Assert.True(main.IsBigMenuShow());
+            var big = Field<Shell.Controls.BigMenuPanel>(main._menuToolBar, "_bigMenuPanel");
+            Shell.Controls.mMenuButton group = big.BigMenuList.Single();
+            Assert.Equal("데이터관리", group.Text);
+
+            Invoke(big, "btn_RunMidMenu", group, EventArgs.Empty);
+            var popup = main._menuToolBar._popupMenu;
+            Assert.True(popup.Visible);
+            Assert.Equal(new[] { "회사코드변환", "코드변환", "데이터체크", "지점데이터통합" }, popup.MidMenuList.Select(b => b.Text));
+            Invoke(popup, "btn_RunMenu", popup.MidMenuList[1], EventArgs.Empty);
+            Assert.Equal("SADM0104/FS/1001/G5", TabOf("SADM0104"));
+            Assert.False(main.IsBigMenuShow());
+
+            Invoke(big, "_recentBtn_Click", Field<Control>(big, "_recentBtn"), EventArgs.Empty);
+            Assert.Equal("코드변환", popup.MidMenuList.Single().Text);
+        }
+
         [Fact]
         public void FullMenuPageShowsTheSiteMapAndItsButtonRunsTheProgram()
         {
@@ -403,6 +429,11 @@ namespace Tests.P006
         {
             Assert.IsType<P006::DIALOG.SideHelpWindow.BusinessDialog>(main.SideHelpWindow);
             Assert.Same(main, main.SideHelpWindow.BusinessFormHost);
+
+            Invoke(Field<Control>(main._menuToolBar, "_knowledgeButton"), "OnClick", EventArgs.Empty);
+            var knowledge = Application.OpenForms.OfType<Shell.Menu.KnowledgeMenu>().Single();
+            Assert.True(knowledge.Visible);
+            Assert.Equal(new[] { "법령검색", "세무회계 지식", "아카데미" }, knowledge.MidMenuList.Select(b => b.Text));
         }
 
         [Fact]

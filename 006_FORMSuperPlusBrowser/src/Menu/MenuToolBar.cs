@@ -10,6 +10,7 @@ using Melralia.Fuzzy.Framework;
 using Melralia.Fuzzy.Windows.Business.Data.Main;
 using Melralia.Fuzzy.Windows.UI.Forms;
 using FORM.SuperPlus.Browser.Controls;
+using MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu;
 
 namespace FORM.SuperPlus.Browser.Menu
 {
@@ -25,6 +26,10 @@ namespace FORM.SuperPlus.Browser.Menu
 
         private MainForm _mainForm;
         private WorkToolBarTreeMenu _treeMenu = null;
+        private BigMenuPanel _bigMenuPanel = null;
+        private ImageButton _knowledgeButton = new ImageButton();
+        private KnowledgeMenu _knowledgeMenu = null;
+        private int _bigMenuWidth = 200;
         private Dictionary<string, ImageButton> _moduleInfo = new Dictionary<string, ImageButton>();
 
         public SortedDictionary<int, SortedDictionary<long, List<IPlusMenu>>> _iplusToolStripMenu = new SortedDictionary<int, SortedDictionary<long, List<IPlusMenu>>>();
@@ -44,6 +49,9 @@ namespace FORM.SuperPlus.Browser.Menu
             this.BackColor = Color.FromArgb(227, 234, 245);
             this.Name = "MenuToolBar";
             this.Text = "MenuToolBar";
+            _popupMenu.MenuToolbar = this;
+            _popupMenu.MenuHeight = 22;
+            _popupMenu.MenuWidth = 160;
         }
 
         public SortedDictionary<int, SortedDictionary<long, List<IPlusMenu>>> IPlusToolStripMenu
@@ -118,6 +126,35 @@ namespace FORM.SuperPlus.Browser.Menu
                 _moduleInfo.Add(module.moduleID, button);
                 this.Controls.Add(button);
             }
+
+            // Below the modules: the knowledge service links (KnowledgeMenu).
+            _knowledgeButton.Name = _knowledgeButton.Text = _knowledgeButton.ToolTipText = "지식서비스";
+            _knowledgeButton.Size = new Size(_moduleWidth - 6, 48);
+            _knowledgeButton.Location = new Point(3, y + 12);
+            _knowledgeButton.Click -= new EventHandler(knowledgeButton_Click);
+            _knowledgeButton.Click += new EventHandler(knowledgeButton_Click);
+            _knowledgeButton.Paint -= new PaintEventHandler(moduleButton_Paint);
+            _knowledgeButton.Paint += new PaintEventHandler(moduleButton_Paint);
+            this.Controls.Add(_knowledgeButton);
+        }
+
+        /// <summary>The links that KnowledgeMenu opens, in a menu beside the button.</summary>
+        private void knowledgeButton_Click(object sender, EventArgs e)
+        {
+            if (_knowledgeMenu == null || _knowledgeMenu.IsDisposed)
+            {
+                _knowledgeMenu = new KnowledgeMenu();
+                _knowledgeMenu.Owner = this;
+            }
+            Clear(_knowledgeMenu.MidMenuList);
+            _knowledgeMenu.Init();
+            foreach (string name in new string[] { "법령검색", "세무회계 지식", "아카데미" })
+                _knowledgeMenu.AddMenu(name, false);
+            _knowledgeMenu.MakeMidMenu();
+            _knowledgeMenu.StartPosition = FormStartPosition.Manual;
+            _knowledgeMenu.Location = _knowledgeButton.PointToScreen(new Point(_knowledgeButton.Width, 0));
+            _knowledgeMenu.Show();
+            _knowledgeMenu.BringToFront();
         }
 
         /// <summary>The module's name over its (blank placeholder) image.</summary>
@@ -139,7 +176,61 @@ namespace FORM.SuperPlus.Browser.Menu
             ImageButton button = (ImageButton)sender;
             foreach (ImageButton other in _moduleInfo.Values)
                 other.LastClick = other == button;
-            ShowTreeMenu(button.Name, null, button);
+            ShowBigMenu(button.Name);
+        }
+
+        /// <summary>
+        /// Widens the bar and shows the module's groups (level 2) in the big menu beside the buttons;
+        /// a group shows its programs in the popup menu. MainForm.InitMenuToolBarSize narrows it again.
+        /// </summary>
+        public void ShowBigMenu(string moduleID)
+        {
+            IPlusMenu module = (IPlusMenu)_moduleInfo[moduleID].Tag;
+            if (_bigMenuPanel == null)
+            {
+                _bigMenuPanel = new BigMenuPanel();
+                _bigMenuPanel._mainForm = _mainForm;
+                _bigMenuPanel.MenuToolbar = this;
+                _bigMenuPanel.MenuWidth = _bigMenuWidth;
+                _bigMenuPanel.MenuHeight = 24;
+                this.Controls.Add(_bigMenuPanel);
+            }
+            Clear(_bigMenuPanel.BigMenuList);
+            _bigMenuPanel.Init();
+            foreach (IPlusMenu group in Children(2, module.menuKey))
+                _bigMenuPanel.AddMenu(group.menuName, group, false);
+            _bigMenuPanel.MakeBigMenu();
+            _popupMenu.Visible = false;
+            this.Width = _moduleWidth + _bigMenuWidth;
+            _bigMenuPanel.SetBounds(_moduleWidth, 0, _bigMenuWidth, this.ClientSize.Height);
+            _bigMenuPanel.Visible = true;
+            this.Activate();
+        }
+
+        /// <summary>A menu's Init forgets its entries: they are disposed first, as they use the menu's font.</summary>
+        private static void Clear(List<mMenuButton> entries)
+        {
+            foreach (mMenuButton entry in entries)
+                entry.Dispose();
+        }
+
+        private List<IPlusMenu> Children(int level, long parentKey)
+        {
+            if (_iplusToolStripMenu.ContainsKey(level) && _iplusToolStripMenu[level].ContainsKey(parentKey))
+                return _iplusToolStripMenu[level][parentKey];
+            return new List<IPlusMenu>();
+        }
+
+        /// <summary>The arrow keys, Enter and Esc move in the big menu while it is open.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (_bigMenuPanel != null && _mainForm.IsBigMenuShow() && (keyData == Keys.Up || keyData == Keys.Down
+                || keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Return || keyData == Keys.Escape))
+            {
+                _bigMenuPanel.KeyProc(keyData);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>Opens the menu tree of a module next to its button.</summary>
@@ -170,6 +261,8 @@ namespace FORM.SuperPlus.Browser.Menu
         {
             if (_treeMenu != null && !_treeMenu.IsDisposed) _treeMenu.Visible = false;
             _popupMenu.Visible = false;
+            if (_knowledgeMenu != null && !_knowledgeMenu.IsDisposed) _knowledgeMenu.Visible = false;
+            if (IsHandleCreated && _mainForm.IsBigMenuShow()) _mainForm.InitMenuToolBarSize();
         }
 
         /// <summary>The site map, built from 전체메뉴 as LoadToolStripMenu builds the tree.</summary>
@@ -282,15 +375,57 @@ namespace FORM.SuperPlus.Browser.Menu
             Framework.RunMenu(menu, false);
         }
 
+        /// <summary>A program runs; a group of the big menu shows its programs (level 3) in the popup menu beside it.</summary>
         public void PopupExecuteMenuProc(bool bRun, IPlusMenu menu, mMenuButton button)
         {
-            if (bRun) RunProc(menu);
+            if (!bRun) return;
+            if (menu.bMenu)
+            {
+                RunProc(menu);
+                return;
+            }
+            Clear(_popupMenu.MidMenuList);
+            _popupMenu.Init();
+            foreach (IPlusMenu child in Children(3, menu.menuKey))
+                _popupMenu.AddMenu(child.menuName, child, !child.bMenu);
+            ShowPopupMenu(button);
         }
 
+        /// <summary>The recent menus (RecentMenuManager, "module|name|menu|menuName|parent|..." ids) of the module in the popup menu.</summary>
         public void RecentMenuProc(bool bShow, string moduleID, System.Windows.Forms.Control sender, bool superBook)
         {
-            if (bShow && _moduleInfo.ContainsKey(moduleID))
-                ShowTreeMenu(moduleID, null, sender);
+            if (!bShow) return;
+            Clear(_popupMenu.MidMenuList);
+            _popupMenu.Init();
+            foreach (RecentMenuItem item in RecentMenuManager.Read())
+            {
+                string[] ids = item.MenuID.Split('|');
+                if (ids.Length != 6 || ids[0] != moduleID) continue;
+                IPlusMenu menu = new IPlusMenu();
+                menu.moduleID = ids[0];
+                menu.moduleName = ids[1];
+                menu.menuID = ids[2];
+                menu.menuName = ids[3];
+                menu.parentKey = long.Parse(ids[4]);
+                menu.bMenu = true;
+                _popupMenu.AddMenu(menu.menuName, menu, false);
+            }
+            ShowPopupMenu(sender);
+        }
+
+        private void ShowPopupMenu(System.Windows.Forms.Control anchor)
+        {
+            _popupMenu.MakeMidMenu();
+            if (_popupMenu.MidMenuList.Count == 0)
+            {
+                _popupMenu.Visible = false;
+                return;
+            }
+            _popupMenu.StartPosition = FormStartPosition.Manual;
+            _popupMenu.Location = anchor.PointToScreen(new Point(anchor.Width, 0));
+            if (_popupMenu.Owner == null) _popupMenu.Owner = this;
+            _popupMenu.Show();
+            _popupMenu.BringToFront();
         }
 
         /// <summary>A service menu opens its page with the program the system gives for it.</summary>

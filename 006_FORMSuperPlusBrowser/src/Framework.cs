@@ -178,6 +178,23 @@ namespace FORM.SuperPlus.Browser
                 return repository.Get("Melralia/Digital/Application/iPlus/Knowledge", menuID, "");
         }
 
+        /// <summary>
+        /// The program of a recent-menu command "module|module name|menu|menu name|parent key|from"
+        /// (MainForm.AddRecentMenu), split at '|'. Split never yields null elements, so the null
+        /// check never fires; an empty or non-numeric parent key makes long.Parse throw.
+        /// </summary>
+        public static IPlusMenu RecentMenu(string[] fields)
+        {
+            IPlusMenu menu = new IPlusMenu();
+            menu.moduleID = fields[0];
+            menu.moduleName = fields[1];
+            menu.menuID = fields[2];
+            menu.menuName = fields[3];
+            menu.parentKey = fields[4] == null ? 0 : long.Parse(fields[4]);
+            menu.bMenu = true;
+            return menu;
+        }
+
         /// <summary>The input mode of the window: 1 when it is Korean.</summary>
         public static void GetIMEModeKorean(IntPtr handle, out int mode, out int currentMode)
         {

@@ -3080,16 +3080,8 @@ namespace FORM.SuperPlus.Browser {
                 // 모듈ID|모듈명|메뉴ID|메뉴명|상위키|호출위치 또는 메뉴ID 하나
                 string[] menuInfo = e.Command.Split('|');
                 if (menuInfo.Length == 6) {
-                    IPlusMenu menu = new IPlusMenu();
-                    menu.moduleID = menuInfo[0];
-                    menu.moduleName = menuInfo[1];
-                    menu.menuID = menuInfo[2];
-                    menu.menuName = menuInfo[3];
-                    // Split never yields null elements, so this check never fires. An empty parent
-                    // field makes long.Parse throw.
-                    menu.parentKey = menuInfo[4] == null ? 0 : long.Parse(menuInfo[4]);
+                    IPlusMenu menu = Framework.RecentMenu(menuInfo);
                     Framework.fromRunMenu = menuInfo[5];
-                    menu.bMenu = true;
                     SideBarRunMenu(menu);
                 } else if (menuInfo.Length == 1) {
                     string menuID = menuInfo[0];

@@ -163,6 +163,7 @@ namespace Tests.P006
         [Fact]
         public void ModuleButtonOpensTheBigMenuWhosePopupRunsAProgramAndListsTheRecentOnes()
         {
+            File.Delete(FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml");
             Invoke(main._menuToolBar.ModuleInfo["FS"], "OnClick", EventArgs.Empty);
             Assert.True(main.IsBigMenuShow());
             var big = Field<Shell.Controls.BigMenuPanel>(main._menuToolBar, "_bigMenuPanel");

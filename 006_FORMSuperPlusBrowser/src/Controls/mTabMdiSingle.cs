@@ -476,13 +476,7 @@ namespace FORM.SuperPlus.Browser.Controls
 				// non-numeric fifth field makes long.Parse throw.
 				if (menuIDs != null && menuIDs.Length == 6)
 				{
-					IPlusMenu plusMenu = new IPlusMenu();
-					plusMenu.moduleID = menuIDs[0];
-					plusMenu.moduleName = menuIDs[1];
-					plusMenu.menuID = menuIDs[2];
-					plusMenu.menuName = menuIDs[3];
-					plusMenu.parentKey = (menuIDs[4] == null) ? 0 : long.Parse(menuIDs[4]);
-					plusMenu.bMenu = true;
+					IPlusMenu plusMenu = Framework.RecentMenu(menuIDs);
 
 					DzSpToolStripMenuItem menuItem = new DzSpToolStripMenuItem();
 					menuItem.Name = plusMenu.menuName;

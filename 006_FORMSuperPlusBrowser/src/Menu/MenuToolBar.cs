@@ -52,6 +52,10 @@ namespace FORM.SuperPlus.Browser.Menu
             _popupMenu.MenuToolbar = this;
             _popupMenu.MenuHeight = 22;
             _popupMenu.MenuWidth = 160;
+            _knowledgeButton.Name = _knowledgeButton.Text = _knowledgeButton.ToolTipText = "지식서비스";
+            _knowledgeButton.Size = new Size(_moduleWidth - 6, 48);
+            _knowledgeButton.Click += new EventHandler(knowledgeButton_Click);
+            _knowledgeButton.Paint += new PaintEventHandler(moduleButton_Paint);
         }
 
         public SortedDictionary<int, SortedDictionary<long, List<IPlusMenu>>> IPlusToolStripMenu
@@ -128,13 +132,7 @@ namespace FORM.SuperPlus.Browser.Menu
             }
 
             // Below the modules: the knowledge service links (KnowledgeMenu).
-            _knowledgeButton.Name = _knowledgeButton.Text = _knowledgeButton.ToolTipText = "지식서비스";
-            _knowledgeButton.Size = new Size(_moduleWidth - 6, 48);
             _knowledgeButton.Location = new Point(3, y + 12);
-            _knowledgeButton.Click -= new EventHandler(knowledgeButton_Click);
-            _knowledgeButton.Click += new EventHandler(knowledgeButton_Click);
-            _knowledgeButton.Paint -= new PaintEventHandler(moduleButton_Paint);
-            _knowledgeButton.Paint += new PaintEventHandler(moduleButton_Paint);
             this.Controls.Add(_knowledgeButton);
         }
 
@@ -391,7 +389,7 @@ namespace FORM.SuperPlus.Browser.Menu
             ShowPopupMenu(button);
         }
 
-        /// <summary>The recent menus (RecentMenuManager, "module|name|menu|menuName|parent|..." ids) of the module in the popup menu.</summary>
+        /// <summary>The recent menus (RecentMenuManager) of the module in the popup menu.</summary>
         public void RecentMenuProc(bool bShow, string moduleID, System.Windows.Forms.Control sender, bool superBook)
         {
             if (!bShow) return;
@@ -401,14 +399,7 @@ namespace FORM.SuperPlus.Browser.Menu
             {
                 string[] ids = item.MenuID.Split('|');
                 if (ids.Length != 6 || ids[0] != moduleID) continue;
-                IPlusMenu menu = new IPlusMenu();
-                menu.moduleID = ids[0];
-                menu.moduleName = ids[1];
-                menu.menuID = ids[2];
-                menu.menuName = ids[3];
-                menu.parentKey = long.Parse(ids[4]);
-                menu.bMenu = true;
-                _popupMenu.AddMenu(menu.menuName, menu, false);
+                _popupMenu.AddMenu(ids[3], Framework.RecentMenu(ids), false);
             }
             ShowPopupMenu(sender);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -60,11 +61,15 @@ namespace FORM.SuperPlus.Browser
         /// </summary>
         public static void RunMenu(IPlusMenu menu, bool bTree)
         {
+            // The origin names this run only: a path that sets none runs with "".
+            string from = fromRunMenu;
+            fromRunMenu = "";
             if (menu == null || string.IsNullOrEmpty(menu.menuID) || MainFrame == null)
                 return;
 
             IWorkspaceContext context = FuzzyFramework.Workspace.WorkspaceContext.Clone();
-            string tabID = string.Format("{0}/{1}/{2}/G{3}", menu.menuID, menu.moduleID, context.Connection.회사, context.Connection.기수);
+            // The tab name as mTabButton.OnPaint reads it: a tab of another server, company or period paints red.
+            string tabID = string.Format("{0}/{1}/{2}/G{3}", menu.menuID, context.Connection.서버IP, context.Connection.회사, context.Connection.기수);
 
             MainForm.LastMenu = menu;
             if (menu.menuID.Length >= 8)
@@ -106,8 +111,12 @@ namespace FORM.SuperPlus.Browser
             }
 
             form.Name = tabID;
+            // Every path hands the parent key of the program in the menu tree (the full-menu page has its own keys).
+            long parentKey = menu.parentKey;
+            foreach (IPlusMenu leaf in MainFrame._menuToolBar.IPlusToolStripMenu.Values.SelectMany(l => l.Values).SelectMany(m => m))
+                if (leaf.bMenu && leaf.menuID == menu.menuID) { parentKey = leaf.parentKey; break; }
             if (form is DzSpForm)
-                MainFrame.AddRecentMenu(menu.moduleID, menu.moduleName, menu.menuID, menu.menuName, menu.parentKey, fromRunMenu, (DzSpForm)form);
+                MainFrame.AddRecentMenu(menu.moduleID, menu.moduleName, menu.menuID, menu.menuName, parentKey, from, (DzSpForm)form);
             MainFrame.TabController.AddTab(tabID, menu.menuName, form, null, executeFilePath);
         }
 

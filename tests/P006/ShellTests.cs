@@ -146,7 +146,7 @@ namespace Tests.P006
             TreeNode node = All(view.Nodes).First(n => n.Text.Contains("회사코드변환"));
             tree.GetType().GetMethod("RunMenu", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { node });
             string tab = TabOf("SADM0103");
-            Assert.Equal("SADM0103/FS/1001/G5", tab);
+            Assert.Equal("SADM0103/127.0.0.1/1001/G5", tab);
 
             Shell.Framework.RunMenu(Menu("SADM0103"), false);
             Assert.Single(main.TabController.TabSingle.DicButton.Keys.Where(b => b.Name == tab));
@@ -175,7 +175,7 @@ namespace Tests.P006
             Assert.True(popup.Visible);
             Assert.Equal(new[] { "회사코드변환", "코드변환", "데이터체크", "지점데이터통합" }, popup.MidMenuList.Select(b => b.Text));
             Invoke(popup, "btn_RunMenu", popup.MidMenuList[1], EventArgs.Empty);
-            Assert.Equal("SADM0104/FS/1001/G5", TabOf("SADM0104"));
+            Assert.Equal("SADM0104/127.0.0.1/1001/G5", TabOf("SADM0104"));
             Assert.False(main.IsBigMenuShow());
 
             Invoke(big, "_recentBtn_Click", Field<Control>(big, "_recentBtn"), EventArgs.Empty);
@@ -195,7 +195,7 @@ namespace Tests.P006
             Assert.Equal(Menu(program.menuID).menuName, program.menuName);
             button.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-            Assert.Equal(program.menuID + "/" + program.moduleID + "/1001/G5", TabOf(program.menuID));
+            Assert.Equal(program.menuID + "/127.0.0.1/1001/G5", TabOf(program.menuID));
         }
 
         private static IEnumerable<Control> Descendants(Control parent)
@@ -316,13 +316,39 @@ namespace Tests.P006
         }
 
         [Fact]
-        public void RecentMenusAreKeptInRecentFormsXml()
+        public void RecentMenusKeepAProgramOnceWithItsTreeParentKeyAndTheOriginOfItsLastRun()
+        {
+            string file = FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml";
+            File.Delete(file);
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+            main.TabController.DeleteTab(TabOf("SADM0104"));
+            var tabs = main.TabController.TabSingle;
+            tabs.GetType().GetMethod("btnTotMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { null, EventArgs.Empty });
+            var button = Descendants(main.SiteMapMenuPageEx).OfType<Shell.Controls.mMenuButton>().First(b => b.Tag is IPlusMenu && ((IPlusMenu)b.Tag).menuID == "SADM0104");
+            Invoke(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Contains("SADM0104|코드변환|510|MENUPAGE", File.ReadAllText(file));
+            main.TabController.DeleteTab(TabOf("SADM0104"));
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+
+            MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.SetFilePath(file);
+            var list = MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.Read();
+            Assert.Equal(new[] { "FS|시스템|SADM0104|코드변환|510|" }, list.Select(i => i.MenuID));
+        }
+
+        [Fact]
+        public void ATabIsNamedForServerCompanyAndPeriodAndOneOfAnotherCompanyPaintsRed()
         {
             Shell.Framework.RunMenu(Menu("SADM0104"), false);
-            string file = FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml";
-            MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.SetFilePath(file);
-            var first = MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu.RecentMenuManager.Read().First();
-            Assert.Equal("FS|시스템|SADM0104|코드변환|510|", first.MenuID);
+            var tab = main.TabController.TabSingle.DicButton.Keys.Single(b => b.Name.StartsWith("SADM0104/"));
+            Assert.Equal("SADM0104/127.0.0.1/1001/G5", tab.Name);
+            Func<int> painted = () =>
+            {
+                using (var bmp = new System.Drawing.Bitmap(tab.Width, tab.Height)) tab.DrawToBitmap(bmp, tab.ClientRectangle);
+                return tab.ForeColor.ToArgb();
+            };
+            Assert.NotEqual(System.Drawing.Color.Red.ToArgb(), painted());
+            FuzzyFramework.Workspace.WorkspaceContext.Connection.회사 = "1002";
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), painted());
         }
 
         [Fact]
@@ -369,7 +395,7 @@ namespace Tests.P006
 
         private string TabOf2(string menuID)
         {
-            return menuID + "/FS/1001/G5";
+            return menuID + "/127.0.0.1/1001/G5";
         }
 
         [Fact]
@@ -415,7 +441,7 @@ namespace Tests.P006
         public void NoticesComeFromTheNoticeFileAndAReadOneIsMarked()
         {
             File.WriteAllText(P006::Control.Update.UcUpdate.NoticeFile,
-                "<NOTICES><NOTICE><KEY_NT>7</KEY_NT><SUBJECT>연말정산 안내</SUBJECT><CONTENTS>본문</CONTENTS><YN_READ>N</YN_READ></NOTICE></NOTICES>");
+                "<NOTICES><NOTICE><KEY_NT>7</KEY_NT><NM_TITLE>연말정산 안내</NM_TITLE><DT_REG>2024-12-01</DT_REG><CONTENTS>본문</CONTENTS><YN_READ>N</YN_READ></NOTICE></NOTICES>");
             var notice = new P006::Control.Update.UcUpdate();
             notice.연결체크();
             Assert.True(notice.bDbConn);

@@ -251,6 +251,8 @@ namespace FORM.SuperPlus.Browser.Controls
 		public void PaintImage(BUTTON_STATE state, System.Drawing.Graphics g)
 		{
 			Rectangle cliR = this.ClientRectangle;
+			// The images cover what the Button base painted (its own centred Text) before they are drawn.
+			g.Clear(this.BackColor);
 
 			// End caps are a fixed 5 pixels wide and 25 high, and the middle image is tiled over
 			// the rest. For a 152-wide tab the center spans x 5 to 147.

@@ -10,7 +10,7 @@ namespace Control.Update
 {
     /// <summary>
     /// The notice panel of the start page. The notices come from the notice file
-    /// config\Notice.xml beside the program (table NOTICE: KEY_NT, SUBJECT, CONTENTS, DT_NOTICE,
+    /// config\Notice.xml beside the program (table NOTICE: KEY_NT, NM_TITLE, DT_REG, CONTENTS,
     /// YN_READ); a notice opened is marked read in the file. frmUpdate is the notice form the
     /// shell shows in a tab.
     /// </summary>
@@ -74,7 +74,7 @@ namespace Control.Update
             _notices = Read();
             if (_notices == null) return;
             foreach (DataRow row in _notices.Select("", "KEY_NT desc"))
-                listNotice.Items.Add((row["YN_READ"].ToString() == "N" ? "[새글] " : "") + row["SUBJECT"]);
+                listNotice.Items.Add((row["YN_READ"].ToString() == "N" ? "[새글] " : "") + row["NM_TITLE"]);
         }
 
         private DataTable Read()
@@ -101,7 +101,7 @@ namespace Control.Update
             if (table == null || string.IsNullOrEmpty(subject)) return table;
             DataTable found = table.Clone();
             foreach (DataRow row in table.Rows)
-                if (row["SUBJECT"].ToString().IndexOf(subject, StringComparison.OrdinalIgnoreCase) >= 0)
+                if (row["NM_TITLE"].ToString().IndexOf(subject, StringComparison.OrdinalIgnoreCase) >= 0)
                     found.ImportRow(row);
             return found;
         }
@@ -138,7 +138,7 @@ namespace Control.Update
         {
             if (listNotice.SelectedIndex < 0 || _notices == null) return;
             DataRow row = _notices.Select("", "KEY_NT desc")[listNotice.SelectedIndex];
-            Set_Notify_From_Main(Convert.ToInt32(row["KEY_NT"]), row["SUBJECT"].ToString());
+            Set_Notify_From_Main(Convert.ToInt32(row["KEY_NT"]), row["NM_TITLE"].ToString());
             Melralia.Fuzzy.Framework.FuzzyFramework.FormContainer.Add("Notice", "공지사항", frmUpdate, null);
         }
     }

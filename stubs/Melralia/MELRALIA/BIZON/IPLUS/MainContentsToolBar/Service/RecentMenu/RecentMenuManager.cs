@@ -57,12 +57,12 @@ namespace MELRALIA.BIZON.IPLUS.MainContentsToolBar.Service.RecentMenu
             return list;
         }
 
-        /// <summary>Puts the menu first (once) and writes the list.</summary>
+        /// <summary>Puts the menu first (once: an entry of the same command, or of the same menu in the same group, goes) and writes the list.</summary>
         public static void Add(RecentMenuItem item)
         {
             if (string.IsNullOrEmpty(_filePath)) return;
             List<RecentMenuItem> list = Read();
-            list.RemoveAll(delegate(RecentMenuItem x) { return x.MenuID == item.MenuID; });
+            list.RemoveAll(delegate(RecentMenuItem x) { return x.MenuID == item.MenuID || x.MenuName == item.MenuName && x.GroupName == item.GroupName; });
             list.Insert(0, item);
             if (list.Count > MaxCount) list.RemoveRange(MaxCount, list.Count - MaxCount);
             DataTable table = NewTable();

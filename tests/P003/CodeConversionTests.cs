@@ -305,6 +305,19 @@ namespace Tests.P003
         }
 
         [Fact]
+        public void TabClosesWithoutCheckingTheCodesTheUserDidNotTypeButAWrongCodeIsRefused()
+        {
+            // The company code was filled in by the form: closing (the tab's button, or the company change) looks nothing up.
+            Open();
+            form.Close();
+            Assert.True(form.IsDisposed);
+            Assert.DoesNotContain("코드를 확인하세요", messages);
+            Open();
+            Type("dzTextEditor1", "9999", "comCodeType");
+            Assert.Contains("코드를 확인하세요", messages);
+        }
+
+        [Fact]
         public void GuideShowsOnF4AndTheCheckTextOpensAsADocument()
         {
             Open();

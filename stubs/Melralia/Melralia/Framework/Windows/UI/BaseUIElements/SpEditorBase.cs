@@ -12,6 +12,7 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
         public enum ProductType { Text, SpText, Factory, INPUT, Header, SNumericEditor, Standard, sND }
 
         private string startText = "";
+        private bool editing;
 
         public SpEditorBase()
         {
@@ -104,14 +105,21 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
         {
             base.OnEnter(e);
             startText = Text;
+            editing = true;
             if (EnterCell != null)
                 EnterCell(this, new DzEventArgs());
             if (StartEdit != null)
                 StartEdit(this, new DzEditEventArgs());
         }
 
+        /// <summary>Leaving an editor the user entered finishes its edit; a form's close validates every child under Mono, and those not entered finish none.</summary>
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
+            if (!editing)
+            {
+                base.OnValidating(e);
+                return;
+            }
             if (IsFillToZero && Text.Length > 0 && Text.Length < MaxLength)
                 Text = Text.PadLeft(MaxLength, '0');
             if (FinishEdit != null)
@@ -122,6 +130,7 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
                 FinishEdit(this, args);
                 e.Cancel = args.Cancel;
             }
+            editing = e.Cancel;
             base.OnValidating(e);
         }
 

@@ -164,6 +164,13 @@ namespace Tests.P001
                     Melralia.Framework.Windows.UI.Containers.FlexGrids.SpCodeHelpActionEnum.Search, "103", help));
                 Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FTA_EXCTRDACCTCD WHERE CD_ACCTIT = '10300'"));
 
+                var listed = new List<string>();                        // the code help button lists only the accounts its filter selects
+                WhenOpen("Form", help => { foreach (DataGridViewRow r in ((DataGridView)help.Controls[0]).Rows) listed.Add(r.Cells[0].Value.ToString()); help.Close(); });
+                Invoke(dialog, "btnCodeHelp_Click", null, null);
+                Assert.Contains("10300", listed);
+                Assert.DoesNotContain("40100", listed);
+                Assert.DoesNotContain("81100", listed);
+
                 grid.Select(grid.CheckDuplicateRow("CD_ACCTIT", "10300"), "CD_ACCTIT");   // F5 on the added account
                 Invoke(dialog, "btnDelete_Click", null, null);
                 Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FTA_EXCTRDACCTCD"));

@@ -104,10 +104,10 @@ namespace Melralia.Fuzzy.Framework
             return Show(false);
         }
 
-        /// <summary>Lists the rows (those of the last search, else all) to pick from; OK gives the picked rows in Result.</summary>
+        /// <summary>Lists the rows (those Parameters select, else all) to pick from; OK gives the picked rows in Result.</summary>
         public DialogResult Show(bool multiSelect)
         {
-            DataTable rows = found != null && found.Rows.Count > 0 ? found : Query(null);
+            DataTable rows = Search() ? found : Query(null);
             using (Form form = new Form())
             {
                 DataGridView grid = new DataGridView();

@@ -10,6 +10,16 @@ namespace Melralia.Fuzzy.Windows.UI
         public IDictionary<string, object> Outputs { get; set; } = new Dictionary<string, object>();
         protected virtual void OnRequest(string strRequestID) { }
 
+        private bool created;
+
+        /// <summary>The form loads once, as on Windows: Mono raises Load again each time the handle is made again (detach, attach).</summary>
+        protected override void OnCreateControl()
+        {
+            if (created) return;
+            created = true;
+            base.OnCreateControl();
+        }
+
         private Melralia.Interface.Business.IWorkspaceContext workspaceContext;
 
         /// <summary>The workspace of the form; the session's workspace when none was handed to it.</summary>

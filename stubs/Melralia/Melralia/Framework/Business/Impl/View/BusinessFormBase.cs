@@ -110,9 +110,12 @@ namespace Melralia.Framework.Business.Impl.View
         /// <summary>True while the form stands as its own window outside the host's tabs.</summary>
         public bool IsDetached { get; private set; }
 
+        /// <summary>The form stands as its own window with a frame; Mono makes a top-level window only with a new handle.</summary>
         public virtual void DetachWindow()
         {
             IsDetached = true;
+            FormBorderStyle = FormBorderStyle.Sizable;
+            RecreateHandle();
         }
 
         public virtual void AttachWindow()

@@ -6,8 +6,8 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
         None,
         Custom,
         CustomLeft,
-        Right,
         Help,
         Panel,
+        Right = Custom, // a button added on the right of the custom tool bar is a custom button: its click comes as Custom
     }
 }

@@ -56,7 +56,7 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
             panel_tooluser.Name = "panel_tooluser";
             panel_MenuButton = new Panel();
             panel_MenuButton.Dock = DockStyle.Right;
-            panel_MenuButton.Width = 0;
+            panel_MenuButton.Width = 904; // the forms place their buttons right-aligned in this width
             panel_MenuButton.Height = 28; // a form that docks it along the header's bottom shows its buttons there
             panel_MenuButton.Name = "panel_MenuButton";
             panel_Header.Controls.Add(panel_tooluser);
@@ -80,6 +80,13 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
         protected override void OnLoad(EventArgs e)
         {
             if (!DesignMode) IsEAF = IsClosed(WorkspaceContext);
+            panel_Header.Height = panel_toolbar.Height; // one bar high, whatever size a form's designer gives it, above the title and tool bar
+            if (panel_MenuButton.Dock == DockStyle.Right) // as wide as its buttons, beside the form's own tool strip
+            {
+                int left = panel_MenuButton.Width;
+                foreach (Control button in panel_MenuButton.Controls) left = Math.Min(left, button.Left);
+                panel_MenuButton.Width -= left;
+            }
             base.OnLoad(e);
         }
 

@@ -122,6 +122,20 @@ namespace Tests.P001
             Assert.Equal(0L, Scalar("SELECT TY_EAF FROM FTS_EAF WHERE ID_MODULE = 'FA' AND ID_GROUP = 0"));
             Assert.Equal("마감(F4)", ((Control)form.GetType().GetProperty("EndButton").GetValue(form)).Text);
         }
+
+        [Fact]
+        public void F3SetsTheBaseCodeCarryForwardAndAWindowMadeAgainKeepsOneButton()
+        {
+            Open("SABM0117");
+            ((DzSpForm)form).DetachWindow();         // the window is made again, as a detach and an attach make it
+            ((DzSpForm)form).AttachWindow();
+            Application.DoEvents();
+            Assert.Single(form.Controls.Find("BaseCodeSend", true));
+
+            WhenOpen("BaseCodeQuestionDialog", dialog => dialog.DialogResult = DialogResult.OK);
+            Call("ProcessCmdKey", new Message(), Keys.F3);
+            Assert.Equal("기초코드 이월 (해제)", ((DzSpForm)form).GetCustomToolButtonTextProperty(CustomToolButtonCategory.Right, "BaseCodeSend", CustomToolButtonProperty.Text));
+        }
     
 
         /// <summary>Runs work on the first open form of type name as soon as it shows (a modal dialog the test cannot reach otherwise).</summary>

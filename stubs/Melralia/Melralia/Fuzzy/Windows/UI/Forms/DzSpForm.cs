@@ -84,7 +84,11 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
             if (panel_MenuButton.Dock == DockStyle.Right) // as wide as its buttons, beside the form's own tool strip
             {
                 int left = panel_MenuButton.Width;
-                foreach (Control button in panel_MenuButton.Controls) left = Math.Min(left, button.Left);
+                foreach (Control button in panel_MenuButton.Controls)
+                {
+                    left = Math.Min(left, button.Left);
+                    button.Anchor = AnchorStyles.Top | AnchorStyles.Right; // they keep their places as the panel narrows
+                }
                 panel_MenuButton.Width -= left;
             }
             base.OnLoad(e);

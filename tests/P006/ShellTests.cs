@@ -235,14 +235,16 @@ namespace Tests.P006
         }
 
         [Fact]
-        public void CompanyChangeMakesTheChosenCompanyTheWorkspacesAndClosesMenus()
+        public void CompanyChangeLogsInToTheChosenCompanyAndClosesMenus()
         {
             Shell.Framework.RunMenu(Menu("SADM0107"), false);
-            WhenShown<Shell.AcademyProductDialog>(d =>
+            WhenShown<Shell.Dialogs.ChangeCorpDialog>(d =>
             {
-                ListView list = Child<ListView>(d, "listCompany");
-                list.Items.Cast<ListViewItem>().First(i => i.Text == "1002").Selected = true;
-                Child<Button>(d, "btnOK").PerformClick();
+                Assert.Equal("회사 변경", d.Text);
+                Child<Control>(d, "txtServer").Text = "본사";
+                Child<Control>(d, "txtIdentity").Text = "ADMIN";
+                Child<Control>(d, "txtCorpCode").Text = "1002";
+                Child<Melralia.BravoVex.Windows.Forms.FourStateImageButton>(d, "btnLogIn").PerformClick();
             });
             main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.회사변경) });
@@ -387,8 +389,9 @@ namespace Tests.P006
         {
             using (var service = new Shell.com.cyneno.cert.KeyLockAuthService())
                 Assert.StartsWith("http://127.0.0.1", service.Url);
-            // The registration dialog asks the service on loading: the refusal leaves its Load for the
-            // message loop's exception handler (the launcher's, which reports it to the shell) and the dialog stays open.
+            // The company change's program registration opens the registration dialog, which asks the service on loading: the
+            // refusal leaves its Load for the message loop's exception handler (the launcher's, which reports it to the shell
+            // and shows it) and the dialog stays open.
             var thrown = new List<Exception>();
             System.Threading.ThreadExceptionEventHandler handler = (s, e) => thrown.Add(e.Exception);
             Application.ThreadException += handler;
@@ -396,11 +399,13 @@ namespace Tests.P006
             {
                 bool shown = false;
                 WhenShown<Shell.Dialogs.DlgProgramReg>(d => { shown = d.Visible; d.Close(); });
-                using (var dialog = new Shell.Dialogs.DlgProgramReg())
+                WhenShown<Shell.Dialogs.ChangeCorpDialog>(d =>
                 {
-                    dialog.KeyLockID = "";
-                    dialog.ShowDialog();
-                }
+                    Child<Melralia.BravoVex.Windows.Forms.FourStateImageButton>(d, "btnProgramRegSmall").PerformClick();
+                    d.Close();
+                });
+                main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.회사변경) });
                 Assert.True(shown);
             }
             finally

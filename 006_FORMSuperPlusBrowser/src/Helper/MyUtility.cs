@@ -130,8 +130,8 @@ namespace FORM.SuperPlus.Browser.Helper
         }
 
         /// <summary>
-        /// A channel is a port of the database server: "채널1" is the port set for it in the
-        /// repository (Melralia/Digital/Constant/Port), 2638 for the first channel by default.
+        /// A channel is a port of the database server: "채널1" is the first of the ports set for it in the
+        /// repository (Melralia/Digital/Constant/Port, "2638;2639"), 2638 for the first channel by default.
         /// </summary>
         public static class Channel
         {
@@ -144,7 +144,7 @@ namespace FORM.SuperPlus.Browser.Helper
                     int count = int.Parse(repository.Get(PortPath, "채널수", "1"));
                     int[] ports = new int[count];
                     for (int i = 0; i < count; i++)
-                        ports[i] = int.Parse(repository.Get(PortPath, "채널" + (i + 1), (2638 + i).ToString()));
+                        ports[i] = int.Parse(repository.Get(PortPath, "채널" + (i + 1), (2638 + i).ToString()).Split(';')[0]);
                     return ports;
                 }
             }

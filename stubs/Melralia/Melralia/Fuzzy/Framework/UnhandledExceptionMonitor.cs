@@ -8,12 +8,12 @@ namespace Melralia.Fuzzy.Framework
     {
         public event EventHandler<Melralia.Digital.ExeceptionMonitor.UnhandledExceptionEventArgs> OnReportUnhandledException;
 
-        /// <summary>Tells the subscribers (the shell shows its own message for known failures); otherwise shows the exception.</summary>
+        /// <summary>Tells the subscribers (the shell sets its own message for known failures or hides the window), then shows the message.</summary>
         public void Report(Exception exception)
         {
             var args = new Melralia.Digital.ExeceptionMonitor.UnhandledExceptionEventArgs { Exception = exception };
             if (OnReportUnhandledException != null) OnReportUnhandledException(this, args);
-            else MessageBox.Show(exception.Message, exception.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (args.ShowWindow) MessageBox.Show(args.DisplayMessage ?? exception.Message, exception.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

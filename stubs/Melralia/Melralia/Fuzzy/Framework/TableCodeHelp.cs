@@ -33,7 +33,7 @@ namespace Melralia.Fuzzy.Framework
 
         private static readonly Dictionary<string, Definition> definitions = new Dictionary<string, Definition>
         {
-            { "FTB_COM", new Definition("회사", "SELECT CD_COM, NM_KRCOM, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND FROM FTB_COM", "CD_COM", DatabaseTypeEnum.DEFAULT) },
+            { "FTB_COM", new Definition("회사", "SELECT CD_COM, NM_KRCOM, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND, PW_COM FROM FTB_COM", "CD_COM", DatabaseTypeEnum.DEFAULT) },
             { "FTB_TRADEII", new Definition("거래처", "SELECT CD_TRADE, NM_TRADE, NO_BIZ, NM_KRNAME, TY_BIZ, NO_SOCIAL FROM FTB_TRADE", "CD_TRADE", DatabaseTypeEnum.GISU) },
             { "FTB_ACCTCD", new Definition("계정과목", "SELECT CD_ACCTIT, NM_ACCTIT, KEY_ACCTIT FROM FTB_ACCTCD", "CD_ACCTIT", DatabaseTypeEnum.GISU) },
             { "FTA_DEPTEMP", new Definition("부서/사원", "SELECT CD_DEPTEMP, NM_DEPTEMP FROM FTA_DEPTEMP", "CD_DEPTEMP", DatabaseTypeEnum.GISU) },

@@ -192,3 +192,7 @@ INSERT INTO FTS_DUOPT (CD_OPTION, TY_ALLMONTH, TY_MOD, VAL_DEFAULT) VALUES
     ('007', 0, 0, 1), ('008', 0, 0, 1), ('009', 0, 0, 1), ('010', 0, 0, 1), ('011', 0, 0, 1), ('012', 0, 0, 1), ('111', 0, 0, 0),
     ('101', 0, 1, 1), ('102', 0, 1, 1), ('103', 0, 1, 1), ('104', 0, 1, 1), ('105', 0, 1, 0), ('106', 0, 1, 1),
     ('107', 0, 1, 1), ('108', 0, 1, 1), ('109', 0, 1, 1), ('110', 0, 1, 1);
+-- Part 005: the branches of 1001 (YN_JIJUM 1, CD_BON 1001), each given its company and period databases with the seed's vouchers, as every company is.
+INSERT INTO FTB_COM (CD_COM, NM_KRCOM, YN_PRIVATE, YN_LARGECOM, YN_DISABLED, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND, YN_JIJUM, CD_BON) VALUES
+    ('1101', '한빛상사 부산지점', '0', '0', '0', 5, '20240101', '20241231', '1', '1001'),
+    ('1102', '한빛상사 대구지점', '0', '0', '0', 5, '20240101', '20241231', '1', '1001');

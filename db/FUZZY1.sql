@@ -23,20 +23,20 @@ CREATE TABLE IF NOT EXISTS FTB_TRADEBK (CD_BANK2 TEXT, NM_BANK TEXT);
 CREATE TABLE IF NOT EXISTS FTB_TRADECD (CD_TRDTYP TEXT, NM_TRDTYP TEXT, ID_INSERT TEXT, IP_INSERT TEXT, DT_INSERT TEXT, ID_MODIFY TEXT, IP_MODIFY TEXT, DT_MODIFY TEXT);
 -- seed
 -- Part 003 (code conversion): partners, accounts and their remarks, departments/employees, projects, sites.
-INSERT INTO FTB_TRADE (CD_TRADE, NM_TRADE, NM_TRADEP, NM_KRNAME, NO_BIZ, NO_SOCIAL, TY_BIZ, TY_TR1, CD_TRSU) VALUES
-    ('00101', '가나상사', '가나상사', '김가나', '1048112345', NULL, 0, 1, NULL),
-    ('00102', '다라물산', '다라물산', '이다라', '2208154321', NULL, 0, 1, NULL),
-    ('00103', '마바유통', '마바유통', '박마바', '', '#ODAwMTAxMTIzNDU2Nw==', 1, 1, NULL),
-    ('00104', '사아기획', '사아', '최사아', '3128167890', NULL, 0, 1, '00101'),
-    ('98001', '한빛은행', '한빛은행', '', '1148200001', NULL, 0, 2, NULL);
+INSERT INTO FTB_TRADE (CD_TRADE, NM_TRADE, NM_TRADEP, NM_KRNAME, NO_BIZ, NO_SOCIAL, TY_BIZ, TY_TR1, TY_TR2, CD_TRSU) VALUES
+    ('00101', '가나상사', '가나상사', '김가나', '1048112345', NULL, 0, 1, 0, NULL),
+    ('00102', '다라물산', '다라물산', '이다라', '2208154321', NULL, 0, 1, 0, NULL),
+    ('00103', '마바유통', '마바유통', '박마바', '', '#ODAwMTAxMTIzNDU2Nw==', 1, 1, 0, NULL),
+    ('00104', '사아기획', '사아', '최사아', '3128167890', NULL, 0, 1, 0, '00101'),
+    ('98001', '한빛은행', '한빛은행', '', '1148200001', NULL, 0, 2, 0, NULL);
 INSERT INTO FTB_ACCTCD (CD_ACCTIT, NM_ACCTIT, KEY_ACCTIT) VALUES
     ('10100', '현금', 10100), ('10300', '보통예금', 10300), ('10800', '외상매출금', 10800), ('25100', '외상매입금', 25100),
     ('40100', '상품매출', 40100), ('81100', '복리후생비', 81100), ('81200', '여비교통비', 81200), ('81300', '접대비', 81300);
 INSERT INTO FTB_ACCTRMK (CD_ACCTIT, KEY_ACCTIT, TY_GG, CD_RMK, NM_RMK) VALUES
     ('81100', 81100, 2, '01', '직원 식대'), ('81100', 81100, 2, '02', '회식비'), ('81200', 81200, 2, '01', '출장 교통비');
-INSERT INTO FTA_DEPTEMP (CD_DEPTEMP, NM_DEPTEMP) VALUES
-    ('1000', '관리부'), ('1001', '김철수'), ('2000', '영업부'), ('2001', '이영희'), ('3000', '생산부');
-INSERT INTO FTB_PJT (CD_PROJECT, NM_PROJECT) VALUES ('1001', '본사 신축'), ('1002', '물류센터'), ('1003', '해외 지사');
+INSERT INTO FTA_DEPTEMP (CD_DEPTEMP, NM_DEPTEMP, YN_EMP) VALUES
+    ('1000', '관리부', 0), ('1001', '김철수', 1), ('2000', '영업부', 0), ('2001', '이영희', 1), ('3000', '생산부', 0);
+INSERT INTO FTB_PJT (CD_PROJECT, NM_PROJECT, TY_PJT) VALUES ('1001', '본사 신축', 0), ('1002', '물류센터', 0), ('1003', '해외 지사', 0);
 INSERT INTO FTB_FIELD (CD_FIELD, NM_FIELD, GISU) VALUES ('0001', '서울 현장', 5), ('0002', '부산 현장', 5), ('0003', '대구 현장', 5);
 -- Part 001: accounts of the carry-forward (with 10100 above, the three left out by default; one of the range the close scripts switch off).
 INSERT INTO FTB_ACCTCD (CD_ACCTIT, NM_ACCTIT, KEY_ACCTIT, YN_ACISUSE) VALUES ('13500', '부가세대급금', 13500, 0), ('25500', '부가세예수금', 25500, 0), ('98200', '법인세등', 98200, 0);

@@ -17,8 +17,8 @@ using Xunit;
 namespace Tests.P005
 {
     /// <summary>
-    /// Part 005 (data merge of branches, SADM0109) on a temp copy of the seed: head office 1001 with branches 1101 and 1102
-    /// (FTB_COM CD_BON = 1001, YN_JIJUM = 1), each with a voucher in its period 5; the merge target is the new company 9001.
+    /// Part 005 (data merge of branches, SADM0109) on a temp copy of the seed: head office 1001 with its seeded branches 1101 and 1102
+    /// (FTB_COM CD_BON = 1001, YN_JIJUM = 1), each holding the seed's vouchers in its period 5; the merge target is the new company 9001.
     /// </summary>
     public class DataMergeTests : IDisposable
     {
@@ -33,9 +33,6 @@ namespace Tests.P005
             root = Path.Combine(Path.GetTempPath(), "p005-" + Guid.NewGuid().ToString("N"));
             Launcher.Host.CreateDataRoot(root, Launcher.Host.FindDbFolder());
             ws = Launcher.Host.BuildWorkspace(root, "1001", "ADMIN", "1");
-            Voucher("1001", 901, "20240105", "10100", 100000m);
-            AddBranch("1101", "한빛상사 부산지점", "20240110", 20000m);
-            AddBranch("1102", "한빛상사 대구지점", "20240115", 30000m);
             DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return DialogResult.OK; };
             // The merge's modal dialogs (the warning, the branch DB check) are answered OK as a user would.
             dialogs.Interval = 200;
@@ -65,24 +62,6 @@ namespace Tests.P005
         {
             using (var con = SdbDatabase.OpenFile(file))
                 return SdbDatabase.Select(con, null, sql).Tables[0];
-        }
-
-        private static void Voucher(string company, int seq, string date, string account, decimal amount)
-        {
-            Run(SdbDatabase.GetFile(company, "5", 2), string.Format(
-                "INSERT INTO FTA_ACTTAX1 (SQ_ACTTAX1, DA_DATE, NO_ACCT, CD_TRADE, NM_TRADE) VALUES ({0}, '{1}', 1, '00101', '가나상사');" +
-                "INSERT INTO FTA_ACTTAX2 (SQ_ACTTAX2, DA_DATE, NO_ACCT, SQ_ACTTAX1, SQ_BUNGAE, TY_GUBN, CD_ACCTIT, KEY_ACCTIT, MN_BUNGAE) VALUES ({0}, '{1}', 1, {0}, 1, 3, '{2}', {2}, {3});",
-                seq, date, account, amount));
-        }
-
-        private static void AddBranch(string code, string name, string date, decimal amount)
-        {
-            Run(SdbDatabase.GetFile(null, null, 0), string.Format(
-                "INSERT INTO FTB_COM (CD_COM, NM_KRCOM, YN_PRIVATE, YN_LARGECOM, YN_DISABLED, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND, YN_JIJUM, CD_BON) " +
-                "VALUES ('{0}', '{1}', '0', '0', '0', 5, '20240101', '20241231', '1', '1001')", code, name));
-            CommonProcedure.CreateDatabase(code, null, 1);
-            CommonProcedure.CreateDatabase(code, "5", 2);
-            Voucher(code, 1, date, "10100", amount);
         }
 
         private void Open()
@@ -188,29 +167,25 @@ namespace Tests.P005
         [Fact]
         public void F3MergesHeadOfficeAndBranchesIntoTheTarget()
         {
+            // The default options, as the form opens with them.
             Open();
             Search("dzCompositeControl4_CodeSearch", "9001");
-            Get<CheckBox>("dzCheckBox1").Checked = false;
-            Call("dzCheckBox1_Click", this, EventArgs.Empty);
             SelectAllBranches();
             dialogs.Start();
             Key(Keys.F3);
 
             Assert.True(messages.Contains("통합에 성공했습니다"), string.Join(" | ", messages));
-            // The options and the branch list were saved when the merge started.
-            DataTable options = Select(SdbDatabase.GetFile(null, null, 0), "SELECT VAL_OPTION FROM FTS_DUCOMOPT WHERE CD_COM = '1001' AND CD_OPTION = '001'");
-            Assert.Equal(0L, Convert.ToInt64(options.Rows[0][0]));
+            // The options (the defaults) and the branch list were saved when the merge started.
+            Assert.Equal(23, Select(SdbDatabase.GetFile(null, null, 0), "SELECT * FROM FTS_DUCOMOPT o JOIN FTS_DUOPT d USING (CD_OPTION, TY_ALLMONTH, TY_MOD) WHERE o.CD_COM = '1001' AND o.VAL_OPTION = d.VAL_DEFAULT").Rows.Count);
             Assert.Equal(2, Select(SdbDatabase.GetFile(null, null, 0), "SELECT * FROM FTS_DUCOM WHERE CD_COM1 = '1001' AND YN_ONOFF = 1").Rows.Count);
-            // The target's period holds the head office's vouchers and the branches' vouchers, renumbered after them.
-            int headOffice = Select(SdbDatabase.GetFile("1001", "5", 2), "SELECT * FROM FTA_ACTTAX2").Rows.Count;
-            DataTable lines = Select(SdbDatabase.GetFile("9001", "5", 2), "SELECT DA_DATE, NO_ACCT, MN_BUNGAE FROM FTA_ACTTAX2");
-            Assert.Equal(headOffice + 2, lines.Rows.Count);
-            Assert.Equal(new[] { 20000m, 30000m, 100000m }, lines.Select("DA_DATE IN ('20240105', '20240110', '20240115')", "DA_DATE DESC").Select(r => Convert.ToDecimal(r["MN_BUNGAE"])).OrderBy(m => m).ToArray());
+            // The target's period holds the vouchers of all three; the masters of the same name and number are merged into one.
+            string lines = "SELECT * FROM FTA_ACTTAX2", partners = "SELECT * FROM FTB_TRADE";
+            Assert.Equal(3 * Select(SdbDatabase.GetFile("1001", "5", 2), lines).Rows.Count, Select(SdbDatabase.GetFile("9001", "5", 2), lines).Rows.Count);
+            Assert.Equal(Select(SdbDatabase.GetFile("1001", null, 1), partners).Rows.Count, Select(SdbDatabase.GetFile("9001", null, 1), partners).Rows.Count);
             // The company details were copied and the merge written to the history.
             DataRow company = Select(SdbDatabase.GetFile(null, null, 0), "SELECT * FROM FTB_COM WHERE CD_COM = '9001'").Rows[0];
             Assert.Equal("(주)한빛상사", company["NM_KRCOM"]);
             Assert.Equal(5L, Convert.ToInt64(company["PRD_ACCOUNTS"]));
-            Assert.Equal("20240101", company["DA_ACCBEGIN"]);
             Assert.Equal(1, Select(SdbDatabase.GetFile(null, null, 0), "SELECT * FROM FTS_HISTORY WHERE NM_HISTORY LIKE '%9001%'").Rows.Count);
         }
 

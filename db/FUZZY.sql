@@ -185,10 +185,14 @@ INSERT INTO FTS_MENU (KEY_CONF, YN_CLASS, TY_ORG, SQ_SORT, NM_MENU, KEY_PARENT, 
 -- Part 002: the company's bank account for tax refunds, a VAT report row and its tax office (copied to the new code by the conversion).
 INSERT INTO FTS_TAXOFFICE (KEY_TAXOFFICE, NM_TAXOFF) VALUES (1, '종로세무서');
 UPDATE FTB_COM SET NO_BIZ = '1018112345', NM_CEO = '김한빛', KEY_TAXOFFCOM = '1', ZIP_COM = '03154', ADD_COM1 = '서울특별시 종로구 종로 1' WHERE CD_COM = '1001';
-INSERT INTO FTB_COMTAX (CD_COM, CD_BANKRDF, KEY_BANK, CD_BANK, NM_COBK, NO_BNKACCT) VALUES ('1001', '1', 4, '004', '국민은행', '123-45-678901');
+INSERT INTO FTB_COMTAX (CD_COM, CD_BANKRDF, KEY_BANK, CD_BANK, NM_COBK, NO_BNKACCT) VALUES ('1001', '002', 4, '004', '국민은행', '123-45-678901');
 INSERT INTO FTAM_VATDATA (CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN) VALUES ('1001', 'FAVR0101', '1', '20240331', 1, '1', 5, '20240101');
 INSERT INTO FTS_DUOPT (CD_OPTION, TY_ALLMONTH, TY_MOD, VAL_DEFAULT) VALUES
     ('001', 0, 0, 1), ('002', 0, 0, 1), ('003', 0, 0, 1), ('004', 0, 0, 1), ('005', 0, 0, 1), ('006', 0, 0, 1),
     ('007', 0, 0, 1), ('008', 0, 0, 1), ('009', 0, 0, 1), ('010', 0, 0, 1), ('011', 0, 0, 1), ('012', 0, 0, 1), ('111', 0, 0, 0),
     ('101', 0, 1, 1), ('102', 0, 1, 1), ('103', 0, 1, 1), ('104', 0, 1, 1), ('105', 0, 1, 0), ('106', 0, 1, 1),
     ('107', 0, 1, 1), ('108', 0, 1, 1), ('109', 0, 1, 1), ('110', 0, 1, 1);
+-- Part 005: the branches of 1001 (YN_JIJUM 1, CD_BON 1001), each given its company and period databases with the seed's vouchers, as every company is.
+INSERT INTO FTB_COM (CD_COM, NM_KRCOM, YN_PRIVATE, YN_LARGECOM, YN_DISABLED, PRD_ACCOUNTS, DA_ACCBEGIN, DA_ACCEND, YN_JIJUM, CD_BON) VALUES
+    ('1101', '한빛상사 부산지점', '0', '0', '0', 5, '20240101', '20241231', '1', '1001'),
+    ('1102', '한빛상사 대구지점', '0', '0', '0', 5, '20240101', '20241231', '1', '1001');

@@ -190,6 +190,28 @@ namespace Tests.P005
         }
 
         [Fact]
+        public void KeysAndDoubleClickMarkOneBranchForTheMerge()
+        {
+            // On 1101's 선택 cell the space marks and unmarks it (the cursor stays for the next key); a double click marks 1102 alone.
+            Open();
+            SpFlexGrid grid = Get<SpFlexGrid>("_flexAll");
+            grid.Select(1, "YN_ALL");
+            Call("_flexAll_KeyDown", grid, new KeyEventArgs(Keys.Space));
+            Assert.Equal("O", Grid().Rows[0]["YN_ALL"]);
+            Call("_flexAll_KeyDown", grid, new KeyEventArgs(Keys.Space));
+            Assert.Equal("X", Grid().Rows[0]["YN_ALL"]);
+            grid.Select(2, "YN_ALL");
+            Call("_flexAll_DoubleClick", grid, EventArgs.Empty);
+            Search("dzCompositeControl4_CodeSearch", "9001");
+            dialogs.Start();
+            Key(Keys.F3);
+
+            Assert.True(messages.Contains("통합에 성공했습니다"), string.Join(" | ", messages));
+            string lines = "SELECT * FROM FTA_ACTTAX2";
+            Assert.Equal(2 * Select(SdbDatabase.GetFile("1001", "5", 2), lines).Rows.Count, Select(SdbDatabase.GetFile("9001", "5", 2), lines).Rows.Count);
+        }
+
+        [Fact]
         public void FailedMergeReportsTheErrorAndWritesNoHistory()
         {
             // The company details cannot be copied: the merge fails at its last step.

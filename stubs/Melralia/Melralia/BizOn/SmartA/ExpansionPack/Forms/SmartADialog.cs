@@ -5,14 +5,8 @@ namespace Melralia.BizOn.SmartA.ExpansionPack.Forms
 {
     public class SmartADialog : Melralia.Fuzzy.Windows.UI.Forms.DzSpDialog
     {
-        /// <summary>The panel of the dialog's buttons, along the bottom.</summary>
-        protected Panel panel_비즈니스버튼영역;
-
         public SmartADialog()
         {
-            panel_비즈니스버튼영역 = new Panel();
-            panel_비즈니스버튼영역.Name = "panel_비즈니스버튼영역";
-            Controls.Add(panel_비즈니스버튼영역);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;

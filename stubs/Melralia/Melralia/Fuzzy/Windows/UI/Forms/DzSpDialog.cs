@@ -25,6 +25,8 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
         {
             panel_비즈니스버튼영역 = new Panel();
             panel_비즈니스버튼영역.Name = "panel_비즈니스버튼영역";
+            // Empty until the dialog's designer code places it, so that it covers nothing of a dialog that does not use it.
+            panel_비즈니스버튼영역.Size = System.Drawing.Size.Empty;
             Controls.Add(panel_비즈니스버튼영역);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;

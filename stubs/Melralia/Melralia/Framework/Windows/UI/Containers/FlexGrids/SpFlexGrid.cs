@@ -83,12 +83,14 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
             return DataSource;
         }
 
-        /// <summary>Ends the edit in progress and accepts the table's changes.</summary>
+        /// <summary>Ends the edit in progress and accepts the table's changes; the current cell stays (Mono's grid moves it to the first column).</summary>
         public void AcceptChanges()
         {
+            int row = Row, col = Col;
             view.EndEdit();
             if (DataTable != null)
                 DataTable.AcceptChanges();
+            if (col >= 0) Select(row, col);
             view.Invalidate();
         }
 

@@ -23,6 +23,7 @@ namespace Control.Update
         private readonly DataGridView gridNotice;
         private readonly TextBox textContents;
         private DataTable _notices;
+        private int _key;
 
         public UcUpdate()
         {
@@ -42,6 +43,7 @@ namespace Control.Update
             gridNotice.AllowUserToAddRows = false;
             gridNotice.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             gridNotice.SelectionChanged += new EventHandler(gridNotice_SelectionChanged);
+            gridNotice.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(gridNotice_DataBindingComplete);
             textContents = new TextBox();
             textContents.Multiline = true;
             textContents.ReadOnly = true;
@@ -122,10 +124,17 @@ namespace Control.Update
                 ds.Tables.Add(table);
                 ds.WriteXml(NoticeFile);
             }
+            _key = key;
             gridNotice.DataSource = table;
-            foreach (DataGridViewRow row in gridNotice.Rows)
-                row.Selected = key != 0 && Convert.ToInt32(row.Cells["KEY_NT"].Value) == key;
             Refresh_Notify();
+        }
+
+        /// <summary>The grid binds once the form it is on is shown: then the notice of the key is made current.</summary>
+        private void gridNotice_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in gridNotice.Rows)
+                if (_key != 0 && Convert.ToInt32(row.Cells["KEY_NT"].Value) == _key)
+                    gridNotice.CurrentCell = row.Cells[0];
         }
 
         private void gridNotice_SelectionChanged(object sender, EventArgs e)

@@ -446,13 +446,15 @@ namespace Tests.P006
         public void NoticesComeFromTheNoticeFileAndAReadOneIsMarked()
         {
             File.WriteAllText(P006::Control.Update.UcUpdate.NoticeFile,
-                "<NOTICES><NOTICE><KEY_NT>7</KEY_NT><NM_TITLE>연말정산 안내</NM_TITLE><DT_REG>2024-12-01</DT_REG><CONTENTS>본문</CONTENTS><YN_READ>N</YN_READ></NOTICE></NOTICES>");
+                "<NOTICES><NOTICE><KEY_NT>6</KEY_NT><NM_TITLE>이전 안내</NM_TITLE><DT_REG>2024-11-01</DT_REG><CONTENTS>이전</CONTENTS><YN_READ>N</YN_READ></NOTICE><NOTICE><KEY_NT>7</KEY_NT><NM_TITLE>연말정산 안내</NM_TITLE><DT_REG>2024-12-01</DT_REG><CONTENTS>본문</CONTENTS><YN_READ>N</YN_READ></NOTICE></NOTICES>");
             var notice = new P006::Control.Update.UcUpdate();
             notice.연결체크();
             Assert.True(notice.bDbConn);
             Assert.Equal(1, notice.Get_Notify_From_Main("연말").Rows.Count);
             notice.Set_Notify_From_Main(7, "연말정산 안내");
-            Assert.Equal("Y", notice.Get_Notify_From_Main("").Rows[0]["YN_READ"]);
+            Assert.Equal("Y", notice.Get_Notify_From_Main("연말").Rows[0]["YN_READ"]);
+            notice.frmUpdate.Show();
+            Assert.Equal("본문", notice.frmUpdate.Controls.OfType<TextBox>().Single().Text);
             Assert.False(new P006::UpdateInfo.UpdateUtil("acd").Get_Update_bool());
         }
 

@@ -241,7 +241,7 @@ namespace Tests.P006
             WhenShown<Shell.Dialogs.ChangeCorpDialog>(d =>
             {
                 Assert.Equal("회사 변경", d.Text);
-                Child<Control>(d, "txtServer").Text = "본사";
+                Child<Control>(d, "txtServer").Text = "내 컴퓨터";           // the local server the dialog names by default
                 Child<Control>(d, "txtIdentity").Text = "ADMIN";
                 Child<Control>(d, "txtCorpCode").Text = "1002";
                 Child<Melralia.BravoVex.Windows.Forms.FourStateImageButton>(d, "btnLogIn").PerformClick();

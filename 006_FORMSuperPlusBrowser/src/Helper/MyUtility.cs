@@ -34,16 +34,20 @@ namespace FORM.SuperPlus.Browser.Helper
             }
 
             /// <summary>
-            /// The registered servers. Without a settings file the local server alone (not
-            /// deletable) is listed.
+            /// The registered servers, first of them the local server "내 컴퓨터" (not deletable), which
+            /// the login names by default.
             /// </summary>
             public static DataTable Read()
             {
                 DataTable table = NewTable();
                 if (File.Exists(FileName))
                     table.ReadXml(FileName);
-                else
-                    table.Rows.Add("localhost", "127.0.0.1", "채널1", "N");
+                if (Find(table, "내 컴퓨터") == null)
+                {
+                    DataRow local = table.NewRow();
+                    local.ItemArray = new object[] { "내 컴퓨터", "127.0.0.1", "채널1", "N" };
+                    table.Rows.InsertAt(local, 0);
+                }
                 foreach (DataRow row in table.Rows)
                     if (row["YN_DELETE"] == DBNull.Value) row["YN_DELETE"] = "Y";
                 return table;

@@ -333,6 +333,8 @@ namespace Tests.P003
                     Assert.Equal("[변환전계정 적요코드]", File.ReadAllText(file));
                     File.SetAttributes(file, FileAttributes.Normal);
                     File.Delete(file);
+                    for (int i = Application.OpenForms.Count - 1; i >= 0; i--)     // the text window it opened
+                        if (Application.OpenForms[i].Name == "TextViewer") Application.OpenForms[i].Close();
                     return;
                 }
             Assert.Fail("no text document was written");

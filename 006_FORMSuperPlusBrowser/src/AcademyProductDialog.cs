@@ -34,7 +34,8 @@ namespace FORM.SuperPlus.Browser
             CSLoginContainer login = (CSLoginContainer)this.Controls["csLoginContainer"];
             login._workspaceContext = FuzzyFramework.Workspace.WorkspaceContext.Clone();
             login._mainForm = Framework.MainFrame;
-            // The shell runs with no licence, as a temporary user: the login and the program registration are both offered.
+            // The layout that offers both the login and the program registration (that of temporary use); it grants nothing:
+            // the registration still asks the key-lock service, which refuses here.
             login.LoginMode(Convert.ToString(Inputs["LOGINMODE"]) == "MAIN", "2", false);
             if (ShowDialog(Framework.MainFrame) != DialogResult.OK) return DialogResult.Cancel;
 

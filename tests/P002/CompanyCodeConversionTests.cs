@@ -276,6 +276,17 @@ namespace Tests.P002
         }
 
         [Fact]
+        public void PeriodRenumberGroupFitsTheMainWindowsTab()
+        {
+            // Laid out as designed (1024x713), fitted into the tab of the main window as it opens (1020x639).
+            Open();
+            form.ClientSize = new System.Drawing.Size(1020, 639);
+            Application.DoEvents();
+            Control group = Get<Control>("dzContainer2");
+            Assert.All(group.Controls.Cast<Control>(), c => Assert.True(c.Bottom <= group.ClientSize.Height, c.Name));
+        }
+
+        [Fact]
         public void RenumberAPeriodMovesItsFilesAndRows()
         {
             var period = new Melralia.Fuzzy.Framework.ConnectionContext { 회사 = "1001", 기수 = "5" };

@@ -120,6 +120,16 @@ namespace Tests.P003
         }
 
         [Fact]
+        public void ConvertButtonShowsAtTheHeadersRight()
+        {
+            Open();
+            Control button = Field<Control>("dzSpBtnPlay");
+            Control header = button.Parent;
+            Assert.InRange(button.Right, header.Width - 10, header.Width);
+            Assert.Same(button, header.GetChildAtPoint(new System.Drawing.Point(button.Left + 5, button.Top + 5)));
+        }
+
+        [Fact]
         public void TradePartnerCodeIsConvertedToANewCode()
         {
             Open();

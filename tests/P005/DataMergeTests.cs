@@ -192,10 +192,12 @@ namespace Tests.P005
         [Fact]
         public void KeysAndDoubleClickMarkOneBranchForTheMerge()
         {
-            // On 1101's 선택 cell the space marks and unmarks it (the cursor stays for the next key); a double click marks 1102 alone.
+            // On 1101's 선택 cell (its guide shows in the form) the space marks and unmarks it (the cursor stays for the next key);
+            // a double click marks 1102 alone.
             Open();
             SpFlexGrid grid = Get<SpFlexGrid>("_flexAll");
             grid.Select(1, "YN_ALL");
+            Assert.Contains(form.Controls.Cast<Control>(), c => c.Visible && c.Text.StartsWith("통합대상 여부를 선택합니다."));
             Call("_flexAll_KeyDown", grid, new KeyEventArgs(Keys.Space));
             Assert.Equal("O", Grid().Rows[0]["YN_ALL"]);
             Call("_flexAll_KeyDown", grid, new KeyEventArgs(Keys.Space));

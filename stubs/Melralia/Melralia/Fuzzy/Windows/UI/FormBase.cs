@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework: base of the host forms.
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Melralia.Fuzzy.Windows.UI
@@ -19,6 +20,13 @@ namespace Melralia.Fuzzy.Windows.UI
             created = true;
             base.OnCreateControl();
         }
+
+        /// <summary>
+        /// The form keeps the layout its designer gives it: Mono measures the font 7x14, not the designers' 7x12,
+        /// and its font autoscale would make every form a sixth taller than its container.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
+        protected override bool ScaleChildren { get { return false; } }
 
         private Melralia.Interface.Business.IWorkspaceContext workspaceContext;
 

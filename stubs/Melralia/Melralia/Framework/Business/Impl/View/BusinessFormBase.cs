@@ -132,8 +132,25 @@ namespace Melralia.Framework.Business.Impl.View
         /// <summary>The environment settings (환경설정) of the workspace's company, set by the host or the program.</summary>
         public object EnvInfo { get; set; }
 
-        /// <summary>The status text of the form (the guide line of the field being edited).</summary>
-        public string SS_Text { get; set; }
+        private Label statusLine;
+
+        /// <summary>The status text of the form (the guide line of the field being edited), shown in a line along the form's bottom.</summary>
+        public string SS_Text
+        {
+            get { return statusLine == null ? null : statusLine.Text; }
+            set
+            {
+                if (statusLine == null)
+                {
+                    statusLine = new Label();
+                    statusLine.Dock = DockStyle.Bottom;
+                    statusLine.Height = 20;
+                    statusLine.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                    Controls.Add(statusLine);
+                }
+                statusLine.Text = value;
+            }
+        }
 
         public void SetEnableSysToolBar(SpToolButtonEnum button, bool enable) { }
 

@@ -47,6 +47,7 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
             titleLabel.Font = new Font(Font.FontFamily, 12F, FontStyle.Bold);
             titleLabel.TextAlign = ContentAlignment.MiddleLeft;
             panel_title.Controls.Add(titleLabel);
+            ClientSize = new Size(904, ClientSize.Height); // the header starts as wide as panel_MenuButton: a form places its own header buttons right-aligned in it too
             panel_Header = new Panel();
             panel_Header.Dock = DockStyle.Top;
             panel_Header.Height = 32;
@@ -91,6 +92,8 @@ namespace Melralia.Fuzzy.Windows.UI.Forms
                 }
                 panel_MenuButton.Width -= left;
             }
+            foreach (Control button in new System.Collections.ArrayList(panel_Header.Controls))
+                if (button is ButtonBase) button.BringToFront(); // a button the form puts in the header itself shows over the tool strip
             base.OnLoad(e);
         }
 

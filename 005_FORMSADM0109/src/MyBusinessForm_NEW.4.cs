@@ -273,7 +273,7 @@ namespace FORM.SADM0109
 
 			// 통합후회사(현재회사)가 기존에 BC의 CORP_I에 존재하는지 점검
 			// 통합후회사가 존재하면 다른곳에서 사용중인지 점검해 봄
-			IDataResult ds = ExecuteProcedure(strCurrIP, strCurrPort, "SP.USP_FADM0109_SR_CHECKCORPEXIST", strCorpCode, null, Melralia.Interface.Business.DB.DatabaseTypeEnum.MSSQL, new object[] { strCorpCode });
+			IDataResult ds = ExecuteProcedure(strCurrIP, strCurrPort, "SP.USP_FADM0109_SR_CHECKCORPEXIST", strCorpCode, null, Melralia.Interface.Business.DB.DatabaseTypeEnum.MSSQL, new object[] { strCorpCode, null, 1 });
 			string chkCorp = ds.ResultDataSet.Tables[0].Rows[0][0].ToString();
 			// "1" means the target code already exists. The user must agree to overwrite it, and
 			// no one else may be connected before continuing. A new target skips both checks.

@@ -190,6 +190,24 @@ namespace Tests.P005
         }
 
         [Fact]
+        public void MergeIntoAnExistingCompanyAsksAndNoLeavesItAsItWas()
+        {
+            string company = SdbDatabase.GetFile("1002", null, 1);
+            byte[] before = File.ReadAllBytes(company);
+            DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return text.StartsWith("기존 회사가 존재합니다") ? DialogResult.No : DialogResult.OK; };
+            Open();
+            Search("dzCompositeControl4_CodeSearch", "1002");
+            SelectAllBranches();
+            dialogs.Start();
+            Key(Keys.F3);
+
+            Assert.Contains("기존 회사가 존재합니다. 덮어쓰시겠습니까?", messages);
+            Assert.DoesNotContain("통합에 성공했습니다", messages);
+            Assert.Equal(before, File.ReadAllBytes(company));
+            Assert.Equal(3L, Convert.ToInt64(Select(SdbDatabase.GetFile(null, null, 0), "SELECT PRD_ACCOUNTS FROM FTB_COM WHERE CD_COM = '1002'").Rows[0][0]));
+        }
+
+        [Fact]
         public void KeysAndDoubleClickMarkOneBranchForTheMerge()
         {
             // On 1101's 선택 cell the space marks and unmarks it (the cursor stays for the next key); a double click marks 1102 alone.

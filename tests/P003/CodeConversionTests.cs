@@ -318,6 +318,19 @@ namespace Tests.P003
         }
 
         [Fact]
+        public void EnterInTheTypedSourceCodeLooksItUpBeforeMovingToTheTargetCode()
+        {
+            Open();
+            TextBox source = Field<TextBox>("txtSourceCode");
+            source.Focus();
+            source.Text = "102";
+            Message enter = Message.Create(source.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            source.PreProcessMessage(ref enter);
+            Assert.Equal("다라물산", Field<TextBox>("txtxSourceName").Text);
+            Assert.True(Field<Control>("txtTargetCode").Focused);
+        }
+
+        [Fact]
         public void GuideShowsOnF4AndTheCheckTextOpensAsADocument()
         {
             Open();

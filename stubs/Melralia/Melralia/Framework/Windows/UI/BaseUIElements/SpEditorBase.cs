@@ -80,6 +80,12 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
         {
             if (!string.IsNullOrEmpty(InputChars) && !char.IsControl(e.KeyChar) && InputChars.IndexOf(e.KeyChar) < 0)
                 e.Handled = true;
+            // The editor that has the focus when its form opens gets no Enter: typing into it begins its edit.
+            if (!editing && Focused && !e.Handled)
+            {
+                startText = Text;
+                editing = true;
+            }
             base.OnKeyPress(e);
         }
 
@@ -112,14 +118,27 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
                 StartEdit(this, new DzEditEventArgs());
         }
 
-        /// <summary>Leaving an editor the user entered finishes its edit; a form's close validates every child under Mono, and those not entered finish none.</summary>
+        /// <summary>Leaving an editor the user entered or typed into finishes its edit; a form's close validates every child under Mono, and those not entered finish none.</summary>
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
-            if (!editing)
-            {
-                base.OnValidating(e);
-                return;
-            }
+            if (editing)
+                e.Cancel = !FinishEditing();
+            base.OnValidating(e);
+        }
+
+        /// <summary>Enter or Tab finishes the edit before the container moves on, so that its MoveCell sees the edit's result; a refused edit, or one whose lookup moved the focus, ends the key.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            if ((key == Keys.Enter || key == Keys.Tab) && editing && (!FinishEditing() || !Focused))
+                return true;
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>Zero fill and FinishEdit; false (the edit goes on) when FinishEdit cancels.</summary>
+        private bool FinishEditing()
+        {
+            editing = false;
             if (IsFillToZero && Text.Length > 0 && Text.Length < MaxLength)
                 Text = Text.PadLeft(MaxLength, '0');
             if (FinishEdit != null)
@@ -128,10 +147,9 @@ namespace Melralia.Framework.Windows.UI.BaseUIElements
                 args.OldValue = startText;
                 args.NewValue = Text;
                 FinishEdit(this, args);
-                e.Cancel = args.Cancel;
+                editing = args.Cancel;
             }
-            editing = e.Cancel;
-            base.OnValidating(e);
+            return !editing;
         }
 
         /// <summary>True when the text differs from the text the editor had when it took the focus.</summary>

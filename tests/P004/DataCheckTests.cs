@@ -245,6 +245,16 @@ INSERT INTO FTA_RCVBILL (PRD_ACCOUNTS, SQ_RCVBILL, CD_TRADE, NO_BILL, DA_RCV) VA
         }
 
         [Fact]
+        public void Print_WithNoResultTellsThereIsNothingToPrint()
+        {
+            string shown = null;
+            DzSpMessageBox.Answer = (text, caption) => { shown = caption + ": " + text; return DialogResult.OK; };
+            Open();
+            form.GetType().GetMethod("OnSysPrint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { 4000 });
+            Assert.Equal("알림: 인쇄할 자료가 없습니다.", shown);
+        }
+
+        [Fact]
         public void LinkedMenu_OfAResultRowOpensThatMenu()
         {
             Sql(VoucherFaults);

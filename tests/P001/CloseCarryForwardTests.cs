@@ -172,11 +172,11 @@ namespace Tests.P001
             WhenOpen("AccountCodeDialog_NEW", dialog =>
             {
                 var grid = (Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid)dialog.GetType().GetField("gridControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                grid.AddDataRow();                                      // the blank entry row; the user types 103 into its code cell
                 var help = Melralia.Fuzzy.Framework.FuzzyFramework.Loader.CodeHelpLoader.Load("FTB_ACCTCD", ws);
                 Invoke(dialog, "gridControl_CodeHelp", grid, new Melralia.Framework.Windows.UI.Containers.FlexGrids.SpCodeHelpEventArgs(grid.Row, 1,
                     Melralia.Framework.Windows.UI.Containers.FlexGrids.SpCodeHelpActionEnum.Search, "103", help));
                 Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FTA_EXCTRDACCTCD WHERE CD_ACCTIT = '10300'"));
+                Assert.Equal(1, grid.CheckDuplicateRow("CD_ACCTIT", "10100"));   // 103 went into the blank entry row the dialog opened on
 
                 var listed = new List<string>();                        // the code help button lists only the accounts its filter selects
                 WhenOpen("Form", help => { foreach (DataGridViewRow r in ((DataGridView)help.Controls[0]).Rows) listed.Add(r.Cells[0].Value.ToString()); help.Close(); });

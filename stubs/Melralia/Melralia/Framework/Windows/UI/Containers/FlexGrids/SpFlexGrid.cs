@@ -20,12 +20,10 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
         public string ScrollTipFormat { get; set; }
         public bool AutoResize { get; set; }
 
-        /// <summary>Whether the user may add rows at the end.</summary>
-        public bool AllowAddRow
-        {
-            get { return view.AllowUserToAddRows; }
-            set { view.AllowUserToAddRows = value; }
-        }
+        /// <summary>Whether the user may add rows at the end (on unless a program turns it off). Cells change only through
+        /// the grid's API here, so a row is added by looking its code up: a grid with a code help column offers a blank
+        /// entry row at its end, current, once a table is bound (the program adds the next one after each entry).</summary>
+        public bool AllowAddRow { get; set; } = true;
 
         /// <summary>Starts the set-up: fixed (caption) rows, column count and fixed columns.</summary>
         public void SetStart(int fixedRows, int headerRows, int cols, int fixedCols, bool fixedCol)
@@ -76,6 +74,7 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
         public void SetDataSource(DataTable table)
         {
             DataSource = table;
+            if (AllowAddRow && codeHelps.Count > 0) AddDataRow();
         }
 
         public object GetDataSource()
@@ -131,7 +130,7 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
 
         public void SetDataSource(DataTable table, bool keepLayout)
         {
-            DataSource = table;
+            SetDataSource(table);
         }
 
         public void AcceptChanges(int row)
@@ -189,7 +188,7 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
         public void SetDataSource(object data)
         {
             DataSet set = data as DataSet;
-            DataSource = set == null || set.Tables.Count == 0 ? data as DataTable : set.Tables[0];
+            SetDataSource(set == null || set.Tables.Count == 0 ? data as DataTable : set.Tables[0]);
         }
 
         public void Select(int row, int col)

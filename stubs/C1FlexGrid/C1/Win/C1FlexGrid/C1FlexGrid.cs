@@ -50,6 +50,8 @@ namespace C1.Win.C1FlexGrid
             this.view.ColumnHeaderMouseClick += this.View_ColumnHeaderMouseClick;
             this.view.CurrentCellChanged += (s, e) => this.OnCurrentCellChanged();
             this.view.CurrentCellChanged += this.View_RowChange;
+            this.view.HandleCreated += this.View_HandleCreated;
+            this.view.SizeChanged += this.RestoreCurrentCell;
             this.Controls.Add(this.view);
         }
 
@@ -60,6 +62,7 @@ namespace C1.Win.C1FlexGrid
         public event OwnerDrawCellEventHandler OwnerDrawCell;
         public event RangeEventHandler AfterRowChange;
         private int lastRow = -1;
+        private int restoreRow = -1, restoreCol;
 
         /// <summary>Whether the user may edit cells (the grid edits only from code in this stand-in).</summary>
         public bool AllowEditing { get; set; }
@@ -202,6 +205,7 @@ namespace C1.Win.C1FlexGrid
         private void View_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
+            this.restoreRow = -1;
             this.OnCellClick(e.RowIndex + this.Rows.Fixed, (int)this.view.Columns[e.ColumnIndex].Tag);
         }
 
@@ -209,6 +213,30 @@ namespace C1.Win.C1FlexGrid
         private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex >= 0) this.OnHeaderClick((int)this.view.Columns[e.ColumnIndex].Tag);
+        }
+
+        /// <summary>
+        /// Mono binds the rows again when the grid gets a new handle (its form moved to another view) and scrolls to the
+        /// list's current row before the grid shows any row, reading row -1: the rows bind at the first row, and the
+        /// current cell comes back once the grid shows rows, unless the user clicked another cell.
+        /// </summary>
+        private void View_HandleCreated(object sender, EventArgs e)
+        {
+            CurrencyManager list = this.table == null ? null : (CurrencyManager)this.view.BindingContext[this.table];
+            if (list == null || list.Position <= 0) return;
+            this.restoreRow = list.Position;
+            this.restoreCol = this.view.CurrentCell == null ? 0 : this.view.CurrentCell.ColumnIndex;
+            list.Position = 0;
+            this.view.BeginInvoke(new EventHandler(this.RestoreCurrentCell), this, EventArgs.Empty);
+        }
+
+        private void RestoreCurrentCell(object sender, EventArgs e)
+        {
+            if (this.restoreRow < 0 || this.view.DisplayedRowCount(false) == 0) return;
+            int row = this.restoreRow;
+            this.restoreRow = -1;
+            if (row < this.view.Rows.Count && this.restoreCol < this.view.Columns.Count)
+                this.view.CurrentCell = this.view.Rows[row].Cells[this.restoreCol];
         }
 
         /// <summary>AfterRowChange when the current row moves to another row.</summary>

@@ -124,11 +124,20 @@ namespace Tests.P001
         }
 
         [Fact]
+        public void F7ThatFindsNoFocusedControlReachesTheFormUnderThePointer()
+        {
+            Open("SABM0117");
+            Cursor.Position = new System.Drawing.Point(form.Left + form.Width / 2, form.Top + form.Height / 2);
+            Message f7 = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);   // Mono's WM_KEYDOWN after a dialog closed
+            Assert.True(Application.FilterMessage(ref f7));
+            Assert.Equal("전체 선택(F7)", ((Control)form.GetType().GetProperty("SelectButton").GetValue(form)).Text);
+        }
+
+        [Fact]
         public void F3SetsTheBaseCodeCarryForwardAndAWindowMadeAgainKeepsOneButton()
         {
             Open("SABM0117");
-            ((DzSpForm)form).DetachWindow();         // the window is made again, as a detach and an attach make it
-            ((DzSpForm)form).AttachWindow();
+            Call("RecreateHandle");                  // the window is made again, as a detach and an attach make it
             Application.DoEvents();
             Assert.Single(form.Controls.Find("BaseCodeSend", true));
 

@@ -99,6 +99,7 @@ namespace Tests.P006
             Assert.Equal(new[] { "FA", "FD", "FH", "FS", "FW" }, main._menuToolBar.ModuleInfo.Keys.OrderBy(k => k));
             string[] programs = { "SABM0117", "SWDM0110", "SHDC0020", "SDDM0104", "SADM0103", "SADM0104", "SADM0107", "SADM0109" };
             foreach (string id in programs) Assert.Equal(id, Menu(id).menuID);
+            Assert.True(main.ContainsFocus);         // the module bar, shown after it, leaves it the focus and its keys
         }
 
         /// <summary>Answers the next modal dialog of type T with the given action, from the message loop.</summary>

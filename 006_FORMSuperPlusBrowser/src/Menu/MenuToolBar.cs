@@ -219,6 +219,20 @@ namespace FORM.SuperPlus.Browser.Menu
             return new List<IPlusMenu>();
         }
 
+        /// <summary>
+        /// The bar beside the main window does not take the focus from it when shown, so the main window's keys
+        /// work on the start page (Mono's Show focuses the first button of the form it shows).
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            System.Windows.Forms.Control focused = _mainForm;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
+            bool refocus = value && _mainForm.ContainsFocus;
+            base.SetVisibleCore(value);
+            if (refocus) focused.Focus();
+        }
+
         /// <summary>The arrow keys, Enter and Esc move in the big menu while it is open.</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

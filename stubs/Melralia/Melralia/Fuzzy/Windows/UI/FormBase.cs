@@ -12,6 +12,42 @@ namespace Melralia.Fuzzy.Windows.UI
 
         private bool created;
 
+        public FormBase()
+        {
+            if (keyFilter == null) Application.AddMessageFilter(keyFilter = new KeyFilter());
+        }
+
+        private static KeyFilter keyFilter;
+
+        /// <summary>
+        /// Under X with no window manager no window is activated, and X gives a key to the window under the pointer, while Mono
+        /// gives it to the control it focused last: to none once a dialog has closed, to one in a window now hidden, or to another
+        /// detached program. Such a key goes, as on Windows to the window in use, to the control last active in the main or
+        /// program window under the pointer, which takes the focus.
+        /// </summary>
+        private sealed class KeyFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                if ((m.Msg != 0x100 && m.Msg != 0x104) || Form.ActiveForm != null) return false; // WM_KEYDOWN, WM_SYSKEYDOWN
+                Control focused = Control.FromHandle(m.HWnd);
+                Control target = null;
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal) return false;
+                    if (form is FormBase && form.TopLevel && form.Visible && form.Bounds.Contains(Control.MousePosition)) target = form;
+                }
+                if (target == null || focused != null && focused.Visible && (focused.TopLevelControl == target || !(focused.TopLevelControl is FormBase)))
+                    return false;
+                while (target is ContainerControl && ((ContainerControl)target).ActiveControl != null && ((ContainerControl)target).ActiveControl.Visible)
+                    target = ((ContainerControl)target).ActiveControl;
+                target.Focus();
+                m.HWnd = target.Handle;
+                if (!target.PreProcessMessage(ref m)) target.WindowTarget.OnMessage(ref m);
+                return true;
+            }
+        }
+
         /// <summary>The form loads once, as on Windows: Mono raises Load again each time the handle is made again (detach, attach).</summary>
         protected override void OnCreateControl()
         {

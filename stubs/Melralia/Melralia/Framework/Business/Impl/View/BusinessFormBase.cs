@@ -110,17 +110,37 @@ namespace Melralia.Framework.Business.Impl.View
         /// <summary>True while the form stands as its own window outside the host's tabs.</summary>
         public bool IsDetached { get; private set; }
 
-        /// <summary>The form stands as its own window with a frame; Mono makes a top-level window only with a new handle.</summary>
+        private bool childHandle, ownWindow;
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            childHandle = !TopLevel;
+            base.OnHandleCreated(e);
+        }
+
+        /// <summary>
+        /// The form stands as its own window with a frame; Mono makes a top-level window only with a new handle. A child's handle
+        /// is made anew, not remade: a remade one keeps the old child windows over the new ones (the header's buttons were hidden).
+        /// </summary>
         public virtual void DetachWindow()
         {
             IsDetached = true;
             FormBorderStyle = FormBorderStyle.Sizable;
-            RecreateHandle();
+            if (!childHandle) return;
+            Hide();
+            DestroyHandle();
+            Show();
+            ownWindow = true;
         }
 
+        /// <summary>The host makes the form a child again: the window that DetachWindow made goes, and showing it makes a child one.</summary>
         public virtual void AttachWindow()
         {
             IsDetached = false;
+            if (!ownWindow) return;
+            ownWindow = false;
+            Hide();
+            DestroyHandle();
         }
 
         /// <summary>The host hands new Inputs to an open form: it handles them as a remote call.</summary>

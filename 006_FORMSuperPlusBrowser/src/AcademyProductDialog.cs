@@ -29,7 +29,13 @@ namespace FORM.SuperPlus.Browser
             get { return this; }
         }
 
+        /// <summary>Shows the login and disposes it once closed (as ChangeSeasonYearDialog.ShowDialog tells why); Outputs stay readable.</summary>
         DialogResult IBusinessForm.ShowDialog()
+        {
+            using (this) return ShowLogin();
+        }
+
+        private DialogResult ShowLogin()
         {
             CSLoginContainer login = (CSLoginContainer)this.Controls["csLoginContainer"];
             login._workspaceContext = FuzzyFramework.Workspace.WorkspaceContext.Clone();

@@ -161,6 +161,12 @@ namespace Tests.P006
         }
 
         [Fact]
+        public void PointingAtTheCaptionsExitButtonRaisesNothing()
+        {
+            Invoke(main, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, main.Width - 15, 10, 0));
+        }
+
+        [Fact]
         public void ModuleButtonOpensTheBigMenuWhosePopupRunsAProgramAndListsTheRecentOnes()
         {
             File.Delete(FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml");
@@ -238,8 +244,10 @@ namespace Tests.P006
         public void CompanyChangeLogsInToTheChosenCompanyAndClosesMenus()
         {
             Shell.Framework.RunMenu(Menu("SADM0107"), false);
+            Form shown = null;
             WhenShown<Shell.Dialogs.ChangeCorpDialog>(d =>
             {
+                shown = d;
                 Assert.Equal("회사 변경", d.Text);
                 Child<Control>(d, "txtServer").Text = "내 컴퓨터";           // the local server the dialog names by default
                 Child<Control>(d, "txtIdentity").Text = "ADMIN";
@@ -254,13 +262,33 @@ namespace Tests.P006
             Assert.StartsWith("3기", Field<Control>(main, "seasonChangeButton").Text);
             Assert.Equal(8, main.LoginUser.ToolStripMenu.Values.SelectMany(l => l.Values).SelectMany(m => m).Count(m => m.bMenu));
             Assert.Null(TabOf("SADM0107"));
+            Assert.True(shown.IsDisposed);
+        }
+
+        [Fact]
+        public void CompanyChangeToAnUnregisteredCompanyTellsTheCodeIsWrong()
+        {
+            WhenShown<Shell.Dialogs.ChangeCorpDialog>(d =>
+            {
+                Child<Control>(d, "txtServer").Text = "내 컴퓨터";
+                Child<Control>(d, "txtIdentity").Text = "ADMIN";
+                Child<Control>(d, "txtCorpCode").Text = "9999";
+                Child<Melralia.BravoVex.Windows.Forms.FourStateImageButton>(d, "btnLogIn").PerformClick();
+                d.DialogResult = DialogResult.Cancel;
+            });
+            main.GetType().GetMethod("ViewContainer_OnMainContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { main, new Shell.Base.MainContentClickEventAgrs(Shell.Base.MainContentType.회사변경) });
+            Assert.Contains(messages, m => m.StartsWith("지정한 회사코드가 바르지 않습니다."));
+            Assert.Equal("1001", FuzzyFramework.Workspace.WorkspaceContext.Connection.회사);
         }
 
         [Fact]
         public void PeriodChangeWritesFtbComAndTheCaptionFollows()
         {
+            Form shown = null;
             WhenShown<Shell.Dialogs.ChangeSeasonYearDialog>(d =>
             {
+                shown = d;
                 Child<NumericUpDown>(d, "numNumber").Value = 6;
                 Child<DateTimePicker>(d, "dateFrom").Value = new DateTime(2025, 1, 1);
                 Child<DateTimePicker>(d, "dateTo").Value = new DateTime(2025, 12, 31);
@@ -272,6 +300,8 @@ namespace Tests.P006
             Assert.Equal("6|20250101|20251231", ReadMaster("SELECT PRD_ACCOUNTS || '|' || DA_ACCBEGIN || '|' || DA_ACCEND FROM FTB_COM WHERE CD_COM = '1001'"));
             Assert.Equal("6", FuzzyFramework.Workspace.WorkspaceContext.Connection.기수);
             Assert.StartsWith("6기 2025.01.01-2025.12.31", Field<Control>(main, "seasonChangeButton").Text);
+            // Disposed, so that Mono's finalizer does not lay it out when the program ends, after its fonts are released.
+            Assert.True(shown.IsDisposed);
         }
 
         [Fact]

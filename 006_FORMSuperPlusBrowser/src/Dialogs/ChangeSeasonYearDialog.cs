@@ -73,6 +73,16 @@ namespace FORM.SuperPlus.Browser.Dialogs
             this.Load += new EventHandler(ChangeSeasonYearDialog_Load);
         }
 
+        /// <summary>
+        /// Shows the dialog and disposes it once closed; its results stay in its fields. Left undisposed, it lives until the
+        /// program ends, when Mono finalizes all that is left, fonts too, in any order: the finalizer of a message box it showed
+        /// (and owns) lays it out, and the date pickers' heights, read from a released font, end the program with an error.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            using (this) return base.ShowDialog();
+        }
+
         private static DateTime ParseDate(string yyyymmdd)
         {
             return new DateTime(int.Parse(yyyymmdd.Substring(0, 4)), int.Parse(yyyymmdd.Substring(4, 2)), int.Parse(yyyymmdd.Substring(6, 2)));

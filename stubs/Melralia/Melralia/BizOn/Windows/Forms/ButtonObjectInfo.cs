@@ -11,6 +11,7 @@ namespace Melralia.BizOn.Windows.Forms
         public ButtonObjectInfo(ButtonObjectStyle style)
         {
             _style = style;
+            ToolTip = string.Empty;
             Enable = true;
             Visible = true;
         }

@@ -10,17 +10,26 @@ namespace Melralia.Fuzzy.Framework.Objects
 {
     public class 회사 : I회사, IBusinessObject, Melralia.Interface.IRefreshable
     {
-        public string 회사코드 { get; private set; }
-        public string 회사명 { get; private set; }
-        public string 기수 { get; private set; }
-        public string 회계기간시작년월일 { get; private set; }
-        public string 회계기간종료년월일 { get; private set; }
-        public string 법인개인구분 { get; private set; }
-        public string 중소기업여부 { get; private set; }
-        public string 사용여부 { get; private set; }
-        public string _기수 { get; private set; }
-        public string _회계기간시작년월일 { get; private set; }
-        public string 비밀번호 { get; private set; }
+        public string 회사코드 { get { return Field("CD_COM"); } }
+        public string 회사명 { get { return Field("NM_KRCOM"); } }
+        public string 기수 { get { return Field("기수"); } }
+        public string 회계기간시작년월일 { get { return Field("회계기간시작년월일"); } }
+        public string 회계기간종료년월일 { get { return Field("회계기간종료년월일"); } }
+        public string 법인개인구분 { get { return Field("YN_PRIVATE"); } }
+        public string 중소기업여부 { get { return Field("YN_LARGECOM"); } }
+        public string 사용여부 { get { return Field("YN_DISABLED"); } }
+        public string _기수 { get { return Field("PRD_ACCOUNTS"); } }
+        public string _회계기간시작년월일 { get { return Field("DA_ACCBEGIN"); } }
+        public string 비밀번호 { get { return Field("PW_COM"); } }
+
+        private DataTable _table;
+
+        /// <summary>A value of the company's row. An unregistered company has no row: reading any value throws
+        /// IndexOutOfRangeException, which the login catches to tell that the company code is wrong.</summary>
+        private string Field(string column)
+        {
+            return Convert.ToString(_table.Rows[0][column]);
+        }
 
         /// <summary>
         /// The workspace's company. FTB_COM holds its current period (PRD_ACCOUNTS, DA_ACCBEGIN..DA_ACCEND); another 기수 of the
@@ -52,22 +61,16 @@ namespace Melralia.Fuzzy.Framework.Objects
                 table = new DataTable();
                 using (var reader = cmd.ExecuteReader()) table.Load(reader);
             }
-            if (table.Rows.Count == 0) throw new ArgumentException("The company " + context.Connection.회사 + " is not registered.");
+            _table = table;
+            if (table.Rows.Count == 0) return;
             DataRow row = table.Rows[0];
-            회사코드 = Convert.ToString(row["CD_COM"]);
-            회사명 = Convert.ToString(row["NM_KRCOM"]);
-            법인개인구분 = Convert.ToString(row["YN_PRIVATE"]);
-            중소기업여부 = Convert.ToString(row["YN_LARGECOM"]);
-            사용여부 = Convert.ToString(row["YN_DISABLED"]);
-            _기수 = Convert.ToString(row["PRD_ACCOUNTS"]);
-            _회계기간시작년월일 = Convert.ToString(row["DA_ACCBEGIN"]);
-            비밀번호 = Convert.ToString(row["PW_COM"]);
             int current = Convert.ToInt32(row["PRD_ACCOUNTS"]);
             int period;
             if (!int.TryParse(context.Connection.기수, out period)) period = current;
-            기수 = period.ToString();
-            회계기간시작년월일 = Shift(Convert.ToString(row["DA_ACCBEGIN"]), period - current);
-            회계기간종료년월일 = Shift(Convert.ToString(row["DA_ACCEND"]), period - current);
+            foreach (string column in new[] { "기수", "회계기간시작년월일", "회계기간종료년월일" }) table.Columns.Add(column);
+            row["기수"] = period.ToString();
+            row["회계기간시작년월일"] = Shift(Convert.ToString(row["DA_ACCBEGIN"]), period - current);
+            row["회계기간종료년월일"] = Shift(Convert.ToString(row["DA_ACCEND"]), period - current);
             DataRefreshed = true;
         }
 

@@ -223,6 +223,10 @@ namespace Tests.P001
             Assert.NotNull(shown);
             Assert.Equal(0L, Scalar("SELECT COALESCE(MAX(TY_EAF), 0) FROM FTS_EAF WHERE ID_MODULE = 'FA' AND ID_GROUP = 0"));
             Assert.DoesNotContain("선택하신 항목의 데이터를 마감후 이월 하시겠습니까 ?", messages);
+            Invoke(shown, "btShowNotepad_Click", null, null);                   // 문서파일로 보기: the list as text
+            Form text = Application.OpenForms["TextViewer"];
+            Assert.Contains("12가3456", text.Controls[0].Text);
+            text.Close();
             shown.Close();
         }
     
@@ -271,10 +275,12 @@ namespace Tests.P001
                 ws.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.Fuzzy201;
             Open(id);
             int errors = -1;
+            string period = null;
             WhenOpen("ErrorDialog_NEW", dialog =>
             {
                 var grid = (Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid)dialog.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 errors = grid.DataTable.Rows.Count;
+                period = ((Control)dialog.GetType().GetField("_lblDate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text;
                 dialog.Close();
             });
             for (int f7 = 0; f7 < 2 && (string)Field<Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid>("grid1").DataTable.Rows[0]["S"] != "Y"; f7++)
@@ -283,6 +289,7 @@ namespace Tests.P001
 
             Assert.True(File.Exists(SdbDatabase.GetFile("1001", next, kind)));      // the next period's (year's) database
             Assert.True(errors > 0);                                                  // each logic's assembly is reported, none is here
+            Assert.Contains(module == "FW" || module == "FD" ? "이월 연도 " + next + "년" : "제 " + next + "기", period);   // periods for the accounts, years for the rest
             Assert.Contains("선택하신 항목의 데이터를 마감후 이월 하시겠습니까 ?", messages);
             Assert.Equal(1L, Scalar("SELECT TY_EAF FROM FTS_EAF WHERE ID_MODULE = '" + module + "' AND ID_GROUP = 0"));
         }

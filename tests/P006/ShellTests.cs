@@ -422,6 +422,7 @@ namespace Tests.P006
             Form program = main.TabController.TabSingle.CurForm;
             main.TabController.TabSingle.DetachWindows();
             Assert.True(program.TopLevel);
+            Assert.Equal(new System.Drawing.Point(56, 30), program.Location);   // the second of two programs, where the shell places it
             main.TabController.TabSingle.AttachWindows();
             Assert.False(program.TopLevel);
         }

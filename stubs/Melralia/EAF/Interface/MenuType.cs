@@ -7,6 +7,6 @@ namespace EAF.Interface
         B_Money = 1,
         SmartA = A_Account,
         HumanPlus = B_Money,
-        Display = 2,
+        Display = A_Account,
     }
 }

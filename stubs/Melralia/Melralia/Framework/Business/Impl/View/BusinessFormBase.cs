@@ -121,6 +121,7 @@ namespace Melralia.Framework.Business.Impl.View
         /// <summary>
         /// The form stands as its own window with a frame; Mono makes a top-level window only with a new handle. A child's handle
         /// is made anew, not remade: a remade one keeps the old child windows over the new ones (the header's buttons were hidden).
+        /// The window stays where the host placed the form.
         /// </summary>
         public virtual void DetachWindow()
         {
@@ -129,6 +130,7 @@ namespace Melralia.Framework.Business.Impl.View
             if (!childHandle) return;
             Hide();
             DestroyHandle();
+            StartPosition = FormStartPosition.Manual;
             Show();
             ownWindow = true;
         }

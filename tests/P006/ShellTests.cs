@@ -334,6 +334,19 @@ namespace Tests.P006
         }
 
         [Fact]
+        public void AClearedSearchTakesTextAgainAfterF10()
+        {
+            TextBox box = Field<TextBox>(Field<Control>(main, "_searchBox"), "_searchBox");
+            MethodInfo key = main.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            key.Invoke(main, new object[] { new Message(), Keys.F10 });
+            box.Text = "SA";
+            box.Text = "";                            // BackSpace twice: the box hides for the hint
+            Assert.False(box.Visible);
+            key.Invoke(main, new object[] { new Message(), Keys.F10 });
+            Assert.True(box.Visible && box.Focused);
+        }
+
+        [Fact]
         public void QuickMenuRunsTheProgramChosen()
         {
             WhenShown<P006::DIALOG.QuickMenu.DzQuickMenu>(d =>

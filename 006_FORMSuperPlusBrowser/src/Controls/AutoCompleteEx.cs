@@ -128,6 +128,8 @@ namespace FORM.SuperPlus.Browser.Controls
 			// "[F10]" hint painted underneath is visible.
 			if (_searchBox.Text.Length > 0 && this.Enabled) _searchBox.Visible = true;
 			else _searchBox.Visible = false;
+			// As on Windows the focus moves on from the hidden box, so F10 or a click focuses the control and shows it again.
+			if (!_searchBox.Visible && _searchBox.Focused) ParentForm.SelectNextControl(_searchBox, true, true, true, true);
 			this.Refresh();
 		}
 		void _searchBox_LostFocus(object sender, EventArgs e) {
@@ -154,6 +156,12 @@ namespace FORM.SuperPlus.Browser.Controls
 			
 			_searchBox.Focus();
 			_searchBox.SelectAll();
+		}
+		protected override void WndProc(ref Message m)
+		{
+			// WM_SETFOCUS while the box is hidden: as on Windows, OnGotFocus runs; Mono would only focus the hidden box.
+			if (m.Msg == 0x7 && ActiveControl != null && !ActiveControl.Visible) OnGotFocus(EventArgs.Empty);
+			base.WndProc(ref m);
 		}
 		
 		protected override void OnLostFocus(System.EventArgs e)

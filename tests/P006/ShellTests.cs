@@ -156,6 +156,19 @@ namespace Tests.P006
             Assert.Null(TabOf("SADM0103"));
         }
 
+        [Fact]
+        public void EscGivenToTheProgramUnderTheTreeHidesTheTreeAndLeavesTheProgramOpen()
+        {
+            main._menuToolBar.ShowTreeMenu("FS", null, null);
+            var tree = Application.OpenForms.OfType<Shell.Menu.WorkToolBarTreeMenu>().Single();
+            Shell.Framework.RunMenu(Menu("SADM0103"), false);
+            Cursor.Position = new System.Drawing.Point(tree.Left + tree.Width / 2, tree.Top + tree.Height / 2);
+            Message esc = Message.Create(main.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);   // Mono's WM_KEYDOWN to the main window
+            Assert.True(Application.FilterMessage(ref esc));
+            Assert.False(tree.Visible);
+            Assert.NotNull(TabOf("SADM0103"));
+        }
+
         private static void Invoke(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);

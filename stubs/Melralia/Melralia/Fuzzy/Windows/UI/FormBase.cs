@@ -22,23 +22,26 @@ namespace Melralia.Fuzzy.Windows.UI
 
         /// <summary>
         /// Under X with no window manager no window is activated, and X gives a key to the window under the pointer, while Mono
-        /// gives it to the control it focused last: to none once a dialog has closed, to one in a window now hidden, or to another
-        /// detached program. Such a key goes, as on Windows to the window in use, to the control last active in the main or
-        /// program window under the pointer, which takes the focus.
+        /// gives it to the control it focused last: to none once a dialog or message box has closed, to one in a window now hidden,
+        /// or to one in another window. Such a key goes, as on Windows to the window in use, to the control last active in the
+        /// modal dialog opened last, else in the topmost window under the pointer of any kind (the menu tree over the main window
+        /// too), which takes the focus. A key given to that window stays, and with no dialog open one given to a plain window (the
+        /// tree just opened) too.
         /// </summary>
         private sealed class KeyFilter : IMessageFilter
         {
             public bool PreFilterMessage(ref Message m)
             {
                 if ((m.Msg != 0x100 && m.Msg != 0x104) || Form.ActiveForm != null) return false; // WM_KEYDOWN, WM_SYSKEYDOWN
-                Control focused = Control.FromHandle(m.HWnd);
-                Control target = null;
+                Control focused = Control.FromHandle(m.HWnd), top = focused == null ? null : focused.TopLevelControl;
+                Control target = null, modal = null;
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.Modal) return false;
-                    if (form is FormBase && form.TopLevel && form.Visible && form.Bounds.Contains(Control.MousePosition)) target = form;
+                    if (form.Modal && form.Visible) modal = form;
+                    if (form.TopLevel && form.Visible && form.Bounds.Contains(Control.MousePosition)) target = form;
                 }
-                if (target == null || focused != null && focused.Visible && (focused.TopLevelControl == target || !(focused.TopLevelControl is FormBase)))
+                target = modal ?? target;
+                if (target == null || top != null && top.Visible && (top == target || modal == null && !(top is FormBase)))
                     return false;
                 while (target is ContainerControl && ((ContainerControl)target).ActiveControl != null && ((ContainerControl)target).ActiveControl.Visible)
                     target = ((ContainerControl)target).ActiveControl;

@@ -233,6 +233,12 @@ namespace FORM.SuperPlus.Browser.Menu
             if (refocus) focused.Focus();
         }
 
+        /// <summary>The bar is not a window of its own for the keys (WS_EX_NOACTIVATE): they stay with the main window.</summary>
+        protected override CreateParams CreateParams
+        {
+            get { CreateParams cp = base.CreateParams; cp.ExStyle |= 0x08000000; return cp; }
+        }
+
         /// <summary>The arrow keys, Enter and Esc move in the big menu while it is open.</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

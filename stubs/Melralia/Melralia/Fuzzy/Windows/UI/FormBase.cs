@@ -25,11 +25,14 @@ namespace Melralia.Fuzzy.Windows.UI
         /// gives it to the control it focused last: to none once a dialog or message box has closed, to one in a window now hidden,
         /// or to one in another window. Such a key goes, as on Windows to the window in use, to the control last active in the
         /// modal dialog opened last, else in the topmost window under the pointer of any kind (the menu tree over the main window
-        /// too), which takes the focus. A key given to that window stays, and with no dialog open one given to a plain window (the
-        /// tree just opened) too.
+        /// too; for a window that is never active, WS_EX_NOACTIVATE like the module bar, its owner), which takes the focus. A key
+        /// given to that window stays, and with no dialog open one given to a plain window (the tree just opened) too.
         /// </summary>
         private sealed class KeyFilter : IMessageFilter
         {
+            private static readonly System.Reflection.PropertyInfo CreateParamsOf = typeof(Control).GetProperty("CreateParams",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
             public bool PreFilterMessage(ref Message m)
             {
                 if ((m.Msg != 0x100 && m.Msg != 0x104) || Form.ActiveForm != null) return false; // WM_KEYDOWN, WM_SYSKEYDOWN
@@ -38,7 +41,8 @@ namespace Melralia.Fuzzy.Windows.UI
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form.Modal && form.Visible) modal = form;
-                    if (form.TopLevel && form.Visible && form.Bounds.Contains(Control.MousePosition)) target = form;
+                    if (form.TopLevel && form.Visible && form.Bounds.Contains(Control.MousePosition))   // a WS_EX_NOACTIVATE window's keys are its owner's
+                        target = (((CreateParams)CreateParamsOf.GetValue(form, null)).ExStyle & 0x08000000) == 0 ? form : form.Owner;
                 }
                 target = modal ?? target;
                 if (target == null || top != null && top.Visible && (top == target || modal == null && !(top is FormBase)))

@@ -171,7 +171,7 @@ namespace Tests.P006
             Cursor.Position = new System.Drawing.Point(main._menuToolBar.Left + 5, main._menuToolBar.Bottom - 5);
             Message f10 = Message.Create(tree.Handle, 0x100, (IntPtr)Keys.F10, IntPtr.Zero);     // to the hidden tree, the pointer on the module bar
             Assert.True(Application.FilterMessage(ref f10));
-            Assert.True(main.Controls.Find("_searchBox", true)[0].ContainsFocus);           // the main window's F10
+            Assert.True(Field<Control>(main, "_searchBox").ContainsFocus);                 // the main window's F10
         }
 
         private static void Invoke(object o, string method, params object[] args)

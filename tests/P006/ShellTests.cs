@@ -174,6 +174,21 @@ namespace Tests.P006
             Assert.True(Field<Control>(main, "_searchBox").ContainsFocus);                 // the main window's F10
         }
 
+        [Fact]
+        public void AClickOnTheToolbarLeavesTheProgramTheFocus()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0107"), false);
+            Form program = main.TabController.TabSingle.DicButton.First(p => p.Key.Name.StartsWith("SADM0107/")).Value;
+            program.SelectNextControl(null, true, true, true, true);
+            Control toolbar = Field<Control>(main, "toolbarControl");
+            foreach (int msg in new[] { 0x201, 0x202 })             // WM_LBUTTONDOWN, WM_LBUTTONUP on the empty strip
+            {
+                Message click = Message.Create(toolbar.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((20 << 16) | 700));
+                toolbar.WindowTarget.OnMessage(ref click);
+            }
+            Assert.True(program.ContainsFocus);
+        }
+
         private static void Invoke(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);

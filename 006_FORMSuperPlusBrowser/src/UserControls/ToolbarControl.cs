@@ -38,6 +38,8 @@ namespace FORM.SuperPlus.Browser.UserControls
             // the full background is redrawn.
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.UserPaint, true);
+            // A click leaves the focus where it was, as on Windows for a control without UserMouse: Mono would focus it.
+            this.SetStyle(ControlStyles.Selectable, false);
 
             #region Toolbar Button Image Load
 

@@ -326,15 +326,20 @@ namespace Tests.P001
             next.Connection.기수 = "6";
 
             WhenOpen("PropertyDialog", dialog => dialog.DialogResult = DialogResult.OK);   // the trade partners' options: 확인
+            bool escaped = false;
             WhenOpen("ErrorDialog_NEW", dialog =>
             {
                 // the backup of period 6 was taken before the logics ran; what they wrote since is undone by the restore
                 using (var con = SdbDatabase.Open(next.Connection))
                     SdbDatabase.NonQuery(con, null, "INSERT INTO FTA_EXCTRDACCTCD (CD_ACCTIT) VALUES ('99999')");
-                dialog.Close();                                                        // closing asks whether to restore: Yes
+                Message esc = Message.Create(dialog.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);   // Esc as Mono gives it to the dialog just opened
+                Application.FilterMessage(ref esc);                                   // closing asks whether to restore: Yes
+                escaped = dialog.DialogResult == DialogResult.OK;
+                if (!escaped) dialog.Close();
             });
             PressF4();
 
+            Assert.True(escaped);                                                      // the key went to the dialog's first control, so through its key preview
             Assert.Contains("마감 후 이월을 취소하고 , 이전 상태로 데이터베이스를 복원 하시겠습니까 ?", messages);
             Assert.Contains("마감후 이월이 취소 되었습니다.", messages);
             Mono.Data.Sqlite.SqliteConnection.ClearAllPools();

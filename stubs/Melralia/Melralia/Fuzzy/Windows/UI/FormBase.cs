@@ -25,8 +25,10 @@ namespace Melralia.Fuzzy.Windows.UI
         /// gives it to the control it focused last: to none once a dialog or message box has closed, to one in a window now hidden,
         /// or to one in another window. Such a key goes, as on Windows to the window in use, to the control last active in the
         /// modal dialog opened last, else in the topmost window under the pointer of any kind (the menu tree over the main window
-        /// too; for a window that is never active, WS_EX_NOACTIVATE like the module bar, its owner), which takes the focus. A key
-        /// given to that window stays, and with no dialog open one given to a plain window (the tree just opened) too.
+        /// too; for a window that is never active, WS_EX_NOACTIVATE like the module bar, its owner), or to the window's first control
+        /// where none is active, as Windows focuses it when a dialog opens; the control takes the focus. A key given to that window
+        /// stays, unless Mono gave it to the window itself with none of its controls active (a dialog just opened), and with no
+        /// dialog open one given to a plain window (the tree just opened) too.
         /// </summary>
         private sealed class KeyFilter : IMessageFilter
         {
@@ -45,10 +47,11 @@ namespace Melralia.Fuzzy.Windows.UI
                         target = (((CreateParams)CreateParamsOf.GetValue(form, null)).ExStyle & 0x08000000) == 0 ? form : form.Owner;
                 }
                 target = modal ?? target;
-                if (target == null || top != null && top.Visible && (top == target || modal == null && !(top is FormBase)))
+                if (target == null || top != null && top.Visible && (top == target && (focused != top || ((Form)top).ActiveControl != null) || modal == null && !(top is FormBase)))
                     return false;
-                while (target is ContainerControl && ((ContainerControl)target).ActiveControl != null && ((ContainerControl)target).ActiveControl.Visible)
-                    target = ((ContainerControl)target).ActiveControl;
+                for (ContainerControl c; (c = target as ContainerControl) != null && (c.ActiveControl != null
+                    || c.SelectNextControl(null, true, false, true, false)) && c.ActiveControl != null && c.ActiveControl.Visible; )
+                    target = c.ActiveControl;
                 target.Focus();
                 m.HWnd = target.Handle;
                 if (!target.PreProcessMessage(ref m)) target.WindowTarget.OnMessage(ref m);

@@ -269,6 +269,7 @@ namespace Tests.P001
         [InlineData("SDDM0104", "FD", "2025", 3)]
         public void CloseWithChosenLogicsCreatesTheNextPeriodRunsTheLogicsAndLocksThePeriod(string id, string module, string next, int kind)
         {
+            EAF.Framework.Global.Clear();                           // the globals as a program just started has them
             ws.Business.BusinessID = id;
             ws.Business.ModuleID = module;
             if (module == "FW" || module == "FD")
@@ -276,17 +277,25 @@ namespace Tests.P001
             Open(id);
             int errors = -1;
             string period = null;
+            var thrown = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown.Add(e.Exception);
             WhenOpen("ErrorDialog_NEW", dialog =>
             {
                 var grid = (Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid)dialog.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 errors = grid.DataTable.Rows.Count;
                 period = ((Control)dialog.GetType().GetField("_lblDate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text;
                 dialog.Close();
+                if (thrown.Count > 0) dialog.Close();   // a close that threw leaves the dialog open: a second 닫기 hides it
             });
             for (int f7 = 0; f7 < 2 && (string)Field<Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid>("grid1").DataTable.Rows[0]["S"] != "Y"; f7++)
                 Call("SelectButton_Click");          // F7 until 전체 선택 where the screen starts with nothing chosen
-            PressF4();                               // every menu chosen
+            Application.ThreadException += caught;
+            try { PressF4(); }                       // every menu chosen
+            finally { Application.ThreadException -= caught; }
 
+            Assert.Empty(thrown);                                                     // the error dialog closed cleanly
+            if (module == "FW" || module == "FD")                                     // no backup there, so no restore question
+                Assert.DoesNotContain("마감 후 이월을 취소하고 , 이전 상태로 데이터베이스를 복원 하시겠습니까 ?", messages);
             Assert.True(File.Exists(SdbDatabase.GetFile("1001", next, kind)));      // the next period's (year's) database
             Assert.True(errors > 0);                                                  // each logic's assembly is reported, none is here
             Assert.Contains(module == "FW" || module == "FD" ? "이월 연도 " + next + "년" : "제 " + next + "기", period);   // periods for the accounts, years for the rest

@@ -518,6 +518,8 @@ namespace FORM.SABM0117
                 }
                 else
                 {
+                    // No backup option here: the error dialog asks no restore.
+                    EAF.Framework.Global["ALLOW_TRANSFER_BACKUP"] = false;
                     OnPropertiesSetting();
 
                     if( DialogResult.No == DzSpMessageBox.Show( "선택하신 항목의 데이터를 마감후 이월 하시겠습니까 ?", "알림", DzSpMessageBoxButtons.YesNo, DzSpMessageBoxIcon.Question ) )

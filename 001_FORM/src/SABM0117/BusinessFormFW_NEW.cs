@@ -564,6 +564,9 @@ namespace FORM.SABM0117
                 return;
             }
 
+            // No backup option here: the error dialog asks no restore.
+            EAF.Framework.Global["ALLOW_TRANSFER_BACKUP"] = false;
+
             // Must run after OnOperationLogic and before the process dialog, which receives
             // Property. The season values come from CommonProcedure.GETGISU for each year.
             OnPropertiesSetting();

@@ -138,6 +138,12 @@ namespace FORM.SABM0117
                             e.Cancel = true;
                             return;
                         }
+                        // The current row already holds a stored code; only the blank entry row takes a new one.
+                        if (gridControl.GetDataRow(gridControl.Row) != null && !String.IsNullOrEmpty(gridControl.GetDataRow(gridControl.Row)["CD_ACCTIT"].ToString()))
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
 
                         gridControl.SetData(gridControl.Row, "CD_ACCTIT", e.Instance.Result[0]["CD_ACCTIT"].ToString());
                         gridControl.SetData(gridControl.Row, "NM_ACCTIT", e.Instance.Result[0]["NM_ACCTIT"].ToString());
@@ -258,6 +264,12 @@ namespace FORM.SABM0117
                 {
                     gridControl.Select(gridControl.CheckDuplicateRow("CD_ACCTIT", instance.Result[0]["CD_ACCTIT"].ToString()), "CD_ACCTIT");
 
+                    e.Cancel = true;
+                }
+                else if (gridControl.GetDataRow(gridControl.Row) != null && !String.IsNullOrEmpty(gridControl.GetDataRow(gridControl.Row)["CD_ACCTIT"].ToString()))
+                {
+                    // The current row already holds a stored code; only the blank entry row takes a new one.
+                    gridControl.Focus();
                     e.Cancel = true;
                 }
                 else

@@ -931,7 +931,7 @@ namespace FORM.SABM0117
             else
             {
                 // Periods starting before 2007 are refused before any selection is read.
-                if (this.dateControl.CurrentDate[0].Year < 2007)
+                if (this.dateControl.CurrentDate != null && this.dateControl.CurrentDate[0].Year < 2007)
                 {
                     DzSpMessageBox.Show("2007년도에 기업회계기준이 개정 되어 , 2006년 이전 사업연도에서는 마감후 이월을 지원 하지 않으므로 , 2007년 부터 마감 후 이월 하시기 바랍니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Warning);
                     return;
@@ -1369,7 +1369,7 @@ namespace FORM.SABM0117
                                     System.Data.DataTable dtProfitLoss = profitLoss.GetStatementProfitLoss(WorkspaceContext, objSearchCommand);
                                     if (dtProfitLoss != null)
                                     {
-                                        IDataResult drProcess = base.ExcuteLogic("BP.Upload_FTAM_FSDATACLO",
+                                        IDataResult drProcess = base.ExcuteLogic("BP.Upload_FTAM_FSDATACLO.BusinessProcedure",
                                                                                 "BP.Upload_FTAM_FSDATACLO.dll",
                                                                                 new object[] {
                                                                                     dtProfitLoss,

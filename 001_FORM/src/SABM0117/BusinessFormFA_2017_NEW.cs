@@ -1489,7 +1489,7 @@ namespace FORM.SABM0117
             {
                 
                 //2006년도 마감이 된 사업자(사업자 등록번호)가 2007년에 이월 되는지를 확인...
-                if (dateControl.CurrentDate[0].Year < 2007)
+                if (dateControl.CurrentDate != null && dateControl.CurrentDate[0].Year < 2007)
                 {
                     Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBox.Show("2007년도에 기업회계기준이 개정 되어 , 2006년 이전 사업연도에서는 마감후 이월을 지원 하지 않으므로 , 2007년 부터 마감 후 이월 하시기 바랍니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Exclamation);
                     return;
@@ -1944,7 +1944,7 @@ namespace FORM.SABM0117
 									if (dtBS != null)
 									{
 										//// 프로시저 수행                                
-										IDataResult dt_result = this.ExcuteLogic("BP.Upload_FTAM_FSDATACLO", "BP.Upload_FTAM_FSDATACLO.dll", new object[] { dtBS, "IS" });
+										IDataResult dt_result = this.ExcuteLogic("BP.Upload_FTAM_FSDATACLO.BusinessProcedure", "BP.Upload_FTAM_FSDATACLO.dll", new object[] { dtBS, "IS" });
 									}
 								}
 								catch { }

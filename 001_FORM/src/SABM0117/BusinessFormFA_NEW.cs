@@ -1244,7 +1244,7 @@ namespace FORM.SABM0117
 
                 #region 1.1 마감일자와 이월일자의 년도 체크 (2007년 이전 이월은 허용하지 않음)
                 // Closings whose closing date falls before 2007 are refused.
-                if (dateControl.CurrentDate[0].Year < 2007)
+                if (dateControl.CurrentDate != null && dateControl.CurrentDate[0].Year < 2007)
                 {
                     DzSpMessageBox.Show("2007년도에 기업회계기준이 개정 되어 , 2006년 이전 사업연도에서는 마감후 이월을 지원 하지 않으므로 , 2007년 부터 마감 후 이월 하시기 바랍니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Exclamation);
                     return;
@@ -1663,7 +1663,7 @@ namespace FORM.SABM0117
                                     dt = repo.GetStatementProfitLoss(this.WorkspaceContext, ps);
                                     if (dt != null)
                                     {
-                                        IDataResult idr = this.ExcuteLogic("BP.Upload_FTAM_FSDATACLO", "BP.Upload_FTAM_FSDATACLO.dll", new object[] { dt, "IS" });
+                                        IDataResult idr = this.ExcuteLogic("BP.Upload_FTAM_FSDATACLO.BusinessProcedure", "BP.Upload_FTAM_FSDATACLO.dll", new object[] { dt, "IS" });
                                     }
                                 }
                             }

@@ -779,7 +779,7 @@ namespace FORM.SABM0117
                                 if (recursive)
                                     LinkLoop(link.Id, false);
                             }
-                            else
+                            else if (chk_count > 1)
                             {
                                 find["CHK_COUNT"] = uint.Parse(find["CHK_COUNT"].ToString()) - 1u;
                             }

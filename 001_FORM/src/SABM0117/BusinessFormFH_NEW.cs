@@ -765,7 +765,7 @@ namespace FORM.SABM0117
                                 if (auto)
                                     this.LinkLoop(link.Id, false);
                             }
-                            else
+                            else if (num > 1)
                             {
                                 row["CHK_COUNT"] = uint.Parse(row["CHK_COUNT"].ToString()) - 1;
                             }

@@ -388,7 +388,13 @@ namespace FORM.SABM0117
                                 catch
                                 {
                                     System.Threading.Thread.Sleep(10);
-                                    ds2.FileDelete(destinationLocation + "\\" + item);
+                                    try
+                                    {
+                                        ds2.FileDelete(destinationLocation + "\\" + item);
+                                    }
+                                    catch
+                                    {
+                                    }
 
                                     if (++i == 100)
                                         throw;

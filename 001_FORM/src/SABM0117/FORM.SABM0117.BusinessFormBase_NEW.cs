@@ -1182,6 +1182,7 @@ namespace FORM.SABM0117
                 }
                 catch
                 {
+                    throw;
                 }
         }
 

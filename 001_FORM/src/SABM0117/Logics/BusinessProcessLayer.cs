@@ -84,7 +84,7 @@ namespace FORM.SABM0117.Logics
 						else if (DatabaseType.Equals(DatabaseType.SDB))
 						{
 							IWorkspaceContext sdbContext = values[0] as IWorkspaceContext;
-							result = ExecuteSelectCommand(sdbContext, DatabaseTypeEnum.UzOLEDB, QueriesString_SDB.SELECT_FTA_FIXAST(), null);
+							result = ExecuteSelectCommand(sdbContext, DatabaseTypeEnum.UzOLEDB, QueriesString_SDB.SELECT_FTA_TRADEMAIL(), null);
 						}
 						break;
 					case "CreateDatabaseProcessScripts":

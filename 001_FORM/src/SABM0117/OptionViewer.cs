@@ -85,15 +85,15 @@ namespace FORM.SABM0117
             if (gridControl.Cols[e.Col].Name == "DT_EXECUTE")
             {
                 // The date comes from DT_FROM and the time from DT_TO. DT_FROM needs at least 8
-                // characters and DT_TO at least 6, or Substring throws. For example, DT_FROM
-                // "20240131" and DT_TO "123456" give "2024/01/31 1234:56".
+                // characters and DT_TO at least 4, or Substring throws. For example, DT_FROM
+                // "20240131" and DT_TO "123456" give "2024/01/31 12:34".
                 string from = row["DT_FROM"].ToString();
                 string to = row["DT_TO"].ToString();
 
                 // 실행 시간을 YYYY/MM/DD hh:mm (YYYY/MM/DD hh:mm) 형태로 넣는다.
                 e.Text = string.Format("{0}/{1}/{2} {3}:{4}"
                                        , from.Substring(0, 4), from.Substring(4, 2), from.Substring(6, 2)
-                                       , to.Substring(0, 4), to.Substring(4, 2));
+                                       , to.Substring(0, 2), to.Substring(2, 2));
             }
 
         }

@@ -782,6 +782,13 @@ namespace FORM.SABM0117
             this.Name = "SeasonDateTimeControl";
             this.Size = new System.Drawing.Size(829, 66);
             this.Load += new System.EventHandler(this.SeasonDateTimeControl_Load);
+            this.tarSeason.FinishEdit += this.tarSeason_FinishEdit;
+            this.tarSYear.FinishEdit += this.tarS_FinishEdit;
+            this.tarSMonth.FinishEdit += this.tarS_FinishEdit;
+            this.tarSDay.FinishEdit += this.tarS_FinishEdit;
+            this.tarEYear.FinishEdit += this.tarE_FinishEdit;
+            this.tarEMonth.FinishEdit += this.tarE_FinishEdit;
+            this.tarEDay.FinishEdit += this.tarE_FinishEdit;
             this.dzContainer1.ResumeLayout(false);
             this.dzSpCompositeControl1.ResumeLayout(false);
             this.dzSpCompositeControl2.ResumeLayout(false);

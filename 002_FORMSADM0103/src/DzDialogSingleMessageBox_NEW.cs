@@ -150,6 +150,8 @@ namespace FORM.SADM0103
                     // The designer starts this button hidden, so it appears only in the eGisu
                     // case.
                     this.btnOverwrite.Visible = true;
+                    this.lb_Com.Visible = false;
+                    this.lb_Com2.Visible = false;
 
                     
                     break;

@@ -634,7 +634,7 @@ namespace FORM.SADM0103 {
                         if(giGab > 0) {
                             arrParam[5] = (int.Parse(arrParam[5].ToString()) - 10000 * giGab).ToString();
                         } else {
-                            arrParam[5] = (int.Parse(arrParam[5].ToString()) + 10000 * giGab).ToString();
+                            arrParam[5] = (int.Parse(arrParam[5].ToString()) - 10000 * giGab).ToString();
                         }
                     }
 
@@ -642,7 +642,7 @@ namespace FORM.SADM0103 {
                         if(giGab > 0) {
                             arrParam[6] = (int.Parse(arrParam[6].ToString()) - 10000 * giGab).ToString();
                         } else {
-                            arrParam[6] = (int.Parse(arrParam[6].ToString()) + 10000 * giGab).ToString();
+                            arrParam[6] = (int.Parse(arrParam[6].ToString()) - 10000 * giGab).ToString();
                         }
                     }
 
@@ -1325,7 +1325,8 @@ namespace FORM.SADM0103 {
                     else
                         DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 파일을 기록중입니다.", m_strCorpCode2, test0));
 
-                    temp_strServer = m_strServer1;
+                    if(m_strServer1 == m_strServer2)
+                        temp_strServer = m_strServer1;
                     Execute_DBDOWNLOAD(m_strServer2, m_strPort2, m_strCorpCode1, m_strCorpCode2, test0, test0, gisu, m_strEngine, temp_strServer, m_strPort1, 0);
 
                     if(Header_NEW.IsSemuYn) {

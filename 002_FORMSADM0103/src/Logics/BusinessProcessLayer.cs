@@ -875,6 +875,7 @@ namespace FORM.SADM0103.Logics
                             catch (Exception ex)
                             {
                                 base.Rollback(WorkspaceContext, DatabaseTypeEnum.Oracle);
+                                throw;
                             }
                         }
                         break;

@@ -374,18 +374,18 @@ namespace FORM.SADM0103
 				return base.WorkspaceContext;
 			}
 
-			// Otherwise the shared WorkspaceContext connection is overwritten in place: server,
-			// port and Fuzzy type are set, and company, period and year are cleared. Every later
-			// user of base.WorkspaceContext sees the new server.
+			// Otherwise a clone of the WorkspaceContext is changed: server, port and Fuzzy type
+			// are set, and company, period and year are cleared. The form's own connection keeps
+			// its server.
 			IWorkspaceContext context = base.WorkspaceContext.Clone();
-			base.WorkspaceContext.Connection.서버IP = strServerIP;
-			base.WorkspaceContext.Connection.서버Port = strPort;
-			base.WorkspaceContext.Connection.회사 = "";
-			base.WorkspaceContext.Connection.기수 = "";
-			base.WorkspaceContext.Connection.년도 = "";
-			base.WorkspaceContext.Connection.DBType = DatabaseTypeEnum.FUZZY;
+			context.Connection.서버IP = strServerIP;
+			context.Connection.서버Port = strPort;
+			context.Connection.회사 = "";
+			context.Connection.기수 = "";
+			context.Connection.년도 = "";
+			context.Connection.DBType = DatabaseTypeEnum.FUZZY;
 
-			return base.WorkspaceContext;
+			return context;
 		}
 		private IWorkspaceContext GetCodeHelpObjectEx(string strServerIP, string strPort, IWorkspaceContext workspace)
 		{

@@ -122,7 +122,7 @@ begin
         , TY_MONTH, TY_UNITED, PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT
         , DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY INTO #MAINDATA
     FROM FTAM_VATDATA
-    WHERE CD_DOM = @CONFCODE AND PRD_ACCOUNT = @GISU_BEFORE
+    WHERE CD_COM = @CONFCODE AND PRD_ACCOUNT = @GISU_BEFORE
 
 IF( EXISTS(SELECT 1 FROM #MAINDATA) )
 BEGIN
@@ -131,7 +131,7 @@ BEGIN
         , TY_MONTH, TY_UNITED, PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT
         , DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY )
     SELECT 
-        CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, PRD_ACCOUNT, DM_FNDBEGIN
+        CD_COM, CD_FORM, TY_USE, DM_FNDEND, NO_COUNT, TY_RPT, @GISU_AFTER, DM_FNDBEGIN
         , TY_MONTH, TY_UNITED, PRD_VAT, MN_CLOSE, STR_CLOSE, NM_LINECOLOR, ID_INSERT, IP_INSERT
         , DT_INSERT, ID_MODIFY, IP_MODIFY, DT_MODIFY 
     FROM #MAINDATA
@@ -1523,9 +1523,6 @@ BEGIN
     IF EXISTS(SELECT 1 FROM dbo.sa_db_con() WHERE Alias = @DBN_TEMP)
         STOP DATABASE @DBN_TEMP UNCONDITIONALLY
 
-    EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @DB_PATH, 'no_output'
-    EXECUTE dbo.xp_cmdshell 'del /Q /F' + @LOG_PATH, 'no_output'
-
     IF @COPY_OPTION = 1
     BEGIN
         EXECUTE dbo.xp_cmdshell 'md ' + @DB_PATH + STRING(@CORPCODE) + '\\TEMP', 'no_output'
@@ -1548,6 +1545,9 @@ BEGIN
 
         EXECUTE USP_FSYS0000_ZC_INSTALLODBC 'DBA', '', '127.0.0.1', UDF_FSYS0000_SR_GETSERVERPORT(), 'Fuzzy-Data', 'Fuzzy' + STRING(@DBGUBUN) + '_TEMP_' + @WORKCODE
     END
+
+    EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @DB_PATH, 'no_output'
+    EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @LOG_PATH, 'no_output'
 
     EXECUTE dbo.xp_write_file @DB_PATH, @DB_CONTENTS
     EXECUTE dbo.xp_write_file @LOG_PATH, @LOG_CONTENTS
@@ -1664,7 +1664,7 @@ BEGIN
     FETCH NEXT CURSOR_DB INTO @ALIAS
     WHILE @@FETCH_STATUS = 0
     BEGIN
-        SET @QUERY = @QUERY + 'STOP DATABASE ' + @ALIAS + ' UNCONDITIONALLY;'
+        SET @QUERY = ISNULL(@QUERY, '') + 'STOP DATABASE ' + @ALIAS + ' UNCONDITIONALLY;'
         FETCH NEXT CURSOR_DB INTO @ALIAS
     END
     CLOSE CURSOR_DB
@@ -1745,9 +1745,6 @@ BEGIN
 		SET @SQL=' STOP DATABASE ' || @DBN_TEMP || ' UNCONDITIONALLY '
 		EXECUTE USP_SELECT(@SQL)
 	END
-	EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @DB_PATH, 'no_output'
-	EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @LOG_PATH, 'no_output'
-
 	IF @COPY_OPTION = 1
 	BEGIN
 		EXECUTE dbo.xp_cmdshell 'md ' + @DB_PATH + STRING(@CORPCODE_EX) + '\\TEMP', 'no_output'
@@ -1764,7 +1761,7 @@ BEGIN
 	IF @WORKCODE_EX IS NOT NULL AND @WORKCODE_EX <> ''
 		SET @DN_PATH = STRING(@DN_PATH, '\\', @WORKCODE_EX)
 
-	IF @WORKCODE_EX IS NOT NULL AND @WORKCODE_EX <> ''
+	IF @WORKCODE_EX IS NULL OR @WORKCODE_EX = ''
 		SET @DB_PATH = STRING(@DB_PATH, STRING(@CORPCODE_EX), '\\FUZZY', STRING(@DBGUBUN))
 	ELSE
 		SET @DB_PATH = STRING(@DB_PATH, STRING(@CORPCODE_EX), '\\', @WORKCODE_EX, '\\FUZZY', STRING(@DBGUBUN))
@@ -1782,6 +1779,9 @@ BEGIN
 
 		EXECUTE USP_FSYS0000_ZC_INSTALLODBC 'DBA', '', '127.0.0.1', UDF_FSYS0000_SR_GETSERVERPORT(), 'Fuzzy-Data', 'FUZZY' + STRING(@DBGUBUN) + '_TEMP_' + @WORKCODE
 	END
+
+	EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @DB_PATH, 'no_output'
+	EXECUTE dbo.xp_cmdshell 'del /Q /F ' + @LOG_PATH, 'no_output'
 
 	IF @SERVER_IP = '127.0.0.1'
 		SET @DN_CMD = STRING(UDF_FSYS0001_SR_GETDBLIBPATH(), 'dbbackup -c eng=', @SERVER_ENG, ';commlinks=shmem;uid=DBA;pwd=', UDF_PWD(), ';dbn=', @DBN_SRC, ' ', @DN_PATH, ' -y')
@@ -2014,8 +2014,6 @@ begin
       set @SQL=' stop database ' || @DBN_TEMP || ' unconditionally '
       execute USP_SELECT_B(@SQL)
     end
-  execute dbo.xp_cmdshell 'del /Q /F '+@DB_PATH,'no_output'
-  execute dbo.xp_cmdshell 'del /Q /F'+@LOG_PATH,'no_output'
   if @COPY_OPTION = 1
     begin
       execute dbo.xp_cmdshell 'md '+@DB_PATH+STRING(@CORPCODE_EX)+'\\TEMP','no_output'
@@ -2028,7 +2026,7 @@ begin
   set @DN_PATH=STRING(@DB_PATH,STRING(@CORPCODE_EX))
   if @WORKCODE_EX is not null and @WORKCODE_EX <> ''
     set @DN_PATH=STRING(@DN_PATH,'\\',@WORKCODE_EX)
-  if @WORKCODE_EX is not null and @WORKCODE_EX <> ''
+  if @WORKCODE_EX is null or @WORKCODE_EX = ''
     set @DB_PATH=STRING(@DB_PATH,STRING(@CORPCODE_EX),'\\Fuzzy',STRING(@DBGUBUN))
   else
     set @DB_PATH=STRING(@DB_PATH,STRING(@CORPCODE_EX),'\\',@WORKCODE_EX,'\\Fuzzy',STRING(@DBGUBUN))
@@ -2045,6 +2043,9 @@ begin
 
 		EXECUTE USP_FSYS0000_ZC_INSTALLODBC 'DBA', '', '127.0.0.1', UDF_FSYS0000_SR_GETSERVERPORT(), 'Fuzzy-Data2', 'FUZZY' + STRING(@DBGUBUN) + '_TEMP_' + @WORKCODE
 	END
+
+	execute dbo.xp_cmdshell 'del /Q /F '+@DB_PATH,'no_output'
+	execute dbo.xp_cmdshell 'del /Q /F '+@LOG_PATH,'no_output'
 
 	IF @SERVER_IP = '127.0.0.1'
 		SET @DN_CMD = STRING(UDF_FSYS0001_SR_GETDBLIBPATH_B(), 'dbbackup -c eng=', @SERVER_ENG, ';commlinks=shmem;uid=DBA;pwd=', UDF_PWD(), ';dbn=', @DBN_SRC, ' ', @DN_PATH, ' -y')

@@ -43,7 +43,7 @@ namespace FORM.SADM0104
                 DataRow dr = null;
                 IBusinessCodeHelp codeHelp = null;
 
-                codeHelp = e.CodeHelp;			//각 화면에서 정의된 코드도움창 개체 얻기
+                codeHelp = e.CodeHelp.New(workspaceContext);			//각 화면에서 정의된 코드도움창 개체 얻기
                 
 
                 // Partner and account lookups go through Set_CodeHelp, which also serves the
@@ -298,7 +298,7 @@ namespace FORM.SADM0104
                 try
                 {
                     IBusinessCodeHelp codeHelp = null;
-                    codeHelp = e.CodeHelp;
+                    codeHelp = e.CodeHelp.New(workspaceContext);
 
                     if (e.CodeHelpID == "FTB_TRADEII")
                     {

@@ -523,6 +523,9 @@ namespace FORM.SADM0104
                     DzSpMessageBox.Show(this.dzComboBox1.Text + " 의 서버 접속이 원활하지 않습니다. 확인 후 재시도 하십시오.", "안내", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Information);
                     return;
                 }
+                DzSpMessageBox.Show(ex.Message);
+                e.Cancel = true;
+                return;
             }
 
             // "S" plus the typed text runs a direct search instead of opening the dialog. No match
@@ -548,6 +551,8 @@ namespace FORM.SADM0104
                     this.dzLabel8.Text = fnDivYear(dr["DA_ACCBEGIN"].ToString());
                     this.dzLabel10.Text = fnDivYear(dr["DA_ACCEND"].ToString());
                     
+                    m_server.m_comp = dr["CD_COM"].ToString();
+                    m_server.m_prd = dr["PRD_ACCOUNTS"].ToString();
                 }
                 catch
                 {

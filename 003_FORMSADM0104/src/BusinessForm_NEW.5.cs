@@ -27,10 +27,9 @@ namespace FORM.SADM0104 {
             Melralia.Interface.Business.IWorkspaceContext context = e.WorkspaceContext.Clone();
             context.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.SQLSERVER;
             context.Connection.서버IP = this.GetServerIP(iServerIP);
-            // The source lookup keeps the workspace port, while the target lookup takes the port
-            // from GetServerPort for the same combo index. The two lookups can therefore reach
-            // different ports on the same server.
-            context.Connection.서버Port = e.WorkspaceContext.Connection.서버Port;
+            // Both the source and target lookups take the port from GetServerPort for the same
+            // combo index, so they reach the same port on the same server.
+            context.Connection.서버Port = this.GetServerPort(iServerIP);
             context.Connection.회사 = this.dzTextEditor1.Text;
             context.Connection.기수 = this.dzLabel6.Text;
             context.Connection.년도 = "";

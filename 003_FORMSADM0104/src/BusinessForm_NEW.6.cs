@@ -45,9 +45,12 @@ namespace FORM.SADM0104 {
                         // A whole-month run sends the second date as "000000".
                         dicTYPE2.Add(0, string.Format("{0:0000}{1:00}", 0, 0));
                     } else {
-                        // With a day entered, both dates are sent as yyyyMMdd. int.Parse throws
-                        // here if a replacement year or month is empty, and that exception is not
-                        // inside the try below.
+                        // With a day entered, both dates are sent as yyyyMMdd, so every year and
+                        // month field must be filled in first.
+                        if (lb변환일자년도.Text == "" || txt변환일자월.Text == "" || lb치환일자년도.Text == "" || txt치환일자월.Text == "") {
+                            DzSpMessageBox.Show("기간을 선택하여 주시기 바랍니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Information);
+                            return;
+                        }
                         dicTYPE1.Add(0, string.Format("{0:0000}{1:00}{2:00}", int.Parse(lb변환일자년도.Text), int.Parse(txt변환일자월.Text), this.ConvertInt(txt변환일자일.Text)));
                         dicTYPE2.Add(0, string.Format("{0:0000}{1:00}{2:00}", int.Parse(lb치환일자년도.Text), int.Parse(txt치환일자월.Text), this.ConvertInt(txt치환일자일.Text)));
                     }

@@ -533,10 +533,21 @@ namespace FORM.SADM0104
                                             dzComboBox3.SelectedIndex, dzComboBox5.SelectedIndex, 
                                             strAcctDtFr, strAcctDtTo, dztxtNo_S_T.Text, dztxtNm_CEO_T.Text, updateTradeFlag, sChekJun, dzTxtChek1.Text, dzTxtChek2.Text, dzTxtChek3.Text, dzcboNoGu_T.SelectedIndex.ToString() };
 
-                    IDataResult results = this.m_server.ExecuteSQL(DatabaseTypeEnum.PoongSoft, "FADM0104_ZU_TRADE2", oData);
-
-                    //암호화.
-                    UsrNO_SOCIAL_암호화(txtSourceCode.Text, txtTargetCode.Text);
+                    IDataResult results = null;
+                    try
+                    {
+                        results = this.m_server.ExecuteSQL(DatabaseTypeEnum.PoongSoft, "FADM0104_ZU_TRADE2", oData);
+                    }
+                    catch
+                    {
+                        this.SplashClose();
+                        throw;
+                    }
+                    finally
+                    {
+                        //암호화.
+                        UsrNO_SOCIAL_암호화(txtSourceCode.Text, txtTargetCode.Text);
+                    }
 
                     // Success for type 6 means only that the query returned a non-null result.
                     ret = true;

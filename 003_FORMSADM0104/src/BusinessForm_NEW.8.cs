@@ -50,9 +50,12 @@ namespace FORM.SADM0104 {
 			foreach(object item in monthlist) {
 				// The year comes from the first four characters of the accounting period start
 				// date, so each month in monthlist must be the two-digit month that completes a
-				// YYYYMM string. For example, "2024" plus "03" gives "202403". Months of a period
-				// that runs into the following year still get the start year.
-				string dcl_month = base.CompInfo.회계기간시작년월일.Substring(0, 4) + item.ToString();
+				// YYYYMM string. For example, "2024" plus "03" gives "202403". Months earlier than
+				// the start month belong to the following year and get the next year.
+				int dcl_year = int.Parse(base.CompInfo.회계기간시작년월일.Substring(0, 4));
+				if(int.Parse(item.ToString()) < int.Parse(base.CompInfo.회계기간시작년월일.Substring(4, 2)))
+					dcl_year++;
+				string dcl_month = dcl_year.ToString() + item.ToString();
 				// One closed month is enough to report the whole selection as closed. When dt has
 				// no rows or monthlist is empty, the method returns false.
 				if(dcl_col.Contains(dcl_month))
@@ -373,10 +376,15 @@ namespace FORM.SADM0104 {
 
 				string msghidden;//다음변환될 코드가 원본과 같은 경우에 컨펌팝업창을 띄어줌..
 				if(e.CodeHelpID == "FTB_TRADEII") {
-                    // Int32.Parse throws a FormatException on non-numeric input, and the catch
-                    // below does not handle that. The parsed value is formatted to five digits,
-                    // for example "42" becomes "00042".
-                    codeHelp.Parameters = new object[] { "S", Int32.Parse(e.SearchData).ToString("00000") };
+                    // Non-numeric input cancels the lookup. The parsed value is formatted to five
+                    // digits, for example "42" becomes "00042".
+                    int tradeCode;
+                    if(!Int32.TryParse(e.SearchData, out tradeCode)) {
+                        DzSpMessageBox.Show("코드를 확인하세요");
+                        e.Cancel = true;
+                        return;
+                    }
+                    codeHelp.Parameters = new object[] { "S", tradeCode.ToString("00000") };
                     if (codeHelp.Search()) {
 						System.Data.DataRow dataRow = codeHelp.Result[0];
 						변환거래처_사업자등록번호 = dataRow.ItemArray[2].ToString();

@@ -74,12 +74,11 @@ namespace FORM.SADM0104
                         if (clickedControl.Name.ToString() == "dztxtNm_Trade_T" || clickedControl.Name.ToString() == "dztxtNm_CEO_T" || clickedControl.Name.ToString() == "dztxtNo_S_T" || clickedControl.Name.ToString() == "dzTxtChek1" || clickedControl.Name.ToString() == "dzTxtChek2" || clickedControl.Name.ToString() == "dzTxtChek3" || sender == this.dzButton3)
                             return;
 
-                        // int.Parse throws FormatException on non-numeric input. That exception is
-                        // not caught by the handler below.
-                        int tradeid = int.Parse(e.SearchData);
+                        // Non-numeric input is rejected in the same way as an out-of-range code.
+                        int tradeid;
                         // Codes 1 to 100 are rejected, so the lowest accepted trading-partner code
                         // is 00101.
-                        if (tradeid < 101)
+                        if (!int.TryParse(e.SearchData, out tradeid) || tradeid < 101)
                         {
                             Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBox.Show("거래처 코드는 00101~99999번까지 입력할 수 있습니다. 거래처 코드를 확인해 주시기 바랍니다.", "알림", Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxButtons.OK, Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxIcon.Information);
                             this.txtTargetCode.Text = "";
@@ -445,6 +444,12 @@ namespace FORM.SADM0104
                         }
                         else
                         {
+                            int fieldCode;
+                            if (!int.TryParse(e.SearchData, out fieldCode))
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
                             EnablePreviousControls(true);
                             SelectAll();
                             // This branch leaves the option table enabled for an unregistered site
@@ -453,8 +458,8 @@ namespace FORM.SADM0104
                             this.cpSelectAll.Enabled = false;
 
                             // Site codes are numeric. For example, "5" becomes "0005", and
-                            // non-numeric input throws FormatException.
-                            this.txtTargetCode.Text = int.Parse(e.SearchData).ToString("0000");
+                            // non-numeric input is cancelled above.
+                            this.txtTargetCode.Text = fieldCode.ToString("0000");
                             this.txtTargetName.Text = this.txtxSourceName.Text;
                             this.txtTargetName.Enabled = true;
                             Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBox.Show("[현장 등록] 에 없는 코드로 변환할 경우 기간을 선택하실 수 없습니다.", Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxButtons.OK, Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxIcon.Information);

@@ -213,6 +213,9 @@ BEGIN
         END
         ELSE
         BEGIN
+            -- 날짜변경 ===> NO_ACCT 새로부여해줘야한다. (날짜별 Max)
+            IF( @NEW_ADD = 1 )
+            BEGIN
              UPDATE FTA_ACTTAX1 AS T3
                         INNER JOIN #TEMP_NO_TAX2 AS B ON T3.SQ_ACTTAX1 = B.SQ_ACTTAX1 
                                                            AND T3.DA_DATE = B.DA_DATE
@@ -225,6 +228,7 @@ BEGIN
                 SET T3.DA_DATE = @DA_DATE_AFTER, T3.NO_ACCT = B.NO_ACCT_AFTER
                 WHERE T3.DA_DATE = @DA_DATE 
                 AND (T3.CD_ELCKIND NOT IN ('1','2','3','4','5','6','9','11','12','13','14') OR T3.CD_ELCKIND IS NULL)  -- 전자분 등 포함 여부가 부일 경우
+            END
         END 
     END
     ---------------------------------------------------------------------------------------------------------------

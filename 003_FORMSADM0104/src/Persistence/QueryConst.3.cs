@@ -206,7 +206,7 @@ BEGIN TRANSACTION
                                             AND T3.SQ_ACTTAX2 = B.SQ_ACTTAX2 
                                            -- AND B.CD_TRADE = CASE WHEN ( @CD_TRADE = '' ) THEN B.CD_TRADE  ELSE @CD_TRADE END-- 변환거래처가 없다면 거래처모두
                                             
-                INNER JOIN FTA_ACTTAX1 AS C ON 
+                LEFT OUTER JOIN FTA_ACTTAX1 AS C ON 
                                             T3.DA_DATE = C.DA_DATE
                                             AND T3.NO_ACCT = C.NO_ACCT      
                                             AND T3.CD_TRADE = C.CD_TRADE   

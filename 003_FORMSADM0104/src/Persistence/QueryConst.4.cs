@@ -47,12 +47,12 @@ BEGIN TRANSACTION
     DECLARE @NO_ACCT_MAX INT                 -- 새로운 전표 시작번호
             , @KEY_ACCTIT_AFTER nvarchar(30) -- 계정과목 KEY - NEW 
             , @NM_TRADE_AFTER nvarchar(50)   -- 거래처명 - NEW
-            , @DA_DATE_WHERE nchar(9)        -- 날짜 WHERE
+            , @DA_DATE_WHERE nvarchar(9)     -- 날짜 WHERE
             , @NEW_ADD INT                  -- 전표새로추가여(1)/부 
 
     --------------------------------------------------------------------------------------------------------------
     -- 일 입력않할수있다 
-    SET @DA_DATE_WHERE = @DA_DATE || '%'
+    SET @DA_DATE_WHERE = RTRIM(@DA_DATE) || '%'
     --------------------------------------------------------------------------------------------------------------
     -- 년월일 모두 있고,
     -- 날짜가 다를경우만 전표번호를 새로 부여한다.

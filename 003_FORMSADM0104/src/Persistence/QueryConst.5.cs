@@ -32,10 +32,10 @@ BEGIN
 	IF @WORKCODE <> ''
 		SET @DB_PATH = STRING(@DB_PATH, @WORKCODE, '\\')
 
-	SET @DB_PATH = STRING('', @DB_PATH, 'FUZZY', STRING(@DBGUBUN), '.DB')
+	SET @DB_PATH = STRING('""', @DB_PATH, 'FUZZY', STRING(@DBGUBUN), '.DB""')
 	--SET @DB_PATH = REPLACE(STRING(@DB_PATH, 'FUZZY', STRING(@DBGUBUN), '.DB'), ' ', '{@SPACE}')
 
-    EXECUTE @DB_EXIST =  dbo.xp_cmdshell STRING('', @CMD,'\\Util\\FuzzyDBUtils.exe -EXIST ', @DB_PATH, ''), 'NO_OUTPUT'
+    EXECUTE @DB_EXIST =  dbo.xp_cmdshell STRING('""""', @CMD,'\\Util\\FuzzyDBUtils.exe"" -EXIST ', @DB_PATH, '""'), 'NO_OUTPUT'
 
 	SELECT DB_EXIST = @DB_EXIST
 END"

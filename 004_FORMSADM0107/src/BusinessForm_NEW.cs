@@ -1002,13 +1002,13 @@ namespace FORM.SADM0107
             CheckType_NEW ct = DataCheckSetting_NEW.SettingRoot.자금관리자료정리;
             string CheckStDate = "";
             int chckDate = 0;
-            // The same bit mask as in ScanData2, rebuilt here from the current boxes.
+            // The same bit mask as in ScanData2, rebuilt here from the recovery boxes.
             int chckDate2 = 0;
-            if (ct.GetCheckNode("CF2_1").Checked) chckDate2 += 1;
-            if (ct.GetCheckNode("CF2_2").Checked) chckDate2 += 2;
-            if (ct.GetCheckNode("CF2_3").Checked) chckDate2 += 4;
-            if (ct.GetCheckNode("CF2_4").Checked) chckDate2 += 8;
-            if (ct.GetCheckNode("CF2_5").Checked) chckDate2 += 16;
+            if (ct.GetCheckNode("RF2_1").Checked) chckDate2 += 1;
+            if (ct.GetCheckNode("RF2_2").Checked) chckDate2 += 2;
+            if (ct.GetCheckNode("RF2_3").Checked) chckDate2 += 4;
+            if (ct.GetCheckNode("RF2_4").Checked) chckDate2 += 8;
+            if (ct.GetCheckNode("RF2_5").Checked) chckDate2 += 16;
             #endregion
 
             dzProgressWnd1.Title = "데이터체크 - 복구";
@@ -1020,8 +1020,11 @@ namespace FORM.SADM0107
             dzFundCheckControl1.InitGridData();
 
             int nErrCode = 0;
-            foreach (CheckNode_NEW node in ct.CheckMenu.GetCheckedMenus())
+            foreach (CheckNode_NEW recoveryNode in ct.RecoveryMenu.GetCheckedMenus())
             {
+                // A recovery item runs as the check item whose name matches after the first
+                // letter, so RF2_1 runs CF2_1.
+                CheckNode_NEW node = ct.GetCheckNode("C" + recoveryNode.Id.Substring(1));
                 BPMain자금_NEW.strCheckNodeId = node.Id;
 
                 switch (node.Id)

@@ -142,13 +142,13 @@ namespace FORM.SADM0107
         private void _flex1_OwnerDrawCell(object sender, C1.Win.C1FlexGrid.OwnerDrawCellEventArgs e)
         {
             // Grid row 0 is the header, so grid row r shows m_dtSourceCheck row r - 1. Header
-            // cells give -1, which passes the bounds test, so this must not be reached before
+            // cells give -1 and are skipped by the bounds test. This must not be reached before
             // InitData has created the table.
             int n = e.Row - 1;
 
             // Rows past the end of the table draw with the default style. This keeps a redraw from
             // indexing outside the table while the grid still holds an older copy.
-            if (m_dtSourceCheck.Rows.Count == 0 || m_dtSourceCheck.Rows.Count <= n)
+            if (n < 0 || m_dtSourceCheck.Rows.Count == 0 || m_dtSourceCheck.Rows.Count <= n)
                 return;
 
             // CHECK_TYPE 0 marks an error that cannot be repaired, and every cell of that row is
@@ -176,7 +176,7 @@ namespace FORM.SADM0107
             // succeed.
             int n = e.Row - 1;
 
-            if (m_dtSourceRecovery.Rows.Count == 0 || m_dtSourceRecovery.Rows.Count <= n)
+            if (n < 0 || m_dtSourceRecovery.Rows.Count == 0 || m_dtSourceRecovery.Rows.Count <= n)
                 return;
 
             int nCheckType = Convert.ToInt16(m_dtSourceRecovery.Rows[n]["CHECK_TYPE"]);
@@ -220,9 +220,9 @@ namespace FORM.SADM0107
 
         void _flex_DoubleClick(object sender, EventArgs e)
         {
-            // Both grids share this handler, but the row is read from _flex1 and looked up in
-            // m_dtSource, the table of the active tab.
-            int nRow = _flex1.Row - 1;
+            // Both grids share this handler; the row is read from m_flex and looked up in
+            // m_dtSource, the grid and table of the active tab.
+            int nRow = m_flex.Row - 1;
 
             if (nRow >= 0 && nRow < m_dtSource.Rows.Count)
             {
@@ -410,8 +410,7 @@ namespace FORM.SADM0107
         /// <summary>
         /// This matches by position: child i is paired with checkMonth[i]. It works because
         /// InsertMonthNode adds the months first, in list order. Sub-item children come after the
-        /// months, so i can run past the end of checkMonth when a node has more children than
-        /// months.
+        /// months, and they are skipped once i passes the end of checkMonth.
         /// </summary>
         private void CheckedSub(TreeNode treeNode, bool checkStat, List<CheckMonth_NEW> checkMonth)
         {
@@ -419,7 +418,7 @@ namespace FORM.SADM0107
             foreach (TreeNode tn in treeNode.Nodes)
             {
                 tn.Checked = checkStat;
-                if (checkMonth.Count > 0 && checkMonth[i].YearMonth == tn.Name)
+                if (i < checkMonth.Count && checkMonth[i].YearMonth == tn.Name)
                     checkMonth[i].Checked = checkStat;
                 i++;
             }
@@ -646,11 +645,11 @@ namespace FORM.SADM0107
             {
                 foreach (TreeNode tn2 in nodes2)
                 {
-                    SyncTreeNodes(tn1.Nodes, tn2.Nodes);
                     // Nodes are paired by name with the first character dropped, so "CF3_1"
                     // matches "RF3_1". Names must be at least one character long.
                     if (tn1.Name.Substring(1) == tn2.Name.Substring(1))
                     {
+                        SyncTreeNodes(tn1.Nodes, tn2.Nodes);
                         tn2.Checked = tn1.Checked;
                         break;
                     }

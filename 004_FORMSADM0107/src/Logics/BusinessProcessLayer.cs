@@ -272,7 +272,7 @@ namespace FORM.SADM0107.Logics
                         if (base.DatabaseType.Equals(DatabaseType.MSSQL))
                         {
                             result = base.ExecuteSelectCommand(Melralia.Interface.Business.DB.DatabaseTypeEnum.SDB
-                                                                , Persistence.QueryConst.FADM0107_MR_RECOVER_CHECK_ACTTAX1()
+                                                                , Persistence.QueryConst.FADM0107_MR_RECOVER_CHECK_ACTTAX2()
                                                                 , values);
                         }
 
@@ -298,7 +298,7 @@ namespace FORM.SADM0107.Logics
                         if (base.DatabaseType.Equals(DatabaseType.MSSQL))
                         {
                             result = base.ExecuteSelectCommand(Melralia.Interface.Business.DB.DatabaseTypeEnum.SDB
-                                                                , Persistence.QueryConst.FADM0107_MR_RECOVER_MODIFY_ACTTAX1()
+                                                                , Persistence.QueryConst.FADM0107_MR_RECOVER_MODIFY_ACTTAX2()
                                                                 , values);
                         }
 

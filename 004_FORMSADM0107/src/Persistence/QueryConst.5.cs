@@ -1243,6 +1243,117 @@ UPDATE FTA_ACTTAX1
   AND CD_TRADE IS NOT NULL AND CD_TRADE <> ''";
         }
 
+        public static string FADM0107_MR_RECOVER_CHECK_ACTTAX2()
+        {
+            return @"
+DECLARE @YM_LIST nvarchar(1000);
+SET @YM_LIST = {0};
+DECLARE @YN_DELETE tinyint;
+SET @YN_DELETE = {1};
+
+SELECT 'FAREC0021' AS ERR_CODE,
+    T2.DA_DATE AS DA_DATE, T2.NO_ACCT AS NO_ACCT, T2.TY_GUBN AS TY_GUBN,
+    T2.CD_ACCTIT AS CD_ACCTIT, CD.NM_ACCTIT AS NM_ACCTIT,
+    T2.MN_BUNGAE AS MN_BUNGAE, T2.CD_TRADE AS CD_TRADE, T2.NM_TRADE AS NM_TRADE
+FROM FTA_ACTTAX2 T2
+LEFT OUTER JOIN FTB_ACCTCD CD ON T2.CD_ACCTIT = CD.CD_ACCTIT
+WHERE COALESCE(T2.SQ_ACTTAX1, 0) = 0 AND T2.NO_ACCT BETWEEN 50001 AND 99999 AND SUBSTRING(T2.DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+
+UNION ALL
+
+SELECT 'FAREC0022' AS ERR_CODE,
+    T2.DA_DATE AS DA_DATE, T2.NO_ACCT AS NO_ACCT, T2.TY_GUBN AS TY_GUBN,
+    (SELECT TOP 1 NM_ACCTIT FROM FTB_ACCTCD WHERE CD_ACCTIT = T2.CD_ACCTIT) AS CD_ACCTIT,
+    (SELECT TOP 1 NM_BJOH FROM FTB_BJ WHERE CD_BJOH = T2.CD_BJOH) AS NM_ACCTIT,
+    T2.MN_BUNGAE AS MN_BUNGAE, T2.CD_TRADE AS CD_TRADE, T2.NM_TRADE AS NM_TRADE
+FROM FTA_ACTTAX2 T2
+LEFT OUTER JOIN FTB_BJ B ON T2.KEY_ACCTIT = B.KEY_ACCTIT AND T2.CD_BJOH = B.CD_BJOH
+WHERE COALESCE(T2.CD_BJOH,'') <> '' AND B.CD_BJOH IS NULL AND T2.NO_ACCT BETWEEN 1 AND 50000 AND SUBSTRING(T2.DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST)) AND @YN_DELETE = 1
+
+ORDER BY ERR_CODE, DA_DATE, NO_ACCT";
+        }
+
+        public static string FADM0107_MR_RECOVER_MODIFY_ACTTAX2()
+        {
+            return @"
+DECLARE @YM_LIST nvarchar(1000);
+SET @YM_LIST = {0};
+DECLARE @YN_DELETE tinyint;
+SET @YN_DELETE = {1};
+
+SELECT *
+INTO #NEWTMP
+FROM FTA_ACTTAX2
+WHERE COALESCE(SQ_ACTTAX1, 0) = 0
+AND NO_ACCT BETWEEN 50001 AND 99999
+AND YN_AUTO = 0
+AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST));
+
+UPDATE #NEWTMP
+SET NO_ACCT = ( CASE WHEN ( #NEWTMP.TY_GUBN = 1 OR #NEWTMP.TY_GUBN = 2 ) OR
+                          ( SELECT MAX( NO_ACCT )
+                              FROM FTA_ACTTAX2
+                             WHERE SQ_ACTTAX2 <> #NEWTMP.SQ_ACTTAX2
+                               AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+                               AND DA_DATE = #NEWTMP.DA_DATE
+                               AND YN_AUTO = 0 AND NO_ACCT < 50000
+                               AND SQ_ACTTAX1 IS NULL
+                               AND KEY_CLIENTLOCK = CONNECTION_PROPERTY('Name')
+                               AND NO_EXTER2 = #NEWTMP.NO_EXTER2 ) = 0 OR
+                          COALESCE( ( SELECT SUM( CASE WHEN TY_GUBN = 3 OR TY_GUBN = 5 THEN MN_BUNGAE
+                                                       WHEN TY_GUBN = 4 OR TY_GUBN = 6 THEN MN_BUNGAE*-1
+                                                       ELSE 0 END )
+                                        FROM FTA_ACTTAX2
+                                       WHERE SQ_ACTTAX2 <> #NEWTMP.SQ_ACTTAX2
+                                         AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+                                         AND DA_DATE = #NEWTMP.DA_DATE AND NO_ACCT < 50000
+                                         AND NO_ACCT = ( SELECT MAX( NO_ACCT )
+                                                           FROM FTA_ACTTAX2
+                                                          WHERE SQ_ACTTAX2 <> #NEWTMP.SQ_ACTTAX2
+                                                            AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+                                                            AND DA_DATE = #NEWTMP.DA_DATE
+                                                            AND YN_AUTO = 0 AND NO_ACCT < 50000
+                                                            AND SQ_ACTTAX1 IS NULL
+                                                            AND KEY_CLIENTLOCK = CONNECTION_PROPERTY('Name')
+                                                            AND NO_EXTER2 = #NEWTMP.NO_EXTER2 ) ), 0 ) = 0
+                     THEN COALESCE( ( SELECT MAX( NO_ACCT )
+                                        FROM FTA_ACTTAX2
+                                       WHERE SQ_ACTTAX2 <> #NEWTMP.SQ_ACTTAX2
+                                         AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+                                         AND DA_DATE = #NEWTMP.DA_DATE
+                                         AND YN_AUTO = 0 AND NO_ACCT < 50000
+                                         AND SQ_ACTTAX1 IS NULL ), 0 ) + 1
+                     ELSE ( SELECT MAX( NO_ACCT )
+                              FROM FTA_ACTTAX2
+                             WHERE SQ_ACTTAX2 <> #NEWTMP.SQ_ACTTAX2
+                               AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST))
+                               AND DA_DATE = #NEWTMP.DA_DATE
+                               AND YN_AUTO = 0 AND NO_ACCT < 50000
+                               AND SQ_ACTTAX1 IS NULL
+                               AND KEY_CLIENTLOCK = CONNECTION_PROPERTY('Name')
+                               AND NO_EXTER2 = #NEWTMP.NO_EXTER2 ) END );
+
+UPDATE FTA_ACTTAX2 SET
+    NO_ACCT = (SELECT NO_ACCT FROM #NEWTMP WHERE FTA_ACTTAX2.SQ_ACTTAX2 = #NEWTMP.SQ_ACTTAX2 AND FTA_ACTTAX2.DA_DATE = #NEWTMP.DA_DATE),
+    NO_EXTER2 = 120
+WHERE EXISTS (SELECT NO_ACCT FROM #NEWTMP WHERE FTA_ACTTAX2.SQ_ACTTAX2 = #NEWTMP.SQ_ACTTAX2 AND FTA_ACTTAX2.DA_DATE = #NEWTMP.DA_DATE)
+  AND COALESCE(SQ_ACTTAX1, 0) = 0
+  AND NO_ACCT BETWEEN 50001 AND 99999
+  AND YN_AUTO = 0
+  AND SUBSTRING(DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST));
+
+UPDATE FTA_ACTTAX2
+SET CD_DEPTEMP = NULL,
+    CD_BJOH = NULL
+WHERE SQ_ACTTAX2 IN (
+    SELECT T2.SQ_ACTTAX2
+    FROM FTA_ACTTAX2 T2
+    LEFT OUTER JOIN FTB_BJ B ON T2.KEY_ACCTIT = B.KEY_ACCTIT AND T2.CD_BJOH = B.CD_BJOH
+    WHERE COALESCE(T2.CD_BJOH,'') <> '' AND B.CD_BJOH IS NULL AND T2.NO_ACCT BETWEEN 1 AND 50000
+        AND SUBSTRING(T2.DA_DATE,1,6) IN (SELECT row_value FROM sa_split_list(@YM_LIST)) AND @YN_DELETE = 1
+)";
+        }
+
         public static string FADM0107_MU_RECOVER_FUND_FTBILL_LOANLOG()
         {
             return @"

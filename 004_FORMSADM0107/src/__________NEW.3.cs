@@ -18,13 +18,14 @@ namespace FORM.SADM0107
 
         /// <summary>
         /// Runs three check queries in order and reports every offending row through NotifyMessage
-        /// rather than stopping at the first one. The returned count is only the number of
-        /// duplicate-code rows, because ds holds the last query's result.
+        /// rather than stopping at the first one. The returned count is the number of messages
+        /// notified across all three checks.
         /// </summary>
         public int RunCheck()
         {
             string sqlID;
             Melralia.Interface.Data.IDataResult result;
+            int nErrCount = 0;
 
             #region 유효성 체크
             // 차대차액
@@ -51,6 +52,7 @@ namespace FORM.SADM0107
                 {
                     // FAERR0031 이월금액 차변합계가 대변합계보다 큽니다.^%1
                     NotifyMessage("FAERR0031", strCdAcctit);
+                    nErrCount++;
                 }
 
                 // A SUB of exactly zero means the row balances, so neither imbalance message is
@@ -59,6 +61,7 @@ namespace FORM.SADM0107
                 {
                     // FAERR0032 이월금액 대변합계가 차변합계보다 큽니다.^%1
                     NotifyMessage("FAERR0032", strCdAcctit);
+                    nErrCount++;
                 }
 
                 // 계정 총계정, 합계차액 총계정 확인
@@ -66,12 +69,14 @@ namespace FORM.SADM0107
                 {
                     // FAERR0033 이월금액 계정 및 합계차액 계정이 등록되지 않았습니다.^%1
                     NotifyMessage("FAERR0033", strCdAcctit);
+                    nErrCount++;
                 }
 
                 if (string.IsNullOrEmpty(strKeyAcctitAc) || string.IsNullOrEmpty(strCdAcctitAc))
                 {
                     // FAERR0034 대차차액, 또는 합계차액의 시점계정▲명칭을 확인하십시오.^%1
                     NotifyMessage("FAERR0034", strCdAcctit);
+                    nErrCount++;
                 }
             }
 
@@ -92,6 +97,7 @@ namespace FORM.SADM0107
                 {
                     // FAERR0035 초기이월일자 입력한 프로젝트가 존재하지 않습니다.^%1^%2
                     NotifyMessage("FAERR0035", strCdAcctit, strCdBs);
+                    nErrCount++;
                 }
 
                 // The duplicate message passes CD_ORG, while the missing-project message passes
@@ -100,6 +106,7 @@ namespace FORM.SADM0107
                 {
                     // FAERR0036 초기이월일자 입력한 프로젝트가 중복되었습니다.^%1^%2
                     NotifyMessage("FAERR0036", strCdAcctit, strCdOrg);
+                    nErrCount++;
                 }
             }
 
@@ -114,10 +121,11 @@ namespace FORM.SADM0107
 
                 // FAERR0037 코드 및 순번이 중복된 계정이 존재합니다.^%1
                 NotifyMessage("FAERR0037", strCode);
+                nErrCount++;
             }
             #endregion
             
-            return ds.Tables[0].Rows.Count;
+            return nErrCount;
         }
 
         public static DataSet ds = null;

@@ -168,7 +168,7 @@ namespace FORM.SADM0109
                     {
                         if (!string.IsNullOrEmpty(objCdField.ToString()))
                         {
-                            drFinds = dtSource.Select("CD_TRADE = '" + dr["CD_TRADE"].ToString() + "' AND CD_FIELD = '" + dr["CD_FIELD"].ToString() + "'");
+                            drFinds = dtSource.Select("CD_TRADE = '" + strCdTrade + "' AND CD_FIELD = '" + objCdField.ToString() + "'");
                             if (drFinds.Length == 0)
                             {
                                 m_MaxKeyOut++;
@@ -518,7 +518,7 @@ namespace FORM.SADM0109
                 
                     // A row with no matching account and asset code is added with its own asset
                     // code.
-                    drFinds = dtSource.Select("CD_ACCTIT = '" + strCdAcctIt + "' AND CD_FIXAST = '" + strCdFixAst + "'");
+                    drFinds = dtSource.Select("CD_ACCTIT = '" + dr["CD_ACCTIT"].ToString() + "' AND CD_FIXAST = '" + strCdFixAst + "'");
                     if (drFinds.Length == 0)
                     {
                         // 동일코드가 없으면 바로 Merge
@@ -544,7 +544,7 @@ namespace FORM.SADM0109
                         {
                             string strCode = string.Format("{0:D6}", i);
 
-                            if (dtSource.Select("CD_ACCTIT = '" + strCdAcctIt + "' AND CD_FIXAST = '" + strCode + "'").Length == 0)
+                            if (dtSource.Select("CD_ACCTIT = '" + dr["CD_ACCTIT"].ToString() + "' AND CD_FIXAST = '" + strCode + "'").Length == 0)
                             {
                                 // 코드 채번후 해당 코드가 없으면 Merge
                                 m_MaxKeyFixAst++;

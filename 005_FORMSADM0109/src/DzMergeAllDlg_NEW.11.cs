@@ -395,12 +395,12 @@ namespace FORM.SADM0109
 
                //모든 행을 Loop
                 bool bFirst = false;
+                string strMax = "9";
                foreach (DataRow r1 in dr1)
                {
                    #region keyMAX값 확보
 
                    string strSTR1 = r1["STR_1"].ToString();
-                   string strMax = "9";
                    
                    if (bFirst == false)
                    {
@@ -535,9 +535,10 @@ namespace FORM.SADM0109
                             // The check is repeated with the remapped account code, because a
                             // branch code may map onto an account the consolidated table already
                             // has.
-                            col["STR_1"] = oCode_ACCTIT;
+                            if (Validator.IsSafeValue(oCode_ACCTIT))
+                                col["STR_1"] = oCode_ACCTIT;
 
-                            DataRow[] d22r = dtSource.Select("FORM='StdAcc' AND PAGE=" + col["PAGE"].ToString() + " AND GRP = " + col["GRP"].ToString() + " AND REF = " + col["REF"].ToString() + " AND STR_1 = '" + col["STR_1"].ToString() + "'");
+                            DataRow[] d22r = dtSource.Select("FORM='StdAcc' AND PAGE=" + col["PAGE"].ToString() + " AND GRP = '" + col["GRP"].ToString() + "' AND REF = '" + col["REF"].ToString() + "' AND STR_1 = '" + col["STR_1"].ToString() + "'");
 
                             // The values are added by position, so dtSource must have FORM, PAGE,
                             // GRP, REF, MN_1, MN_2, STR_1 and STR_2 as its first columns, in that

@@ -258,6 +258,7 @@ namespace FORM.SADM0109
                     objCgVal = m_ModifyHelper.GetChangedValue_Str(strCorpCode, strGisu, "FTA_ICFIDXMN", "KEY_INDEX", strKeyIdx);
                     if (objCgVal != null)
                         strKeyIdx = objCgVal.ToString();
+                    strKey = strKeyIdx + "||" + strKeyAcctit + "||" + strCdAcctit;
 
                     if (!dicIdx.ContainsKey(strKey))
                     {

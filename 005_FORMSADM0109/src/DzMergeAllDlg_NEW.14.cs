@@ -738,7 +738,7 @@ namespace FORM.SADM0109
         }
 
         /// <summary>
-        /// Merges dt into dtSource, matching on TY_USE, TY_GISU and the five remapped codes
+        /// Merges dt into dtSource, matching on TY_USE, TY_GISU, TY_BUDGET and the five remapped codes
         /// CD_DEPTEMP, CD_PJT, CD_GOODS, KEY_ACCTIT and CD_ACCTIT. An added row gets a fresh
         /// KEY_BUDGET, and key changes are recorded under FTA_BUDGET/KEY_BUDGET.
         /// </summary>
@@ -810,9 +810,9 @@ namespace FORM.SADM0109
                     if (objReturn != null)
                         objGoods = objReturn.ToString();
 
-                    // TY_USE and TY_GISU are unquoted and compared as numbers. Each empty code
+                    // TY_USE, TY_GISU and TY_BUDGET are unquoted and compared as numbers. Each empty code
                     // matches '' or NULL.
-                    strQuery = "TY_USE = " + strTyUse + " AND TY_GISU = " + strTyGisu;
+                    strQuery = "TY_USE = " + strTyUse + " AND TY_GISU = " + strTyGisu + " AND TY_BUDGET = " + strTyBudget;
                     if (!string.IsNullOrEmpty(objDeptEmp.ToString()))
                         strQuery = strQuery + " AND CD_DEPTEMP = '" + objDeptEmp.ToString() + "'";
                     else

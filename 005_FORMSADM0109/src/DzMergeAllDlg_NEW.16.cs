@@ -172,8 +172,7 @@ namespace FORM.SADM0109
 
                     // All slices of one table run inside this single transaction, so a table is
                     // written completely or not at all. A failure in any slice rolls everything
-                    // back and is swallowed here. The caller is not told, and this method returns
-                    // null in every case.
+                    // back and is passed on to the caller. On success this method returns null.
                     IMultiTransaction transaction = ((IMultiTransactionSupportable)logic.New(wc)).CreateTransaction();
                     transaction.BeginTransaction();
 
@@ -189,13 +188,14 @@ namespace FORM.SADM0109
                     catch
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
                 return null;
             }
             catch
             {
-                return null;
+                throw;
             }
         }
 

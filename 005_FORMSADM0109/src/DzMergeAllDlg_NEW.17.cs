@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -170,13 +171,14 @@ namespace FORM.SADM0109
                 // Setting
                 int nKey = 0;
                 DataTable dtSAAA0001 = null;
+                HashSet<DataRow> remappedSAAA0001 = new HashSet<DataRow>();
 
                 for (int i = 0; i < nLoop; i++)
                 {
                     DisplayDesc(string.Format("FTA_ACTTAX1 를 읽는 중입니다. {0}/{1}", (i + 1).ToString("#,##0"), nLoop.ToString("#,##0")));
 
                     string strScope = "WHERE DA_DATE BETWEEN '" + m_strAccDateBegin + "' AND '" + m_strAccDateEnd + "'";
-                    strScope += string.Format(" LIMIT {0} OFFSET {1}", CNT_SELECT, CNT_SELECT * i);
+                    strScope += string.Format(" ORDER BY SQ_ACTTAX1 LIMIT {0} OFFSET {1}", CNT_SELECT, CNT_SELECT * i);
                     strQuery = Logics.QueryStringHelper_SDB.Get_FTA_ACTTAX1(strScope);
 
                     // Load
@@ -218,8 +220,13 @@ namespace FORM.SADM0109
                                     "FTA_SAAA0001", "SELECT * FROM FTA_SAAA0001 WHERE FORM = 'FABK0103'");
                             // 양식[FABK0103], 조회구분[전표조회] 인 경우에만 테이블에 키가 들어간다.
                             DataRow[] rows = dtSAAA0001.Select(string.Format("FORM = 'FABK0103' AND REF = {0}", strOldKey));
-                            // Only the first matching FABK0103 row is moved to the new key.
-                            if (rows.Length > 0) rows[0]["REF"] = nKey;
+                            // Only the first matching FABK0103 row not yet given a new key in this run is moved to the new key.
+                            DataRow target = Array.Find(rows, r => !remappedSAAA0001.Contains(r));
+                            if (target != null)
+                            {
+                                target["REF"] = nKey;
+                                remappedSAAA0001.Add(target);
+                            }
                         }
                     }
 

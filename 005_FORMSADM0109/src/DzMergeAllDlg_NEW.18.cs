@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using Melralia.BizOn.SmartA.ExpansionPack;
@@ -365,6 +366,9 @@ namespace FORM.SADM0109
                 return;
 
             string[] files = m_dsAccount.GetFiles("FTA_ACTTAX1");
+            // Each REF row is rewritten at most once, so a value already set to a new sequence is
+            // not matched again as another header's old sequence.
+            HashSet<DataRow> remappedRows = new HashSet<DataRow>();
             foreach (string file in files)
             {
                 DataTable headerTable = m_dsAccount.LoadFile(file);
@@ -383,7 +387,8 @@ namespace FORM.SADM0109
                     string oldSeq = m_ModifyHelper.GetOldValue_Str(strCorpCode, strGisu, "FTA_ACTTAX1", "SQ_ACTTAX1", newSeq).ToString();
                     DataRow[] refRows = saaaTable.Select(string.Format("FORM = 'FABK0103' AND REF = {0}", oldSeq));
                     foreach (DataRow refRow in refRows)
-                        refRow["REF"] = newSeq;
+                        if (remappedRows.Add(refRow))
+                            refRow["REF"] = newSeq;
                 }
                 headerTable.Dispose();
             }

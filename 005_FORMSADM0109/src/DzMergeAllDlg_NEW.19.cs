@@ -674,8 +674,7 @@ namespace FORM.SADM0109
                 foreach (DataRow r in dtState.Rows)
                 {
                     // YN_CHECK marks rows already remapped so a later call does not remap them
-                    // twice. Rows added below start as false, so the next call passes them through
-                    // modifyHelper as well.
+                    // twice. Rows added below already hold new sequences, so they start as true.
                     if (!(bool)r["YN_CHECK"])
                     {
                         string SQ_ACTTAX1 = r["SQ_ACTTAX1"].ToString();
@@ -703,7 +702,7 @@ namespace FORM.SADM0109
                         DataRow newrow = dtState.NewRow();
                         CopyDataRow(r, ref newrow);
                         newrow["SQ_ACTTAX1"] = changedValue.ToString();
-                        newrow["YN_CHECK"] = false;
+                        newrow["YN_CHECK"] = true;
 
                         dtState.Rows.Add(newrow);
                     }

@@ -66,7 +66,7 @@ namespace FORM.SADM0109
                         DataRow[] dr4 = dt.Select(String.Format("PAGE = 3 AND STR_1 = '{0}' AND STR_3 = '1'", dr["STR_1"].ToString()));
 
                         if (dr3.Length > 0 && dr4.Length == 0)
-                            dr3[0]["STR_1"] = "1";
+                            dr3[0]["STR_3"] = "1";
                     }
 
                     foreach (DataRow item in dt.Rows)
@@ -189,6 +189,7 @@ namespace FORM.SADM0109
                     #endregion
                 }
 
+                queries.Clear();
                 foreach (DataRow item in dt.Rows)
                 {
                     queries.AppendLine(CreateInsertQuery(item));

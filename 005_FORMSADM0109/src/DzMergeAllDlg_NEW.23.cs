@@ -394,7 +394,7 @@ namespace FORM.SADM0109
                     dtTemp.Dispose();
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>

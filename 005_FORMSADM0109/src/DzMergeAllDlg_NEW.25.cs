@@ -103,10 +103,10 @@ namespace FORM.SADM0109
                     }
                     catch (Exception ex)
                     {
-                        // File.Copy does not overwrite. If a file of that name is already in the
-                        // application folder, this throws, leaves the catch, and is logged and
-                        // rethrown by the outer handler without an ErrorData entry.
-                        File.Copy(strFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile)));
+                        // The file is copied into the application folder, replacing any earlier
+                        // copy, unless it already is that copy.
+                        string copyPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile));
+                        if (string.Compare(Path.GetFullPath(strFile), Path.GetFullPath(copyPath), true) != 0) File.Copy(strFile, copyPath, true);
 
                         string msg = string.Format("# 예외 발생 : {0} 테이블 - {1} 파일", strTableName, strFile);
                         Write(msg);
@@ -194,7 +194,8 @@ namespace FORM.SADM0109
                     }
                     catch (Exception ex)
                     {
-                        File.Copy(strFile, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile)));
+                        string copyPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile));
+                        if (string.Compare(Path.GetFullPath(strFile), Path.GetFullPath(copyPath), true) != 0) File.Copy(strFile, copyPath, true);
 
                         string msg = string.Format("# 예외 발생 : {0} 테이블 - {1} 파일", strTableName, strFile);
                         Write(msg);
@@ -298,7 +299,7 @@ namespace FORM.SADM0109
             else
                 strArgs = "-q -c \"eng=" + strEng + ";uid=" + strID + ";pwd=" + strPWD + ";DBN=" + strDBN + ";" + "LINKS=" + "tcpip(dobroadcast=direct;host=" + strHost + ";port=" + strPort + ")" + "\"";
 
-            strArgs = strArgs + "\"" + strFile + "\"";
+            strArgs = strArgs + " \"" + strFile + "\"";
 
             try
             {
@@ -309,10 +310,12 @@ namespace FORM.SADM0109
                 info.CreateNoWindow = true;
                 p.StartInfo = info;
                 p.Start();
-                // Waits without a time limit. The exit code is not read, so a script that fails
-                // inside dbisqlc raises nothing here.
+                // Waits without a time limit. A nonzero exit code from dbisqlc is raised as an
+                // exception.
                 p.WaitForExit();
+                int nExitCode = p.ExitCode;
                 p.Dispose();
+                if (nExitCode != 0) throw new Exception(strFile + " / exit code " + nExitCode);
             }
             catch
             {
@@ -321,9 +324,8 @@ namespace FORM.SADM0109
         }
 
         /// <summary>
-        /// Empties a table in the period database of the dialog's current company. Every exception
-        /// is swallowed and 0 is returned in every case, so callers cannot tell whether the table
-        /// was emptied.
+        /// Empties a table in the period database of the dialog's current company. Exceptions
+        /// reach the caller, and 0 is returned when the table was emptied.
         /// </summary>
         private int TruncateGisuTable(string strTable)
         {
@@ -342,7 +344,7 @@ namespace FORM.SADM0109
 
                 int result = 0;
                 // If "DatabaseType" is missing or not a number, Parse throws, nothing is
-                // truncated, and 0 is still returned.
+                // truncated, and the exception reaches the caller.
                 if (int.Parse(Melralia.Fuzzy.Framework.FuzzyFramework.GlobalObjects["DatabaseType"].ToString()) == 3 && strTable.ToUpper() == "FTA_ENVIRON")
                 {
                     // Only for database type 3, FTA_ENVIRON, and product codes 16, 64 or 128 is
@@ -359,14 +361,15 @@ namespace FORM.SADM0109
 
                 return result;
             }
-            catch { }
+            catch { throw; }
 
             return 0;
         }
 
         /// <summary>
         /// Empties a table in the company database. Period and year are cleared so no period
-        /// database is addressed. Errors are swallowed and 0 is returned.
+        /// database is addressed. Exceptions reach the caller, and 0 is returned when the table was
+        /// emptied.
         /// </summary>
         private int TruncateCorpTable(string strTable)
         {
@@ -390,7 +393,7 @@ namespace FORM.SADM0109
 
                 return result;
             }
-            catch { }
+            catch { throw; }
 
             return 0;
         }

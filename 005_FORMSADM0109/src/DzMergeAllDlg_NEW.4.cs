@@ -675,11 +675,11 @@ namespace FORM.SADM0109
                 //retrying..
                 try
                 {
-                    // The nested call has its own catch, so another failure sleeps five more
-                    // seconds and calls again rather than reaching the rethrow below. Each attempt
-                    // sends the same query, adds one stack frame, and blocks the calling thread
-                    // for the whole wait.
-                    return LoadDataTable(strIP, strPort, strCorpCode, strGisu, strTableName, strQuery);
+                    // A single retry with the same query; a second failure reaches the rethrow
+                    // below. The calling thread is blocked for the whole wait.
+                    IDataResult idr = ExecuteProcedure(strIP, strPort, "SP.USP_FADM0109_MR_EXECUTESELECT", strCorpCode, strGisu, DatabaseTypeEnum.Alibaba, new object[] { strQuery });
+                    ret = idr.ResultDataSet.Tables[0].Copy();
+                    if (!string.IsNullOrEmpty(strTableName)) ret.TableName = strTableName;
                 }
                 catch (Exception)
                 {
@@ -688,8 +688,7 @@ namespace FORM.SADM0109
                 }
             }
 
-            // Reached only when the first attempt succeeds; a retried call returns from inside the
-            // catch.
+            // Reached when the first attempt or the single retry succeeds.
             return ret;
         }
 

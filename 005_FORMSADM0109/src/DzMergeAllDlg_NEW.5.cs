@@ -853,8 +853,8 @@ namespace FORM.SADM0109
                     // the extended target table replaces it.
                     if (dt.Rows.Count > 0)
                     {
-                        // These rows go through the same matching and renumbering as FTB_GTRADE.
-                        Merge_FTB_GTRADE(ref dtParent, ref dt, "", "", true);
+                        // These rows go through the matching and renumbering for FTB_RTRADE.
+                        Merge_FTB_RTRADE(ref dtParent, ref dt, "", "", true);
                         // The old entry is removed first so that the table of the same name can be
                         // added back.
                         m_dsOutput.Remove("FTB_RTRADE");

@@ -143,22 +143,24 @@ namespace FORM.SADM0109
                         if (strNewCode != strCode)
                         {
                             // With bRe set, the code may itself come from an earlier recorded
-                            // change. Any old value m_ModifyHelper holds for it replaces it, so
-                            // the record runs from that older code. These reassigned values are
-                            // also what the child lookup below searches with.
+                            // change. Any old value m_ModifyHelper holds for it is used instead, so
+                            // the record runs from that older code. The child lookup below still
+                            // searches with the codes as read.
+                            string strRecCode = strCode;
+                            string strRecAcctItemCode = strAcctItemCode;
                             if (bRe)
                             {
                                 object oOldCode = m_ModifyHelper.GetOldValue_Str(strCorpCode, strGisu, "FTB_ACCTCD", "CD_ACCTIT", strCode);
                                 if (oOldCode != null)
-                                    strCode = oOldCode.ToString();
+                                    strRecCode = oOldCode.ToString();
 
                                 oOldCode = m_ModifyHelper.GetOldValue_Str(strCorpCode, strGisu, "FTB_ACCTCD", "KEY_ACCTIT", strAcctItemCode);
                                 if (oOldCode != null)
-                                    strAcctItemCode = oOldCode.ToString();
+                                    strRecAcctItemCode = oOldCode.ToString();
                             }
 
-                            m_ModifyHelper.AddChangeInfo(strCorpCode, strGisu, "FTB_ACCTCD", "CD_ACCTIT", strCode, strNewCode);
-                            m_ModifyHelper.AddChangeInfo(strCorpCode, strGisu, "FTB_ACCTCD", "KEY_ACCTIT", strAcctItemCode, strNewAcctItemCode);
+                            m_ModifyHelper.AddChangeInfo(strCorpCode, strGisu, "FTB_ACCTCD", "CD_ACCTIT", strRecCode, strNewCode);
+                            m_ModifyHelper.AddChangeInfo(strCorpCode, strGisu, "FTB_ACCTCD", "KEY_ACCTIT", strRecAcctItemCode, strNewAcctItemCode);
                         }
 
                         // The copied parent becomes its own group again under the new codes. It is

@@ -384,6 +384,7 @@ namespace FORM.SADM0109
 				if (!FileSystem.IsSuportFileSystem())
 				{
 					DzSpMessageBox.Show(FileSystem.NOTSUPPORT_FILESYSTEM_MESSAGE);
+					m_strErrorMsg = FileSystem.NOTSUPPORT_FILESYSTEM_MESSAGE;
 					return;
 				}
 			}
@@ -528,7 +529,7 @@ namespace FORM.SADM0109
 				{
 					m_dsOutput.Add(LoadDataTable(
 					   m_strServerIP,
-					   m_strParentServerPort,
+					   m_strServerPort,
 					   m_strCorpCode,
 					   m_strGisu,
 					   "FTA_TAXBILLRCV", QueryStringHelper_SDB.Get_FTA_TAXBILLRCV(null)));
@@ -536,7 +537,7 @@ namespace FORM.SADM0109
 
 					m_dsOutput.Add(LoadDataTable(
 						m_strServerIP,
-						m_strParentServerPort,
+						m_strServerPort,
 						m_strCorpCode,
 						m_strGisu,
 						"FTA_TAXBILLUP", QueryStringHelper_SDB.Get_FTA_TAXBILLUP(null)));
@@ -545,7 +546,7 @@ namespace FORM.SADM0109
 				{
 					m_dsOutput.Add(LoadDataTable(
 					   m_strServerIP,
-					   m_strParentServerPort,
+					   m_strServerPort,
 					   m_strCorpCode,
 					   m_strGisu,
 					   "FTA_TAXBILLRCV", QueryStringHelper.Get_FTA_TAXBILLRCV(null)));
@@ -553,7 +554,7 @@ namespace FORM.SADM0109
 
 					m_dsOutput.Add(LoadDataTable(
 						m_strServerIP,
-						m_strParentServerPort,
+						m_strServerPort,
 						m_strCorpCode,
 						m_strGisu,
 						"FTA_TAXBILLUP", QueryStringHelper.Get_FTA_TAXBILLUP(null)));
@@ -657,8 +658,8 @@ namespace FORM.SADM0109
 		}
 
 		/// <summary>
-		/// Failures here are logged and stored in m_strErrorMsg but not rethrown, so the merge goes
-		/// on after a failed setup.
+		/// Failures here are logged, stored in m_strErrorMsg and rethrown, so the merge stops
+		/// after a failed setup.
 		/// </summary>
 		private void Execute_Before_Merge()
 		{
@@ -684,6 +685,7 @@ namespace FORM.SADM0109
 			{
 				m_strErrorMsg = ex.Message;
 				LogHelper.WriteLog("통합전 작업 오류 : " + ex.Message );
+				throw;
 			}
 		}
 	}

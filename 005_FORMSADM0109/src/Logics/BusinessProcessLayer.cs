@@ -53,6 +53,11 @@ namespace FORM.SADM0109.Logics
             return sResult;
         }
 
+        private static string SqlText(object obj)
+        {
+            return CvtObj2Str(obj).Replace("'", "''");
+        }
+
         #region Execute(string bpKey, object[] values)
         public override IDataResult Execute(string bpKey, object[] values)
         {
@@ -396,6 +401,7 @@ SELECT
                                     }
                                     catch(Exception ex)
                                     {
+                                        TriggerOn(newContext, TABLE); // <= 트리거 설정
                                         DatabaseHelper.Rollback(newContext.Connection);
                                         throw;
                                     }
@@ -446,6 +452,7 @@ SELECT
                                     }
                                     catch (Exception ex)
                                     {
+                                        TriggerOn(newContext, TABLE); // <= 트리거 설정
                                         DatabaseHelper.Rollback(newContext.Connection);
                                         throw;
                                     }
@@ -875,7 +882,7 @@ SELECT
                                             foreach (DataRow row in dataList.Rows)
                                             {
                                                 sb.AppendFormat(QueryConst_SDB.FADM0109_ZC_SAVEJIJUMLIST_ITERATOR()
-                                                       , row[0], row[1], row[2], row[3], row[4], row[5], row[6], row[7], row[8]);
+                                                       , SqlText(row[0]), SqlText(row[1]), SqlText(row[2]), SqlText(row[3]), SqlText(row[4]), SqlText(row[5]), SqlText(row[6]), SqlText(row[7]), SqlText(row[8]));
                                             }
                                             cmdCollect.Add(sb.ToString(), null, DzQueryCollection.DzCommandType.NonQuery);
                                             resultData = DatabaseHelper.ExecuteQueryCollection(newContext.Connection, cmdCollect);
@@ -907,7 +914,7 @@ SELECT
                                         foreach (DataRow row in dataList.Rows)
                                         {
                                             sb.AppendFormat(QueryConst_SDB.FADM0109_ZU_UPDATEOPTION_ITERATOR()
-                                                   , row[0], row[1], row[2], row[3], row[4]);
+                                                   , SqlText(row[0]), SqlText(row[1]), SqlText(row[2]), SqlText(row[3]), SqlText(row[4]));
                                         }
                                         resultData = ExecuteNonQueryCommand(newContext, newContext.Connection.DBType, sb.ToString(), null);
                                     }

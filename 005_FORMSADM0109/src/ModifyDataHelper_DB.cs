@@ -152,8 +152,7 @@ LIMIT 1;
             }
 
             object objreturn = null;
-            // A null table, from a failed select or a missing connection, is treated the same as
-            // no match.
+            // A null table, from a missing connection, is treated the same as no match.
             if (dt != null && dt.Rows.Count > 0)
                 objreturn = dt.Rows[0]["VALUE"];
 
@@ -258,7 +257,7 @@ LIMIT 1;
             }
             catch (Exception)
             {
-
+                throw;
             }
             return dt;
         }

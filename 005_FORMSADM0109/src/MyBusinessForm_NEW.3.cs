@@ -375,7 +375,12 @@ namespace FORM.SADM0109
                 txtCorpCode_All_A.Text = base.CompInfo.회사코드;
                 lblCorpName_All_A.Text = base.CompInfo.회사명;
 
-                SearchAllGridData(cboServer_All_A.SelectedIndex);
+                try
+                {
+                    SearchAllGridData(cboServer_All_A.SelectedIndex);
+                }
+                catch
+                { }
             }
 
             base.OnInitLoadData();

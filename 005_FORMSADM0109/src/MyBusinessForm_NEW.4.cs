@@ -177,13 +177,14 @@ namespace FORM.SADM0109
 			}
 			catch(Melralia.Exceptions.ApplicationException ex)
 			{
-				// Only code -1 is reported, as a version mismatch between servers. Other
-				// ApplicationException codes are caught and silently ignored.
+				// Code -1 is reported as a version mismatch between servers. Other
+				// ApplicationException codes are shown with their own message.
 				if(ex.Code == -1 )
 				{
 					DzSpMessageBox.Show("통합하려는 해당 서버의 어플리케이션 버젼 및 데이터베이스 버젼이 동일하지 않습니다.\r\n\r\n다른 아이플러스 서버의 데이터를 통합하기전 어플리케이션,데이터베이스 버젼이 동일해야 합니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Information);
 					return;
 				}
+				DzSpMessageBox.Show(ex.Message, "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Warning);
 			}
 		}
 		//--------------------------------------------------------------------------------------------------
@@ -574,7 +575,11 @@ namespace FORM.SADM0109
 						ExecuteProcedure(strCurrIP, strCurrPort, "SP.USP_FADM0109_ZC_RESTOREDB", null, null, Melralia.Interface.Business.DB.DatabaseTypeEnum.MSSQL, new object[] { strCorpCode, cDefaultAccount, 2, backupDirGisu });
 				
 					}
-					catch{}
+					catch(System.Exception exRestore)
+					{
+						Debug.WriteLine(exRestore);
+						DzSpMessageBox.Show("백업된 데이터의 복원에 실패했습니다." + System.Environment.NewLine + exRestore.Message, "데이터통합", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Warning);
+					}
 					// 회사를 접속해제한다
 					if( strCorpCode != this.CompInfo.회사코드 )
 					{					

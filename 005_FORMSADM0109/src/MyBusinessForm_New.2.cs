@@ -470,12 +470,13 @@ namespace FORM.SADM0109
                     , DatabaseTypeEnum.DBConnection1, dt);
 
                 // The table is disposed only when the call returns normally. Any exception in this
-                // method is swallowed, so the caller cannot tell a failed save from a successful
-                // one.
+                // method is passed on to the caller, so a failed save can be told from a
+                // successful one.
                 dt.Dispose();
             }
             catch
             {
+                throw;
             }
         }
         /// <summary>
@@ -503,7 +504,7 @@ namespace FORM.SADM0109
             }
             catch
             {
-                // Unlike SaveOptions, failures here reach the caller.
+                // As in SaveOptions, failures here reach the caller.
                 throw;
             }
         }

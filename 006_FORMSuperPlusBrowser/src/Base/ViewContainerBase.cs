@@ -1027,10 +1027,12 @@ namespace FORM.SuperPlus.Browser.Base
 									{
 										this.MaximizedBounds = new Rectangle(System.Windows.Forms.SystemInformation.WorkingArea.Left + (MainForm._extensionToolBar ? moduleWidth : 0), System.Windows.Forms.SystemInformation.WorkingArea.Top, System.Windows.Forms.SystemInformation.WorkingArea.Width - (MainForm._extensionToolBar ? moduleWidth : 0), System.Windows.Forms.SystemInformation.WorkingArea.Height);
 										this.WindowState = FormWindowState.Maximized;
+										_isResizable = false;
 									}
 									else
 									{
 										this.WindowState = FormWindowState.Normal;
+										_isResizable = true;
 									}
 									//최대화 이미지 변경
 									if (buttonObjects["최대화"].Style == 0)

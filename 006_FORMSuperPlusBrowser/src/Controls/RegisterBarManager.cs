@@ -163,6 +163,7 @@ namespace FORM.SuperPlus.Browser.Controls
                     // Returning right after Remove means the loop never continues over the changed
                     // row collection.
                     _table.Rows.Remove(row);
+                    WriteXML();
                     return true;
 
                 }

@@ -57,7 +57,7 @@ namespace FORM.SuperPlus.Browser.Controls
 			text.KeyPress += new KeyPressEventHandler(text_KeyPress);
 			// The inner box stays hidden until focus or non-empty Text, so the background image
 			// shows through while it is empty.
-			text.Visible = false;
+			text.Visible = text.Text.Length > 0 && this.Enabled;
 			this.Controls.Add(text);
 		}
 		

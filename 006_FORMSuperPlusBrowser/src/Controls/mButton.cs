@@ -355,14 +355,14 @@ namespace FORM.SuperPlus.Browser.Controls
                 if (_showText)
                 {
                     //MakeImage Center
-                    SizeF sizef = gra.MeasureString(this.Text, _font);
+                    SizeF sizef = gra.MeasureString(this.Text, _font ?? this.Font);
                     // Text is centered vertically and inset 10 pixels from the left. Example:
                     // height 30 and text height 14 give y = 8.
                     float y = (this.Size.Height - sizef.Height) / 2f;
                     float x = 10f;
                     // Black on the normal image, white on the others.
                     Brush b = _state == BUTTON_STATE.Normal ? Brushes.Black : Brushes.White;
-                    gra.DrawString(this.Text, _font, b, x, y);
+                    gra.DrawString(this.Text, _font ?? this.Font, b, x, y);
 
                 }
             }
@@ -383,6 +383,7 @@ namespace FORM.SuperPlus.Browser.Controls
             // Clears the state images so only the animation is drawn; each frame change calls
             // OnFrameChanged, which repaints.
             this.BitmapSource = null;
+            StopAnimation();
             ImageAnimator.Animate(bmp, new EventHandler(OnFrameChanged));
             _animateImage = bmp;
             _animateButton = true;
@@ -395,11 +396,21 @@ namespace FORM.SuperPlus.Browser.Controls
             this.BackgroundImage = bmp;
             this.BitmapSource = null;
             _animateButton = false;
+            StopAnimation();
         }
 
         private void OnFrameChanged(object sender, EventArgs e)
         {
             this.Invalidate();
+        }
+
+        private void StopAnimation()
+        {
+            if (_animateImage != null)
+            {
+                ImageAnimator.StopAnimate(_animateImage, new EventHandler(OnFrameChanged));
+                _animateImage = null;
+            }
         }
 
         #endregion
@@ -430,6 +441,8 @@ namespace FORM.SuperPlus.Browser.Controls
             // Disposes the four cut images, including any assigned through the image setters.
             if (disposing)
             {
+                _animateButton = false;
+                StopAnimation();
                 if (_image1 != null)
                     _image1.Dispose();
                 if (_image2 != null)

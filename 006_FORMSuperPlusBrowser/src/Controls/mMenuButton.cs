@@ -75,7 +75,7 @@ namespace FORM.SuperPlus.Browser.Controls
         {
             if (disposing)
             {
-                if (tooltip != null) tooltip.Dispose();
+                if (tooltip != null) tooltip.Hide(this);
 
                 if (_prefixImage != null) _prefixImage.Dispose();
                 if (_selectPrefixImage != null) _selectPrefixImage.Dispose();
@@ -370,7 +370,7 @@ namespace FORM.SuperPlus.Browser.Controls
                 // The sender here is the sub-menu item, not this button, so RunMenu handlers must
                 // accept either an mMenuButton or a DzSpToolStripMenuItem whose Tag holds the
                 // IPlusMenu.
-                RunMenu(sender, e);
+                if (RunMenu != null) RunMenu(sender, e);
             }
         }
 

@@ -40,6 +40,7 @@ namespace FORM.SuperPlus.Browser.Controls
 		public static Image[] _imageNormal = null;
 		public static Image[] _imageHover = null;
 		public static Image[] _imageClick = null;
+		private static int _instanceCount = 0;
 
 		public Dictionary<SpToolButtonEnum, bool> _toolBarEnableInfo = new Dictionary<SpToolButtonEnum, bool>();
 		private DzSpContextMenuStrip _contextMenu = new DzSpContextMenuStrip();
@@ -62,6 +63,7 @@ namespace FORM.SuperPlus.Browser.Controls
 			_fontBold = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
 
 			LoadImage();
+			_instanceCount++;
 
 			_bmpUnSelectClose = Properties.Resources.b_tab_unselect_close;
 			// White pixels become transparent so the tab background shows around the close icon.
@@ -120,6 +122,8 @@ namespace FORM.SuperPlus.Browser.Controls
                 if (_bmpSelectClose != null) _bmpSelectClose.Dispose();
                 if (_bmpUnSelectClose != null) _bmpUnSelectClose.Dispose();
                 if (_menuFont != null) _menuFont.Dispose();
+                if (!IsDisposed && --_instanceCount == 0)
+                {
                 if (_imageNormal != null)
                 {
                     foreach (var image in _imageNormal)
@@ -140,6 +144,7 @@ namespace FORM.SuperPlus.Browser.Controls
                     {
                         image.Dispose();
                     }
+                }
                 }
 
             }

@@ -170,7 +170,7 @@ namespace FORM.SuperPlus.Browser.Dialog
         /// </summary>
         private void _BtnRadioBasic_Click(object sender, System.EventArgs e)
         {
-            _RadioBasic.Checked = !_RadioBasic.Checked;
+            _RadioBasic.Checked = true;
         }
 
         private void _BtnRadioUser_Click(object sender, System.EventArgs e)
@@ -249,7 +249,9 @@ namespace FORM.SuperPlus.Browser.Dialog
 
             //라벨과 라디오버튼 선택
             _lblInitUI.Text = string.Format("{0}", _ThumbNail.Text);
+            _IsLoaded = false;
             _RadioUser.Checked = true;
+            _IsLoaded = true;
 
             //주메뉴를 시작으로 변경 후
             Application.DoEvents();

@@ -222,7 +222,7 @@ namespace FORM.SuperPlus.Browser.Dialogs
 
         private void btnDelete_Click(object sender, Melralia.Framework.Windows.Interfaces.DzMouseEventArgs e)
         {
-            if (listServer.Focused && listServer.SelectedItems.Count == 0 && listServer.CheckedItems.Count == 0)
+            if (listServer.SelectedItems.Count == 0 && listServer.CheckedItems.Count == 0)
             {
                 DzSpMessageBox.Show("삭제할 서버를 선택 또는 체크하시기 바랍니다.", "알림", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Information);
             }

@@ -103,6 +103,7 @@ namespace FORM.SuperPlus.Browser {
 
         private static void DoWork(object parameter) {
             var aborted = false;
+            var completed = false;
             var context = default(LoadContext);
             var threads = default(List<RefreshContext>);
             try {
@@ -121,6 +122,17 @@ namespace FORM.SuperPlus.Browser {
                         threads.Add(info);
                     }
                 }
+
+                // The refresh threads are waited on here rather than in the finally block, so an
+                // abort from Load can still end the wait within the time limit.
+                if (threads.Count > 0) {
+                    var waitHandles = new WaitHandle[threads.Count];
+                    for (var i = 0; i < threads.Count; i++)
+                        waitHandles[i] = threads[i].CompletedEvent;
+
+                    WaitHandle.WaitAll(waitHandles);
+                }
+                completed = true;
             }
             catch (ThreadAbortException exception) {
                 Log.WriteLine(exception.ToString());
@@ -149,7 +161,8 @@ namespace FORM.SuperPlus.Browser {
 
                         // WaitHandle.WaitAll takes at most 64 handles, so the number of objects
                         // needing a refresh must stay within that.
-                        WaitHandle.WaitAll(handles);
+                        if (!completed)
+                            WaitHandle.WaitAll(handles);
                         foreach (var handle in handles)
                             handle.Close();
                     }

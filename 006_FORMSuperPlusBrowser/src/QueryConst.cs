@@ -36,7 +36,7 @@ namespace FORM.SuperPlus.Browser {
                      AND A.CD_EXEFILE NOT IN ( 
                          SELECT B.CD_EXEFILE 
                          FROM FTS_USERIGHT_EX B 
-                         WHERE B.ID_USER = '{1}' AND A.CD_PRODUCT = B.CD_PRODUCT AND A.CD_MODULE = B.CD_MODULE AND SUBSTRING(A.CD_EXEFILE, 2, 7) = SUBSTRING(B.CD_EXEFILE, 2, 7))";
+                         WHERE B.ID_USER = {1} AND A.CD_PRODUCT = B.CD_PRODUCT AND A.CD_MODULE = B.CD_MODULE AND SUBSTRING(A.CD_EXEFILE, 2, 7) = SUBSTRING(B.CD_EXEFILE, 2, 7))";
             }
 
             // Walks KEY_PARENT upward so every ancestor of a reachable menu is returned and the

@@ -67,7 +67,7 @@ namespace FORM.SuperPlus.Browser.UI
             {
                 foreach (KeyValuePair<ImageStyle, Image> item in imageCollection)
                 {
-                    item.Value.Dispose();
+                    if (item.Value != null) item.Value.Dispose();
                 }
                 imageCollection.Clear();
                 imageCollection = null;
@@ -77,7 +77,7 @@ namespace FORM.SuperPlus.Browser.UI
             {
                 foreach (KeyValuePair<FontStyle, Font> item in fontCollection)
                 {
-                    item.Value.Dispose();
+                    if (item.Value != null) item.Value.Dispose();
                 }
                 fontCollection.Clear();
                 fontCollection = null;

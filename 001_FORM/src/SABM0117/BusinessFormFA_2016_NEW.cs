@@ -1743,7 +1743,7 @@ namespace FORM.SABM0117
                                 if (f)
                                     LinkLoop(link.Id, false);
                             }
-                            else
+                            else if (c > 1)
                             {
                                 dataRow["CHK_COUNT"] = uint.Parse(dataRow["CHK_COUNT"].ToString()) - 1;
                             }

@@ -2331,7 +2331,7 @@ namespace FORM.SABM0117
                                 // time.
                                 if (isChecked) LinkLoop(((Melralia.Fuzzy.Windows.UI.Configure.EAF.Link.SpMenu)link).Id, false);
                             }
-                            else
+                            else if (count > 1)
                             {
                                 // 상속에서..연결 제거한다.
                                 row["CHK_COUNT"] = ((uint)row["CHK_COUNT"]) - 1;

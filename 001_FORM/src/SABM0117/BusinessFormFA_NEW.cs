@@ -1987,7 +1987,7 @@ namespace FORM.SABM0117
                                 if (bCheck)
                                     LinkLoop(link.Id, false);
                             }
-                            else
+                            else if (count > 1)
                             {
                                 row["CHK_COUNT"] = uint.Parse(row["CHK_COUNT"].ToString()) - 1;
                             }

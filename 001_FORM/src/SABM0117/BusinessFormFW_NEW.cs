@@ -886,7 +886,7 @@ namespace FORM.SABM0117
 
                                 if (check) LinkLoop(link.Id, false);
                             }
-                            else
+                            else if (count > 1)
                             {
                                 row["CHK_COUNT"] = uint.Parse(row["CHK_COUNT"].ToString()) - 1;
                             }

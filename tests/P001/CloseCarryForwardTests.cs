@@ -326,6 +326,37 @@ namespace Tests.P001
     
 
         [Fact]
+        public void CloseOverANextPeriodHoldingTradeMailsAsksBeforeDeletingThem()
+        {
+            Open("SABM0117");
+            Call("OnPropertiesSetting");
+            form.GetType().GetMethod("OnCreateDatabase").Invoke(form, null);            // a first run made period 6
+            IWorkspaceContext next = ws.Clone();
+            next.Connection.기수 = "6";
+            using (var con = SdbDatabase.Open(next.Connection))
+                SdbDatabase.NonQuery(con, null, "INSERT INTO FTA_TRADEMAIL (CD_TRADE, EM_DAM) VALUES ('00101', 'tax@hanbit.co.kr')");
+            const string question = "[전자세금계산서 발행 및 내역관리] 의 이메일등록 데이터가 존재합니다. 그래도 이월 하시겠습니까?\r\n\r\n(이월 기수에 입력된 [전자세금계산서 발행 및 내역관리] 의 이메일등록 데이터는 삭제됩니다.)";
+            DzSpMessageBox.Answer = (text, caption) => { messages.Add(text); return text == question ? DialogResult.No : DialogResult.Yes; };
+            WhenOpen("PropertyDialog", dialog => dialog.DialogResult = DialogResult.OK);
+            WhenOpen("ErrorDialog_NEW", dialog => dialog.Close());
+            PressF4();
+
+            Assert.Contains(question, messages);                                      // the e-mails of period 6 are counted, not its fixed assets
+        }
+
+        [Fact]
+        public void TargetPeriodNotAfterTheCurrentOneIsRefused()
+        {
+            Open("SABM0117");
+            Control season = (Control)Field<Control>("dateControl").GetType().GetField("tarSeason", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<Control>("dateControl"));
+            Invoke(season, "OnEnter", EventArgs.Empty);                                // the user enters 이월 기수, types 5 and presses Enter
+            season.Text = "5";
+            Invoke(season, "ProcessDialogKey", Keys.Enter);
+
+            Assert.Contains("이월기수는 반드시 당기기수 이후 기수 이어야 합니다.", messages);
+        }
+
+        [Fact]
         public void RestoreAfterErrorsCopiesTheBackupOfTheNextPeriodBack()
         {
             Open("SABM0117");

@@ -206,6 +206,34 @@ namespace Tests.P001
     
 
         [Fact]
+        public void AccountPickedWithTheCodeHelpButtonOnAStoredRowLeavesThatRowAsStored()
+        {
+            Open("SABM0117");
+            var grid2 = Field<Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid>("grid2");
+            int row = grid2.CheckDuplicateRow("NM_MENU", Melralia.Framework.Windows.Shared.Common.CheckUtil.MakeInsertSpace(23, "거래처별 초기이월"));
+            int kept = -1;
+            WhenOpen("AccountCodeDialog_NEW", dialog =>
+            {
+                var grid = (Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid)dialog.GetType().GetField("gridControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                grid.Select(grid.CheckDuplicateRow("CD_ACCTIT", "10100"), "CD_ACCTIT");   // the row of 현금, not the blank entry row
+                WhenOpen("Form", help =>
+                {
+                    var list = (DataGridView)help.Controls[0];
+                    foreach (DataGridViewRow r in list.Rows)
+                        if (r.Cells[0].Value.ToString() == "10300") list.CurrentCell = r.Cells[0];
+                    help.DialogResult = DialogResult.OK;
+                });
+                Invoke(dialog, "btnCodeHelp_Click", null, new Melralia.Framework.Windows.Interfaces.DzMouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                kept = grid.CheckDuplicateRow("CD_ACCTIT", "10100");
+                Invoke(dialog, "btnESC_Click", null, null);
+            });
+            Call("grid1_CellClick", grid2, new Melralia.Framework.Windows.UI.Containers.FlexGrids.SpCellClickEventArgs(row, 3));
+
+            Assert.True(kept > 0);                                                    // not overwritten in the grid
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FTA_EXCTRDACCTCD WHERE CD_ACCTIT = '10300'"));   // nor stored beside it
+        }
+
+        [Fact]
         public void DuplicateCarCodesStopTheCloseAndShowWhereTheyAreUsed()
         {
             using (var con = SdbDatabase.Open(ws.Connection))

@@ -278,12 +278,12 @@ namespace Melralia.Framework.Windows.UI.Containers.FlexGrids
             base.OnDoubleClick(e);
         }
 
-        /// <summary>A click on a check box cell asks BeforeCellCheck, then toggles the value unless cancelled.</summary>
+        /// <summary>A click on a check box cell asks BeforeCellCheck with the state before the click, then toggles the value unless cancelled.</summary>
         private void ToggleCheck(int row, int col)
         {
             if (!checkColumns.ContainsKey(col) || !Enabled || view.ReadOnly) return;
             CheckEnum next = GetCellCheck(row, Cols[col].Name) == CheckEnum.Checked ? CheckEnum.Unchecked : CheckEnum.Checked;
-            var args = new SpBeforeCellCheckEventArgs(row, col, next);
+            var args = new SpBeforeCellCheckEventArgs(row, col, GetCellCheck(row, Cols[col].Name));
             if (BeforeCellCheck != null) BeforeCellCheck(this, args);
             if (!args.Cancel) SetCellCheck(row, col, next);
         }

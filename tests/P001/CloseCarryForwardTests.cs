@@ -233,6 +233,35 @@ namespace Tests.P001
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM FTA_EXCTRDACCTCD WHERE CD_ACCTIT = '10300'"));   // nor stored beside it
         }
 
+        /// <summary>A click on the tick box of the grid row whose menu is id; returns that row's table row.</summary>
+        private DataRow Tick(string id)
+        {
+            foreach (string name in new[] { "grid1", "grid2", "grid3", "grid4" })
+            {
+                var grid = Field<Melralia.Framework.Windows.UI.Containers.FlexGrids.SpFlexGrid>(name);
+                for (int i = 0; i < grid.DataTable.Rows.Count; i++)
+                    if (grid.DataTable.Rows[i]["ID_MENU"].ToString().Trim() == id)
+                    {
+                        Invoke(grid, "OnCellClick", i + grid.Rows.Fixed, 1);
+                        return grid.DataTable.Rows[i];
+                    }
+            }
+            throw new ArgumentException(id);
+        }
+
+        [Fact]
+        public void UntickingALinkedMenuByHandThenItsSourceKeepsTheLinkCount()
+        {
+            Open("SABM0117");
+            while (((Control)form.GetType().GetProperty("SelectButton").GetValue(form)).Text != "전체 선택(F7)")
+                Call("SelectButton_Click");          // nothing chosen
+            Tick("SAFM0108");                        // 차입금스케줄관리 ticks 거래처등록 through its link
+            DataRow linked = Tick("SABC0104");       // 거래처등록 unticked by hand
+            Tick("SAFM0108");                        // the source unticked: the link it no longer holds is not released again
+
+            Assert.Equal(0u, (uint)linked["CHK_COUNT"]);
+        }
+
         [Fact]
         public void DuplicateCarCodesStopTheCloseAndShowWhereTheyAreUsed()
         {

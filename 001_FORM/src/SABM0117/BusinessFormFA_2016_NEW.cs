@@ -1022,8 +1022,8 @@ namespace FORM.SABM0117
                     // straight on to migration.
                     switch (OnCreateDatabase())
                     {
-                        case 1: break;
-                        case 3:
+                        case (int)ERROR_CODE.COMPLETED: break;
+                        case (int)ERROR_CODE.COMPLETED_CI:
 
                             #region ADJUST LOGIC
                             if (EAF.Framework.Global.ContainsKey("SELECTED_ACCTCD"))
@@ -1287,7 +1287,7 @@ namespace FORM.SABM0117
 
                             #endregion
                             break;
-                        case -1:
+                        case (int)ERROR_CODE.ERROR:
                             DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error);
                             return;
 

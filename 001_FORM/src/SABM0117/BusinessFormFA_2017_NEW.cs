@@ -1583,9 +1583,9 @@ namespace FORM.SABM0117
                 // error. Any other value goes straight on to the transfer without those checks.
                 switch (OnCreateDatabase())
                 {
-                    case 1: // 성공
+                    case (int)ERROR_CODE.COMPLETED: // 성공
                         break;
-                    case 3: // 성공
+                    case (int)ERROR_CODE.COMPLETED_CI: // 성공
                         if (EAF.Framework.Global.ContainsKey("SELECTED_ACCTCD"))
                         {
                             if ((bool)EAF.Framework.Global["SELECTED_ACCTCD"])
@@ -1853,7 +1853,7 @@ namespace FORM.SABM0117
 								OnBackup(BackupType.Transfer);
 						}
 						break;
-                    case -1: // 실패
+                    case (int)ERROR_CODE.ERROR: // 실패
 						Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error);
                         return;
                 }

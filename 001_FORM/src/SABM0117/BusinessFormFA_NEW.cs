@@ -1337,8 +1337,8 @@ namespace FORM.SABM0117
                     // aborts. Any other value goes straight on to the END dialog.
                     switch (OnCreateDatabase())
                     {
-                        case 1: break; // 테이블이 신규로 생성됨 -> 기초코드 설정
-                        case 3:
+                        case (int)ERROR_CODE.COMPLETED: break; // 테이블이 신규로 생성됨 -> 기초코드 설정
+                        case (int)ERROR_CODE.COMPLETED_CI:
                             #region 1.3.2.4.1 계정과목 이월여부 선택
                             // In this block each "No" removes the menu from Operations, so data
                             // already in the transfer season is kept for that menu. "Yes" keeps
@@ -1594,7 +1594,7 @@ namespace FORM.SABM0117
                             }
                             #endregion
                             break;
-                        case -1: DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error); return;
+                        case (int)ERROR_CODE.ERROR: DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error); return;
                     }
                     #endregion
 

@@ -507,8 +507,8 @@ namespace FORM.SABM0117
                 // aborts. Any other return value also falls through to the process dialog.
                 switch (this.OnCreateDatabase())
                 {
-                    case 1: break;
-                    case 3:
+                    case (int)ERROR_CODE.COMPLETED: break;
+                    case (int)ERROR_CODE.COMPLETED_CI:
 
                         // Answering No removes only that one operation. The rest of the run still
                         // goes ahead.
@@ -560,7 +560,7 @@ namespace FORM.SABM0117
                             this.OnBackup(BackupType.File);
 
                         break;
-                    case -1:
+                    case (int)ERROR_CODE.ERROR:
                         DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error);
                         return;
                 }

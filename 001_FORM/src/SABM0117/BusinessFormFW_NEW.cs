@@ -588,13 +588,13 @@ namespace FORM.SABM0117
             int iResult = OnCreateDatabase();
             switch (iResult)
             {
-                case 1:
+                case (int)ERROR_CODE.COMPLETED:
                     break;
 
-                case 3:
+                case (int)ERROR_CODE.COMPLETED_CI:
                     break;
 
-                case -1:
+                case (int)ERROR_CODE.ERROR:
                     DzSpMessageBox.Show("대상 데이터베이스 생성 중 오류가 발생되었습니다.", "오류", Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxButtons.OK, Melralia.Fuzzy.Windows.UI.Forms.DzSpMessageBoxIcon.Error);
                     return;
             }

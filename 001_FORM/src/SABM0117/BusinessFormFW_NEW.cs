@@ -585,8 +585,7 @@ namespace FORM.SABM0117
 
             // Result 1 and 3 continue, and so does any value not listed. Only -1 stops before
             // anything is carried over.
-            int iResult = OnCreateDatabase();
-            switch (iResult)
+            switch (OnCreateDatabase())
             {
                 case (int)ERROR_CODE.COMPLETED:
                     break;

@@ -245,6 +245,25 @@ namespace Tests.P002
         }
 
         [Fact]
+        public void ConvertAPeriodLaterThanTheCompanysMovesItsDatesForward()
+        {
+            // 1001's master row still stands on period 4 (2023) while its period 5 DB exists: period 5 gets the next year's dates.
+            using (var con = SdbDatabase.OpenFile(SdbDatabase.GetFile(null, null, 0)))
+                SdbDatabase.NonQuery(con, null, "UPDATE FTB_COM SET PRD_ACCOUNTS = 4, DA_ACCBEGIN = '20230101', DA_ACCEND = '20231231' WHERE CD_COM = '1001';");
+            Open();
+            Search("dzCompositeControl3_CodeSearch", "1001");
+            Get<RadioButton>("droGisu").Checked = true;
+            Get<ComboBox>("cboCorp_Gisu_Before").SelectedItem = Get<ComboBox>("cboCorp_Gisu_Before").Items.Cast<object>().First(o => o.ToString() == "5");
+            Search("dzCompositeControl10_CodeSearch", "1002");
+            Call("Execute");
+
+            DataRow com = Master("SELECT * FROM FTB_COM WHERE CD_COM = '1002'").Rows[0];
+            Assert.Equal(5L, Convert.ToInt64(com["PRD_ACCOUNTS"]));
+            Assert.Equal("20240101", com["DA_ACCBEGIN"]);
+            Assert.Equal("20241231", com["DA_ACCEND"]);
+        }
+
+        [Fact]
         public void ConvertOneYearOverAnExistingYearAfterConfirming()
         {
             Open();

@@ -1255,30 +1255,30 @@ namespace FORM.SADM0103 {
                 ProgressStepit();
                 DisplayMessage(string.Format("[{0}] 회사의 데이터베이스를 복사중입니다", m_strCorpCode1));
 
-                string test0 = null;
-                int gisu = 0;
+                string strWorkCode = null;
+                int nDBGubun = 0;
                 for(int i = 0; i < dt.Rows.Count; i++) {
-                    test0 = dt.Rows[i]["FILENAME"].ToString();
-                    if(string.IsNullOrEmpty(test0))
-                        test0 = null;
+                    strWorkCode = dt.Rows[i]["FILENAME"].ToString();
+                    if(string.IsNullOrEmpty(strWorkCode))
+                        strWorkCode = null;
 
-                    gisu = 2;
+                    nDBGubun = 2;
                     if(string.Compare(dt.Rows[i]["DBTYPE"].ToString(), "YEAR") == 0) {
-                        gisu = 3;
+                        nDBGubun = 3;
                     }
 
-                    if(gisu == 2)
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 데이터베이스 상태를 체크중입니다", m_strCorpCode1, test0));
+                    if(nDBGubun == 2)
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 데이터베이스 상태를 체크중입니다", m_strCorpCode1, strWorkCode));
                     else
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 데이터베이스 상태를 체크중입니다", m_strCorpCode1, test0));
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 데이터베이스 상태를 체크중입니다", m_strCorpCode1, strWorkCode));
 
                     if(base.BusinessProcessLayer.DatabaseType.Equals(Melralia.BizOn.SmartA.ExpansionPack.DatabaseType.MIPrime))
-                        argResult = ExecuteProcedureSQL(m_strServer1, m_strPort1, "FADM0103_SR_CONNCOUNT", new string[] { "" }, m_strCorpCode1, test0, gisu);
+                        argResult = ExecuteProcedureSQL(m_strServer1, m_strPort1, "FADM0103_SR_CONNCOUNT", new string[] { "" }, m_strCorpCode1, strWorkCode, nDBGubun);
 
-                    if(gisu == 2)
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 파일을 읽고있습니다", m_strCorpCode1, test0));
+                    if(nDBGubun == 2)
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 파일을 읽고있습니다", m_strCorpCode1, strWorkCode));
                     else
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 파일을 읽고있습니다", m_strCorpCode1, test0));
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 파일을 읽고있습니다", m_strCorpCode1, strWorkCode));
 
                     if(base.BusinessProcessLayer.DatabaseType.Equals(Melralia.BizOn.SmartA.ExpansionPack.DatabaseType.MIPrime)) {
                         if(argResult != null && argResult.ResultDataSet.Tables[0].Rows.Count <= 0) {
@@ -1287,31 +1287,31 @@ namespace FORM.SADM0103 {
                             ctmanager.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.Fuzzy;
                             ctmanager.Connection.서버IP = m_strServer1;
                             ctmanager.Connection.서버Port = m_strPort1;
-                            argResult = base.BusinessProcessLayer.Execute(new object[] { "DB_ISEXIST", ctmanager, new string[] { "" }, new object[] { m_strCorpCode1, test0, gisu } });
+                            argResult = base.BusinessProcessLayer.Execute(new object[] { "DB_ISEXIST", ctmanager, new string[] { "" }, new object[] { m_strCorpCode1, strWorkCode, nDBGubun } });
 
                             if(argResult == null) {
-                                if(gisu == 2) {
-                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + test0 + " 기수 DB를 시작할 수 없습니다.");
+                                if(nDBGubun == 2) {
+                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + strWorkCode + " 기수 DB를 시작할 수 없습니다.");
                                 } else {
-                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + test0 + " 년도 DB를 시작할 수 없습니다.");
+                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + strWorkCode + " 년도 DB를 시작할 수 없습니다.");
                                 }
                             }
                             string checkResult = argResult.ResultDataSet.Tables[0].Rows[0][0].ToString();
                             if(checkResult == "0") {
-                                if(gisu == 2) {
-                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + test0 + " 기수 DB를 시작할 수 없습니다.");
+                                if(nDBGubun == 2) {
+                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + strWorkCode + " 기수 DB를 시작할 수 없습니다.");
                                 } else {
-                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + test0 + " 년도 DB를 시작할 수 없습니다.");
+                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + strWorkCode + " 년도 DB를 시작할 수 없습니다.");
                                 }
                             }
                             sql = " Select 1";
                             ctmanager.Connection.회사 = m_strCorpCode1;
-                            if(gisu == 2) {
+                            if(nDBGubun == 2) {
                                 ctmanager.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.Miprime;
-                                ctmanager.Connection.기수 = test0;
+                                ctmanager.Connection.기수 = strWorkCode;
                             } else {
                                 ctmanager.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.Fuzzy201;
-                                ctmanager.Connection.년도 = test0;
+                                ctmanager.Connection.년도 = strWorkCode;
                             }
                             ctmanager.Connection.서버IP = m_strServer1;
                             ctmanager.Connection.서버Port = m_strPort1;
@@ -1320,18 +1320,18 @@ namespace FORM.SADM0103 {
                     }
                     ProgressStepit();
 
-                    if(gisu == 2)
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 파일을 기록중입니다.", m_strCorpCode2, test0));
+                    if(nDBGubun == 2)
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}기의 파일을 기록중입니다.", m_strCorpCode2, strWorkCode));
                     else
-                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 파일을 기록중입니다.", m_strCorpCode2, test0));
+                        DisplayMessage(string.Format("[{0}] 회사의 {1}년도의 파일을 기록중입니다.", m_strCorpCode2, strWorkCode));
 
                     if(m_strServer1 == m_strServer2)
                         temp_strServer = m_strServer1;
-                    Execute_DBDOWNLOAD(m_strServer2, m_strPort2, m_strCorpCode1, m_strCorpCode2, test0, test0, gisu, m_strEngine, temp_strServer, m_strPort1, 0);
+                    Execute_DBDOWNLOAD(m_strServer2, m_strPort2, m_strCorpCode1, m_strCorpCode2, strWorkCode, strWorkCode, nDBGubun, m_strEngine, temp_strServer, m_strPort1, 0);
 
                     if(Header_NEW.IsSemuYn) {
-                        if(gisu == 2) {
-                            Melralia.Interface.Data.IDataResult cResult_Second = ExecuteProcedureSQL(m_strServer1, m_strPort1, "FSYS0000_SR_CHECKDBEXIST", new string[] { "" }, m_strCorpCode1, test0, 4);
+                        if(nDBGubun == 2) {
+                            Melralia.Interface.Data.IDataResult cResult_Second = ExecuteProcedureSQL(m_strServer1, m_strPort1, "FSYS0000_SR_CHECKDBEXIST", new string[] { "" }, m_strCorpCode1, strWorkCode, 4);
                             DataTable tempDT = cResult_Second.ResultDataSet.Tables[0];
 
                             int OLD_CodeExit4 = int.Parse(tempDT.Rows[0]["DB_EXIST"].ToString());
@@ -1340,7 +1340,7 @@ namespace FORM.SADM0103 {
 
                                 if(base.BusinessProcessLayer.DatabaseType.Equals(Melralia.BizOn.SmartA.ExpansionPack.DatabaseType.MIPrime)) {
                                     if(base.BusinessProcessLayer.DatabaseType.Equals(Melralia.BizOn.SmartA.ExpansionPack.DatabaseType.MIPrime)) {
-                                        cResult_Second = ExecuteProcedureBSQL(m_strServer2, m_strPortB2, "FADM0103_SR_CONNCOUNT_B", new string[] { "" }, m_strCorpCode2, test0, 4);
+                                        cResult_Second = ExecuteProcedureBSQL(m_strServer2, m_strPortB2, "FADM0103_SR_CONNCOUNT_B", new string[] { "" }, m_strCorpCode2, strWorkCode, 4);
                                         if(cResult_Second != null) {
                                             DataTable dt2 = cResult_Second.ResultDataSet.Tables[0];
                                             if(dt2.Rows.Count > 0) {
@@ -1350,7 +1350,7 @@ namespace FORM.SADM0103 {
                                                 }
                                             }
                                         }
-                                        cResult_Second = ExecuteProcedureBSQL(m_strServer1, m_strPortB, "FADM0103_SR_CONNCOUNT_B", new string[] { "" }, m_strCorpCode1, test0, 4);
+                                        cResult_Second = ExecuteProcedureBSQL(m_strServer1, m_strPortB, "FADM0103_SR_CONNCOUNT_B", new string[] { "" }, m_strCorpCode1, strWorkCode, 4);
                                         if(cResult_Second != null) {
                                             DataTable dt2 = cResult_Second.ResultDataSet.Tables[0];
                                             if(dt2.Rows.Count <= 0) {
@@ -1358,10 +1358,10 @@ namespace FORM.SADM0103 {
                                                 ctmanager.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.FuzzyB201;
                                                 ctmanager.Connection.서버IP = m_strServer1;
                                                 ctmanager.Connection.서버Port = m_strPortB;
-                                                cResult_Second = base.BusinessProcessLayer.Execute(new object[] { "DB_ISEXIST", ctmanager, new string[] { "" }, new object[] { m_strCorpCode1, test0, 4 } });
+                                                cResult_Second = base.BusinessProcessLayer.Execute(new object[] { "DB_ISEXIST", ctmanager, new string[] { "" }, new object[] { m_strCorpCode1, strWorkCode, 4 } });
                                                 string checkResult = cResult_Second.ResultDataSet.Tables[0].Rows[0][0].ToString();
                                                 if(checkResult == "0") {
-                                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + test0 + " 기수 DB를 시작할 수 없습니다.");
+                                                    throw new Exception(m_strServer1 + " 서버의 " + m_strCorpCode1 + " 회사코드의 " + strWorkCode + " 기수 DB를 시작할 수 없습니다.");
                                                 }
                                                 ctmanager.Connection.DBType = Melralia.Interface.Business.DB.DatabaseTypeEnum.MIPlusB;
                                                 ctmanager.Connection.서버IP = m_strServer1;
@@ -1373,11 +1373,11 @@ namespace FORM.SADM0103 {
                                 }
 
                                 try {
-                                    Execute_DBDOWNLOAD(m_strServer2, m_strPortB2, m_strCorpCode1, m_strCorpCode2, test0, test0, 4, m_strEngineB, temp_strServer, m_strPortB, 0);
-                                    cResult_Second = ExecuteProcedureBSQL(m_strServer2, m_strPortB2, "ZU_CODE_CONVERT_MASTER", new string[] { ""}, 4, m_strCorpCode1, m_strCorpCode2, test0);
-                                    this.WriteLine("#2 기수 : [" + test0 + "]");
-                                    cResult_Second = ExecuteProcedureB(m_strServer2, m_strPortB2, "ZU_CODE_CONVERT_GISU", m_strCorpCode2, test0, Melralia.Interface.Business.DB.DatabaseTypeEnum.MIPlusB, new string[] { "" }, m_strCorpCode1, m_strCorpCode2);
-                                    cResult_Second = ExecuteProcedureSQL(m_strServer2, m_strPort2, "ZU_CODE_CONVERT_MEMO", new string[] { "" }, 1, m_strCorpCode1, m_strCorpCode2, test0);
+                                    Execute_DBDOWNLOAD(m_strServer2, m_strPortB2, m_strCorpCode1, m_strCorpCode2, strWorkCode, strWorkCode, 4, m_strEngineB, temp_strServer, m_strPortB, 0);
+                                    cResult_Second = ExecuteProcedureBSQL(m_strServer2, m_strPortB2, "ZU_CODE_CONVERT_MASTER", new string[] { ""}, 4, m_strCorpCode1, m_strCorpCode2, strWorkCode);
+                                    this.WriteLine("#2 기수 : [" + strWorkCode + "]");
+                                    cResult_Second = ExecuteProcedureB(m_strServer2, m_strPortB2, "ZU_CODE_CONVERT_GISU", m_strCorpCode2, strWorkCode, Melralia.Interface.Business.DB.DatabaseTypeEnum.MIPlusB, new string[] { "" }, m_strCorpCode1, m_strCorpCode2);
+                                    cResult_Second = ExecuteProcedureSQL(m_strServer2, m_strPort2, "ZU_CODE_CONVERT_MEMO", new string[] { "" }, 1, m_strCorpCode1, m_strCorpCode2, strWorkCode);
                                 } catch(Exception e) {
                                     this.WriteLine("### 20" + e.ToString());
                                     throw e;
@@ -1385,10 +1385,10 @@ namespace FORM.SADM0103 {
                             }
                         }
                     }
-                    if(gisu == 2) {
-                        DisplayMessage(string.Format("{0}기의  기수 데이터베이스의 설정을 업데이트중입니다", test0));
+                    if(nDBGubun == 2) {
+                        DisplayMessage(string.Format("{0}기의  기수 데이터베이스의 설정을 업데이트중입니다", strWorkCode));
                         try {
-                            argResult = ExecuteProcedureB(m_strServer2, m_strPort2, "FADM0103_ZU_CDCOM_CHANGE", m_strCorpCode2, test0, Melralia.Interface.Business.DB.DatabaseTypeEnum.Miprime, new string[] { }, m_strCorpCode1, m_strCorpCode2);
+                            argResult = ExecuteProcedureB(m_strServer2, m_strPort2, "FADM0103_ZU_CDCOM_CHANGE", m_strCorpCode2, strWorkCode, Melralia.Interface.Business.DB.DatabaseTypeEnum.Miprime, new string[] { }, m_strCorpCode1, m_strCorpCode2);
                         } catch {
                         }
                     }

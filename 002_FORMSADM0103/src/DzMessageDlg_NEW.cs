@@ -305,7 +305,7 @@ namespace FORM.SADM0103
         protected override void OnFunctionKeyDown(Melralia.Framework.Windows.Interfaces.DzKeyEventArgs e)
         {
             // This only writes to debug output and does not change key handling.
-            Debug.WriteLine(((KeyEventArgs)e).KeyData.ToString());
+            Debug.WriteLine(e.KeyData.ToString());
             base.OnFunctionKeyDown(e);
         }
 

@@ -253,9 +253,9 @@ namespace FORM.SADM0104
                 IBusinessCodeHelp codeHelper = null;
                 // Index 5 is treated as the goods-code condition and loads the logistics help
                 // directly with the cloned context. Every other condition uses the help the
-                // control supplies.
+                // control supplies, on the cloned context too.
                 if (dzCombo변환조건2.SelectedIndex != 5)
-                    codeHelper = e.CodeHelp;
+                    codeHelper = e.CodeHelp.New(contextClone);
 				else
                     codeHelper = Melralia.Fuzzy.Framework.FuzzyFramework.Loader.CodeHelpLoader.LoadDirectly(null,
                             "FORM.CODEHELP.SHCD0001.SuperPlus.물류물품코드도움" + "@" + "FORM.CODEHELP.SHCD0001.SuperPlus.dll", contextClone);
@@ -364,7 +364,7 @@ namespace FORM.SADM0104
             {
                 IBusinessCodeHelp codeHelper = null;
                 if (dzCombo변환조건2.SelectedIndex != 5 )
-                    codeHelper = e.CodeHelp;
+                    codeHelper = e.CodeHelp.New(contextClone);
                 else
                     codeHelper = Melralia.Fuzzy.Framework.FuzzyFramework.Loader.CodeHelpLoader.LoadDirectly(null,
                             "FORM.CODEHELP.SHCD0001.SuperPlus.물류물품코드도움" + "@" + "FORM.CODEHELP.SHCD0001.SuperPlus.dll", contextClone);

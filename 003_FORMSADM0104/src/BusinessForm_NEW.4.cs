@@ -414,7 +414,7 @@ namespace FORM.SADM0104
             // same.
             try
             {
-                tempNewHelp = e.CodeHelp;
+                tempNewHelp = e.CodeHelp.New(tempContext);
             }
             catch (Melralia.Exceptions.ApplicationException ex)
             {
@@ -514,7 +514,7 @@ namespace FORM.SADM0104
 
             try
             {
-                tempNewHelp = e.CodeHelp;
+                tempNewHelp = e.CodeHelp.New(tempContext);
             }
             catch (Melralia.Exceptions.ApplicationException ex)
             {

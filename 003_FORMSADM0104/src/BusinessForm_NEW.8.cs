@@ -363,9 +363,9 @@ namespace FORM.SADM0104 {
 				IBusinessCodeHelp codeHelp;
 				// Index 5 of the code type combo is goods. Only that case loads a separate code
 				// help that is bound to the cloned External1 context. All other types use the code
-				// help supplied by the event.
+				// help supplied by the event, on the same context.
 				if(comCodeType.SelectedIndex != 5) {
-					codeHelp = e.CodeHelp;
+					codeHelp = e.CodeHelp.New(wfContext);
 				} else {
 					//물류물품일 경우 별도로 HelpLoad하여 EXTERNAL1 Database를 사용하도록 한다.
 					codeHelp = Melralia.Fuzzy.Framework.FuzzyFramework.Loader.CodeHelpLoader.LoadDirectly(null

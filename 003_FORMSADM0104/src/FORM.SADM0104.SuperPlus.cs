@@ -61,9 +61,10 @@ namespace FORM.SADM0104
                 {
                     Melralia.Interface.Business.View.IBusinessCodeHelp CodeHelp = null;
                     // Code type 5 uses the goods code help, which is loaded directly against the
-                    // redirected context. Every other type uses the help supplied by the event.
+                    // redirected context. Every other type uses the help supplied by the event, on
+                    // that context too.
                     if (this.comCodeType.SelectedIndex != 5)
-                        CodeHelp = e.CodeHelp;
+                        CodeHelp = e.CodeHelp.New(workspaceContext);
                     else
                         CodeHelp = Melralia.Fuzzy.Framework.FuzzyFramework.Loader.CodeHelpLoader.LoadDirectly(null, "FORM.CODEHELP.SHCD0001.SuperPlus.물류물품코드도움@FORM.CODEHELP.SHCD0001.SuperPlus.dll", workspaceContext, null);
                     if (e.CodeHelpID == "FTB_TRADEII")

@@ -221,7 +221,7 @@ BEGIN
                 -- 매입매출 상단
                 -- 프로젝트       
                 UPDATE FTA_ACTTAX1 AS T3 
-                        LEFT JOIN #TEMP_NO_TAX2 AS B ON T3.SQ_ACTTAX1 = B.SQ_ACTTAX1 
+                        INNER JOIN #TEMP_NO_TAX2 AS B ON T3.SQ_ACTTAX1 = B.SQ_ACTTAX1 
                                                     AND T3.DA_DATE = B.DA_DATE    
                                                     -- AND B.CD_TRADE  = CASE WHEN ( @CD_TRADE = '' ) THEN B.CD_TRADE ELSE @CD_TRADE END  -- 변환거래처가 없다면 거래처모두                                          
 
@@ -237,7 +237,7 @@ BEGIN
                 -- 매입매출 상단
                 -- 프로젝트       
                 UPDATE FTA_ACTTAX1 AS T3 
-                        LEFT JOIN #TEMP_NO_TAX2 AS B ON T3.SQ_ACTTAX1 = B.SQ_ACTTAX1 
+                        INNER JOIN #TEMP_NO_TAX2 AS B ON T3.SQ_ACTTAX1 = B.SQ_ACTTAX1 
                                                     AND T3.DA_DATE = B.DA_DATE    
                                                     -- AND B.CD_TRADE  = CASE WHEN ( @CD_TRADE = '' ) THEN B.CD_TRADE ELSE @CD_TRADE END  -- 변환거래처가 없다면 거래처모두                                          
 

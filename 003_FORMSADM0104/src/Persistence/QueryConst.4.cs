@@ -129,10 +129,10 @@ BEGIN TRANSACTION
     WHERE A.DA_DATE LIKE @DA_DATE_WHERE                                       
             --AND A.CD_ACCTIT = @CD_ACCTIT --13.08.07수정 계정과목 지정안할경우 모든계정과목 변환
             AND A.CD_ACCTIT= CASE WHEN (@CD_ACCTIT = '')   THEN A.CD_ACCTIT     ELSE @CD_ACCTIT END   -- 변환 계정과목
-            AND CD_TRADE   = CASE WHEN (@CD_TRADE = '')   THEN CD_TRADE     ELSE @CD_TRADE END   -- 변환 거래처
-            AND CD_DEPTEMP = CASE WHEN (@CD_DEPTEMP = '') THEN CD_DEPTEMP   ELSE @CD_DEPTEMP END -- 변환 부서사원
-            AND CD_PJT     = CASE WHEN (@CD_PJT = '')     THEN CD_PJT       ELSE @CD_PJT END     -- 변환 프로젝트
-            AND CD_FIELD   = CASE WHEN (@CD_FIELD = '')   THEN CD_FIELD     ELSE @CD_FIELD END   -- 변환 현장    
+            AND ISNULL(A.CD_TRADE,'')   = CASE WHEN (@CD_TRADE = '')   THEN ISNULL(A.CD_TRADE,'')     ELSE @CD_TRADE END   -- 변환 거래처
+            AND ISNULL(A.CD_DEPTEMP,'') = CASE WHEN (@CD_DEPTEMP = '') THEN ISNULL(A.CD_DEPTEMP,'')   ELSE @CD_DEPTEMP END -- 변환 부서사원
+            AND ISNULL(A.CD_PJT,'')     = CASE WHEN (@CD_PJT = '')     THEN ISNULL(A.CD_PJT,'')       ELSE @CD_PJT END     -- 변환 프로젝트
+            AND ISNULL(A.CD_FIELD,'')   = CASE WHEN (@CD_FIELD = '')   THEN ISNULL(A.CD_FIELD,'')     ELSE @CD_FIELD END   -- 변환 현장    
     ORDER BY A.NO_ACCT         
 /*
     -- DEBUG ------------------------------------------------------------------------------------------------------

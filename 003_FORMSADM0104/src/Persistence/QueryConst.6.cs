@@ -474,7 +474,7 @@ FROM
                         FTH_MAINDOC
                     WHERE
                         SUBSTRING(DT_YMD,5,2) = @MONTH
-                        AND TY_DOC IN(12, 13)
+                        AND TY_DOC IN(22, 23)
                 ) AS B
     ON
 

@@ -92,12 +92,21 @@ namespace Tests.P003
             return System.Convert.ToInt32(Query(sql, kind).Rows[0][0]);
         }
 
-        private DataTable Query(string sql, DatabaseTypeEnum kind = DatabaseTypeEnum.GISU)
+        private DataTable Query(string sql, DatabaseTypeEnum kind = DatabaseTypeEnum.GISU, string company = null)
         {
             IWorkspaceContext copy = ws.Clone();
             copy.Connection.DBType = kind;
+            if (company != null)
+            {
+                // The seed's second company, 1002, is in its period 3.
+                copy.Connection.회사 = company;
+                copy.Connection.기수 = "3";
+            }
             using (var con = SdbDatabase.Open(copy.Connection))
-                return SdbDatabase.Select(con, null, sql).Tables[0];
+            {
+                DataSet result = SdbDatabase.Select(con, null, sql);
+                return result.Tables.Count > 0 ? result.Tables[0] : null;
+            }
         }
 
         /// <summary>The period database was backed up first (where the code puts it) and the history has the conversion of the type.</summary>
@@ -385,6 +394,71 @@ namespace Tests.P003
             Convert();
             Assert.Contains("동일한 프로젝트코드는 \n변환할 수 없습니다", messages);
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FTA_ACTTAX2 WHERE CD_PJT = '1002'"));
+        }
+
+        [Fact]
+        public void TypedCompanyIsTheOneLookedUpAndConverted()
+        {
+            Open();
+            Type("dzTextEditor1", "1002", "comCodeType");
+            Query("UPDATE FTB_TRADE SET NM_TRADE = '새봄가나' WHERE CD_TRADE = '00101'", DatabaseTypeEnum.GISU, "1002");
+            Type("txtSourceCode", "101", "comCodeType");
+            Assert.Equal("새봄가나", Field<TextBox>("txtxSourceName").Text);
+            Type("txtTargetCode", "105", "comCodeType");
+            Convert();
+            string backup = Path.Combine("/" + root.Split(Path.DirectorySeparatorChar)[1], "BACKUP", "DATA_LAYER", "FADM0104", "1002", "003", "FUZZY2.DDF");
+            if (File.Exists(backup)) File.Delete(backup);
+            Assert.Equal(6, Query("SELECT * FROM FTA_ACTTAX2 WHERE CD_TRADE = '00105'", DatabaseTypeEnum.GISU, "1002").Rows.Count);
+            Assert.Equal(6, Query("SELECT * FROM FTA_ACTTAX2 WHERE CD_TRADE = '00101'").Rows.Count);
+        }
+
+        [Fact]
+        public void DepartmentOfOneMonthLeavesTheLogisticsDocumentsOfOtherMonths()
+        {
+            Query("INSERT INTO FTH_MAINDOC (NO_DOC, TY_DOC, DT_YMD) VALUES (2, 2, '20240310'), (3, 2, '20241110');"
+                + "INSERT INTO FTH_RECEIVEDOC (CD_DEPTEMP, NO_DOC) VALUES ('2000', 2), ('2000', 3);", DatabaseTypeEnum.Logistics);
+            Open();
+            SelectType(2);
+            Type("txtSourceCode", "2000", "comCodeType");
+            Type("txtTargetCode", "3000", "comCodeType");
+            Field<TextBox>("txtEleven").Focus();
+            Call("SelectUnit");
+            Convert();
+            Assert.Equal("2000", Query("SELECT CD_DEPTEMP FROM FTH_RECEIVEDOC WHERE NO_DOC = 2", DatabaseTypeEnum.Logistics).Rows[0][0]);
+            Assert.Equal("3000", Query("SELECT CD_DEPTEMP FROM FTH_RECEIVEDOC WHERE NO_DOC = 3", DatabaseTypeEnum.Logistics).Rows[0][0]);
+            AssertBackupAndHistory(3);
+        }
+
+        [Fact]
+        public void GoodsChangeRenamesTheBomAndOnlyTheGoodsOwnCategoryCost()
+        {
+            Query("INSERT INTO FTH_BOM (CD_GOODS, CD_PGOODS) VALUES ('G001', 'P001');"
+                + "INSERT INTO FTH_CATEPRIMCST (CD_GOODS, NM_GOODS, CD_GOODSTYPE, NM_GOODSTYP) VALUES ('G001', '볼펜', '1', '상품'), ('G002', '노트', '1', '상품');", DatabaseTypeEnum.Logistics);
+            Open();
+            SelectType(5);
+            Type("dzTextEditor7", "1", "comCodeType");
+            Type("txtSourceCode", "G001", "comCodeType");
+            Type("txtTargetCode", "G009", "comCodeType");
+            Convert();
+            Assert.Equal("G009", Query("SELECT CD_GOODS FROM FTH_BOM", DatabaseTypeEnum.Logistics).Rows[0][0]);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FTH_CATEPRIMCST WHERE CD_GOODS = 'G009'", DatabaseTypeEnum.Logistics));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FTH_CATEPRIMCST WHERE CD_GOODS = 'G002'", DatabaseTypeEnum.Logistics));
+            AssertBackupAndHistory(6);
+        }
+
+        [Fact]
+        public void ADayWithoutTheReplacementMonthAsksForThePeriod()
+        {
+            Open();
+            SelectType(7);
+            Field<RadioButton>("dzRadioButton2").Checked = true;
+            Field<TextBox>("txt변환일자월").Text = "11";
+            Field<TextBox>("txt변환일자일").Text = "20";
+            Field<TextBox>("dzTextEditor131").Text = "812";
+            Field<TextBox>("dzTextEditor132").Text = "813";
+            Convert();
+            Assert.Contains("기간을 선택하여 주시기 바랍니다.", messages);
+            Assert.Equal("81200", Query("SELECT CD_ACCTIT FROM FTA_ACTTAX2 WHERE SQ_ACTTAX2 = 3").Rows[0][0]);
         }
 
         [Fact]

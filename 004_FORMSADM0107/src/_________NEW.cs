@@ -20,6 +20,7 @@ namespace FORM.SADM0107
         }
         public int RunCheck()
         {                        
+            int nErrCount = 0;
             ds = base.BusinessProcessLayer.Execute("FADM0107_MR_CHECK_BS", new object[] { 1 }).ResultDataSet;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
@@ -34,16 +35,28 @@ namespace FORM.SADM0107
 
                 // The sign of SUB picks the message, and zero raises neither.
                 if (sub > (double)0)
+                {
                     NotifyMessage("FAERR0001", new object[] { CD_ACCTIT });
+                    nErrCount++;
+                }
                 if (sub < (double)0)
+                {
                     NotifyMessage("FAERR0002", new object[] { CD_ACCTIT });
+                    nErrCount++;
+                }
                 // Warns when a total exists but its amount is zero.
                 if (tot != (double)0 && mn_amt == (double)0)
+                {
                     NotifyMessage("FAERR0003", new object[] { CD_ACCTIT });
+                    nErrCount++;
+                }
                 // Either link field missing triggers the warning, since a null field reads as
                 // empty.
                 if (string.IsNullOrEmpty(KEY_ACCTIT_AC) || string.IsNullOrEmpty(CD_ACCTIT_AC))
+                {
                     NotifyMessage("FAERR0004", new object[] { CD_ACCTIT });
+                    nErrCount++;
+                }
             }
 
             ds = base.BusinessProcessLayer.Execute("FADM0107_MR_CHECK_BS2", new object[] { 1 }).ResultDataSet;
@@ -56,21 +69,26 @@ namespace FORM.SADM0107
                 int CNT = Convert.ToInt16(dr["CNT"]);
 
                 if (string.IsNullOrEmpty(CD_ORG))
+                {
                     NotifyMessage("FAERR0005", new object[] { CD_ACCTIT, CD_BS });
+                    nErrCount++;
+                }
                 if (CNT > 1)
+                {
                     NotifyMessage("FAERR0006", new object[] { CD_ACCTIT, CD_ORG });
+                    nErrCount++;
+                }
             }
 
-            // ds is overwritten by each query, so the returned count covers only duplicate-code
-            // rows.
             ds = base.BusinessProcessLayer.Execute("FADM0107_MR_CHECK_DUP_CODE", new object[] { 1 }).ResultDataSet;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 string CODE = dr["CODE"].ToString();
                 NotifyMessage("FAERR0007", new object[] { CODE });
+                nErrCount++;
             }
 
-            return ds.Tables[0].Rows.Count;
+            return nErrCount;
         }
     }
 }

@@ -29,11 +29,12 @@ namespace FORM.SADM0107
         }
 
         /// <summary>
-        /// Runs three checks in order, notifying per problem row, and returns the duplicate count.
+        /// Runs three checks in order, notifying per problem row, and returns the number of messages.
         /// </summary>
         public int RunCheck()
         {
             BusinessProcessLayerBase bpl = BusinessProcessLayer;
+            int nErrCount = 0;
 
             IDataResult IDataResult = bpl.Execute("FADM0107_MR_CHECK_BS", new object[]{ 4 });
             ds = IDataResult.ResultDataSet;
@@ -52,20 +53,24 @@ namespace FORM.SADM0107
                 if (dblSUB > 0)
                 {
                     this.NotifyMessage("FAERR0021", new object[] { strCD_ACCTIT });
+                    nErrCount++;
                 }
                 if (dblSUB < 0)
                 {
                     this.NotifyMessage("FAERR0022", new object[] { strCD_ACCTIT });
+                    nErrCount++;
                 }
 
                 if (dblTOT != 0 && dblMn_AMT == 0)
                 {
                     this.NotifyMessage("FAERR0023", new object[] { strCD_ACCTIT });
+                    nErrCount++;
                 }
 
                 if ( string.IsNullOrEmpty(KeyACCTIT) || string.IsNullOrEmpty(strCD_ACCTIT_AC))
                 {
                     this.NotifyMessage("FAERR0024", new object[] { strCD_ACCTIT });
+                    nErrCount++;
                 }
             }
 
@@ -84,12 +89,14 @@ namespace FORM.SADM0107
                 if (string.IsNullOrEmpty(CD_ORG))
                 {
                     this.NotifyMessage("FAERR0025", new object[] { strCD_ACCTIT, CD_BS });
+                    nErrCount++;
                 }
 
                 // A count above one means the same code appears on more than one row.
                 if (cntBs > 1)
                 {
                     this.NotifyMessage("FAERR0026", new object[] { strCD_ACCTIT, CD_ORG });
+                    nErrCount++;
                 }
             }
 
@@ -103,11 +110,10 @@ namespace FORM.SADM0107
             {
                 string strCODE = dr["CODE"].ToString();
                 this.NotifyMessage("FAERR0027", new object[] { strCODE });
+                nErrCount++;
             }
 
-            // Only the duplicate-code query decides the return value; the earlier mismatch and
-            // mapping checks just notify and never change the count.
-            return ds.Tables[0].Rows.Count;
+            return nErrCount;
         }
 
 

@@ -271,6 +271,87 @@ INSERT INTO FTA_RCVBILL (PRD_ACCOUNTS, SQ_RCVBILL, CD_TRADE, NO_BILL, DA_RCV) VA
             Assert.Equal("SABM0117", menu);
         }
 
+        private object Scalar(string sql)
+        {
+            using (var con = SdbDatabase.Open(ws.Connection)) return SdbDatabase.Scalar(con, null, sql);
+        }
+
+        [Fact]
+        public void Scan_ReportsAProjectFaultAsAnError()
+        {
+            Sql(VoucherFaults);
+            Open();
+            string shown = null;
+            DzSpMessageBox.Answer = (text, caption) => { shown = text; return DialogResult.OK; };
+            foreach (string id in new[] { "CT1", "CT2", "CT3", "CT4", "CT5", "CT6", "CT7", "CT8", "CT10" }) Tick("DzDataCheckControl1", 0, id, false);
+            Key(Keys.F3);
+            Assert.Contains("CT9:FAERR0035", Codes("DzDataCheckControl1"));
+            Assert.NotEqual("현재 데이터상에 발견된 오류가 없습니다.", shown);
+        }
+
+        [Fact]
+        public void ScanAndRepair_ReportTaxVoucherNumberAndMissingLineFaults()
+        {
+            Sql(@"
+INSERT INTO FTA_ACTTAX1 (SQ_ACTTAX1, DA_DATE, NO_ACCT, TY_BUNGAE) VALUES (6, '20240415', 50007, 0), (7, '20240415', 50007, 0), (8, '20240416', 50008, 1);
+INSERT INTO FTA_ACTTAX2 (DA_DATE, NO_ACCT, SQ_ACTTAX1, TY_GUBN, CD_ACCTIT, KEY_ACCTIT, MN_BUNGAE, YN_AUTO) VALUES
+    ('20240415', 50007, 6, 1, '40100', 40100, 100, 0), ('20240415', 50007, 7, 1, '40100', 40100, 200, 0);");
+            Open();
+            AnswerDialogs();
+            Key(Keys.F3);
+            Assert.Contains("CT3:FAERR0061", Codes("DzDataCheckControl1"));
+            Key(Keys.F4);
+            Assert.Contains("RT1:FAREC0003", Codes("DzDataCheckControl1"));
+        }
+
+        [Fact]
+        public void FundScan_ReportsALoanLogWithoutLoanNumber()
+        {
+            Sql(@"
+INSERT INTO FTA_ACTTAX2 (SQ_ACTTAX2, DA_DATE, NO_ACCT, TY_GUBN, CD_ACCTIT, KEY_ACCTIT, CD_BJOH, MN_BUNGAE, YN_AUTO) VALUES (70, '20240601', 9, 3, '26000', 26000, '15', 1000, 0);
+INSERT INTO FTA_LOANMN (PRD_ACCOUNTS, NO_LOAN, KEY_LOAN, CD_TRADE, TY_REFUND, TY_LOANCOM) VALUES (5, 'L001', 1, '00101', 1, 1);
+INSERT INTO FTA_LOANLOG (PRD_ACCOUNTS, NO_LOAN, KEY_LOAN, SQ_ACTTAX2, MN_LOAN, DA_SLIP) VALUES (5, '', 1, 70, 1000, '20240601');");
+            Open();
+            ((TabControl)Field(form, "MainTab")).SelectedIndex = 1;
+            Key(Keys.F3);
+            Assert.Contains("CF1:FUERR0D07", Codes("dzFundCheckControl1"));
+        }
+
+        [Fact]
+        public void FundRepair_DeletesOnlyTheFlaggedBillsOfEachPeriod()
+        {
+            Sql(@"
+INSERT INTO FTA_ACTTAX2 (SQ_ACTTAX2, DA_DATE, NO_ACCT, TY_GUBN, CD_ACCTIT, KEY_ACCTIT, MN_BUNGAE, YN_AUTO) VALUES
+    (71, '20240302', 11, 3, '10100', 10100, 100, 0), (72, '20240303', 12, 3, '10100', 10100, 100, 0);
+INSERT INTO FTA_PRDBILL (PRD_ACCOUNTS, SQ_PRDBILL, NO_PBILL, TY_PKIND, DA_PRDRCV) VALUES
+    (4, 1, 'D001', 2, '20230301'), (4, 2, 'D002', 2, '20230302'), (5, 1, 'D003', 2, '20240303'), (5, 2, 'D004', 2, '20240304');
+INSERT INTO FTA_PRDBILL2 (PRD_ACCOUNTS, SQ_PRDBILL, SQ_ACTTAX2) VALUES (4, 1, 9998), (4, 2, 71), (5, 1, 72), (5, 2, 9999);
+INSERT INTO FTA_RCVBILL (PRD_ACCOUNTS, SQ_RCVBILL, CD_TRADE, NO_BILL, DA_RCV) VALUES (5, 3, '00101', 'R002', '20240201'), (5, 4, '00101', 'R002', '20240202');
+INSERT INTO FTA_RCVBILL2 (PRD_ACCOUNTS, SQ_RCVBILL, CD_TRADE, NO_BILL) VALUES (5, 3, '00101', 'R002');");
+            Open();
+            AnswerDialogs();
+            ((TabControl)Field(form, "MainTab")).SelectedIndex = 1;
+            Key(Keys.F4);
+            Assert.Equal("4:2,5:1", Scalar("SELECT GROUP_CONCAT(PRD_ACCOUNTS || ':' || SQ_PRDBILL) FROM (SELECT * FROM FTA_PRDBILL ORDER BY 1, 3)"));
+            Assert.Equal(3L, Scalar("SELECT SQ_RCVBILL FROM FTA_RCVBILL"));
+        }
+
+        [Fact]
+        public void FundRepair_SkipsTheItemsUntickedInTheRepairTree()
+        {
+            Open();
+            AnswerDialogs();
+            ((TabControl)Field(form, "MainTab")).SelectedIndex = 1;
+            Key(Keys.F4);
+            Tick("dzFundCheckControl1", 1, "RF2_1", false);
+            Sql(@"
+INSERT INTO FTA_PRDBILL (PRD_ACCOUNTS, SQ_PRDBILL, NO_PBILL, TY_PKIND, DA_PRDRCV) VALUES (5, 1, 'D001', 2, '20240301');
+INSERT INTO FTA_PRDBILL2 (PRD_ACCOUNTS, SQ_PRDBILL, SQ_ACTTAX2) VALUES (5, 1, 9999);");
+            Key(Keys.F4);
+            Assert.DoesNotContain("CF2_1:FUREC1A01", Codes("dzFundCheckControl1"));
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM FTA_PRDBILL"));
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)

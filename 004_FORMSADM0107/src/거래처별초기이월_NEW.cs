@@ -34,18 +34,18 @@ namespace FORM.SADM0107
                 string CD_ACCTIT_AC = dr["CD_ACCTIT_AC"].ToString();
 
                 // The sign of SUB picks the message, and zero raises neither.
-                if (sub > (double)0)
+                if (sub > 0)
                 {
                     NotifyMessage("FAERR0001", new object[] { CD_ACCTIT });
                     nErrCount++;
                 }
-                if (sub < (double)0)
+                if (sub < 0)
                 {
                     NotifyMessage("FAERR0002", new object[] { CD_ACCTIT });
                     nErrCount++;
                 }
                 // Warns when a total exists but its amount is zero.
-                if (tot != (double)0 && mn_amt == (double)0)
+                if (tot != 0 && mn_amt == 0)
                 {
                     NotifyMessage("FAERR0003", new object[] { CD_ACCTIT });
                     nErrCount++;

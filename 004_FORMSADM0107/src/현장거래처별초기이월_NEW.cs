@@ -36,8 +36,8 @@ namespace FORM.SADM0107
             BusinessProcessLayerBase bpl = BusinessProcessLayer;
             int nErrCount = 0;
 
-            IDataResult IDataResult = bpl.Execute("FADM0107_MR_CHECK_BS", new object[]{ 4 });
-            ds = IDataResult.ResultDataSet;
+            IDataResult result = bpl.Execute("FADM0107_MR_CHECK_BS", new object[]{ 4 });
+            ds = result.ResultDataSet;
 
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
@@ -74,8 +74,8 @@ namespace FORM.SADM0107
                 }
             }
 
-            IDataResult = bpl.Execute("FADM0107_MR_CHECK_BS2", new object[] { 4 });
-            ds = IDataResult.ResultDataSet;
+            result = bpl.Execute("FADM0107_MR_CHECK_BS2", new object[] { 4 });
+            ds = result.ResultDataSet;
             
 
             foreach (DataRow dr in ds.Tables[0].Rows)
@@ -102,8 +102,8 @@ namespace FORM.SADM0107
 
             
             
-            IDataResult = bpl.Execute("FADM0107_MR_CHECK_DUP_CODE", new object[] { 4 });
-            ds = IDataResult.ResultDataSet;
+            result = bpl.Execute("FADM0107_MR_CHECK_DUP_CODE", new object[] { 4 });
+            ds = result.ResultDataSet;
 
 
             foreach (DataRow dr in ds.Tables[0].Rows)

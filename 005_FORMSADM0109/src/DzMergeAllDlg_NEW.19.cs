@@ -32,7 +32,7 @@ namespace FORM.SADM0109
             try
             {
                 // 상위 시스템에서 FTA_ACTTAX1 데이터를 읽어온다.
-                string queryString = QueryStringHelper_SDB.Get_FTA_ACTTAX1( "WHERE DA_DATE BETWEEN '" + m_strAccDateBegin + "' AND '" + m_strAccDateEnd + "' LIMIT " + pagePerCount + " OFFSET " + (pagePerCount * (currPage - 1)));
+                string queryString = QueryStringHelper_SDB.Get_FTA_ACTTAX1( "WHERE DA_DATE BETWEEN '" + m_strAccDateBegin + "' AND '" + m_strAccDateEnd + "' ORDER BY SQ_ACTTAX1 LIMIT " + pagePerCount + " OFFSET " + (pagePerCount * (currPage - 1)));
                 // Pages are 1-based: OFFSET is pagePerCount * (currPage - 1). With 500 per page,
                 // page 3 skips 1000 rows.
                 DataTable dtChild = LoadDataTable(m_strParentServerIP, m_strParentServerPort, strCorpCode, strGisu, "FTA_ACTTAX1", queryString);
@@ -347,7 +347,7 @@ namespace FORM.SADM0109
             try
             {
                 // 상위 시스템에서 FTA_ACTTAX2 데이터를 읽어온다.
-                string queryString = QueryStringHelper_SDB.Get_FTA_ACTTAX2("WHERE DA_DATE BETWEEN '" + m_strAccDateBegin + "' AND '" + m_strAccDateEnd + "' LIMIT " + pagePerCount + " OFFSET " + (pagePerCount * (currPage - 1)));
+                string queryString = QueryStringHelper_SDB.Get_FTA_ACTTAX2("WHERE DA_DATE BETWEEN '" + m_strAccDateBegin + "' AND '" + m_strAccDateEnd + "' ORDER BY SQ_ACTTAX2 LIMIT " + pagePerCount + " OFFSET " + (pagePerCount * (currPage - 1)));
                 DataTable dtChild = LoadDataTable(m_strParentServerIP, m_strParentServerPort, strCorpCode, strGisu, "FTA_ACTTAX2", queryString);
 
                 System.Diagnostics.Debug.WriteLine($"  [소요시간:{sw.Elapsed.TotalMilliseconds.ToString("#,##0") + "m/sec"}] {currPage} 페이지 데이터 읽기");

@@ -190,6 +190,27 @@ namespace Tests.P005
         }
 
         [Fact]
+        public void F3MergesTheVehicleRegisterOfABranch()
+        {
+            // With 업무용승용차등록 checked, branch 1101's car (page 1), its two workplaces (page 2) and the car's use (page 3) are merged:
+            // each workplace gets its own code from 10 up, and the car's use line is flagged.
+            Run(SdbDatabase.GetFile("1101", "5", 2), "INSERT INTO FTA_TAXACT (FORM, PAGE, GRP, CODE, KEY_AUTO, STR_1, STR_2) VALUES " +
+                "('SABC0109', 1, 1, 1, 1, '0101', '12가3456'), ('SABC0109', 2, 1, 1, 2, '1', '본점'), ('SABC0109', 2, 1, 1, 3, '2', '공장'), ('SABC0109', 3, 1, 1, 4, '0101', '1000');");
+            Open();
+            Search("dzCompositeControl4_CodeSearch", "9001");
+            SelectAllBranches();
+            CheckBox cars = Get<CheckBox>("dzSpCheckBox1");
+            cars.Checked = true;
+            Call("dzSpCheckBox1_Click", cars, EventArgs.Empty);
+            dialogs.Start();
+            Key(Keys.F3);
+
+            Assert.True(messages.Contains("통합에 성공했습니다"), string.Join(" | ", messages));
+            DataTable rows = Select(SdbDatabase.GetFile("9001", "5", 2), "SELECT PAGE, STR_1, STR_3 FROM FTA_TAXACT WHERE FORM = 'SABC0109' ORDER BY PAGE, STR_1");
+            Assert.Equal(new[] { "1 0101 ", "2 10 ", "2 11 ", "3 0101 1" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]).ToArray());
+        }
+
+        [Fact]
         public void MergeIntoAnExistingCompanyAsksAndNoLeavesItAsItWas()
         {
             string company = SdbDatabase.GetFile("1002", null, 1);

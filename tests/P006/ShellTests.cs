@@ -201,6 +201,22 @@ namespace Tests.P006
         }
 
         [Fact]
+        public void TheCaptionsMaximiseButtonStopsTheBorderResize()
+        {
+            var maximise = new MouseEventArgs(MouseButtons.Left, 1, main.Width - 38, 12, 0);
+            Invoke(main, "OnMouseDown", maximise);
+            Invoke(main, "OnMouseUp", maximise);
+            System.Drawing.Rectangle bounds = main.Bounds;
+            var corner = new MouseEventArgs(MouseButtons.Left, 1, main.Width - 2, main.Height - 2, 0);
+            Cursor.Position = main.PointToScreen(corner.Location);
+            Invoke(main, "OnMouseDown", corner);
+            Cursor.Position = new System.Drawing.Point(Cursor.Position.X + 50, Cursor.Position.Y + 50);
+            Invoke(main, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, corner.X + 50, corner.Y + 50, 0));
+            Invoke(main, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, corner.X + 50, corner.Y + 50, 0));
+            Assert.Equal(bounds, main.Bounds);
+        }
+
+        [Fact]
         public void ModuleButtonOpensTheBigMenuWhosePopupRunsAProgramAndListsTheRecentOnes()
         {
             File.Delete(FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml");

@@ -138,8 +138,7 @@ namespace FORM.SABM0117
                             e.Cancel = true;
                             return;
                         }
-                        // The current row already holds a stored code; only the blank entry row takes a new one.
-                        if (gridControl.GetDataRow(gridControl.Row) != null && !String.IsNullOrEmpty(gridControl.GetDataRow(gridControl.Row)["CD_ACCTIT"].ToString()))
+                        if (CurrentRowIsStored())
                         {
                             e.Cancel = true;
                             return;
@@ -247,6 +246,15 @@ namespace FORM.SABM0117
                 base.OnKeyDown(e);
         }
 
+        /// <summary>
+        /// True when the current row already holds a stored code; only the blank entry row takes a new one.
+        /// </summary>
+        private bool CurrentRowIsStored()
+        {
+            DataRow row = gridControl.GetDataRow(gridControl.Row);
+            return row != null && !String.IsNullOrEmpty(row["CD_ACCTIT"].ToString());
+        }
+
         private void btnCodeHelp_Click(object sender, Melralia.Framework.Windows.Interfaces.DzMouseEventArgs e)
         {
             // Needs at least one row, the blank entry row, because the chosen code is written into
@@ -266,9 +274,8 @@ namespace FORM.SABM0117
 
                     e.Cancel = true;
                 }
-                else if (gridControl.GetDataRow(gridControl.Row) != null && !String.IsNullOrEmpty(gridControl.GetDataRow(gridControl.Row)["CD_ACCTIT"].ToString()))
+                else if (CurrentRowIsStored())
                 {
-                    // The current row already holds a stored code; only the blank entry row takes a new one.
                     gridControl.Focus();
                     e.Cancel = true;
                 }

@@ -62,12 +62,6 @@ namespace FORM.SADM0104.Logics
             return return_val;
         }
 
-        private static object EscapeSqlValue(object v)
-        {
-            string s = v as string;
-            return s == null ? v : s.Replace("'", "''");
-        }
-
         #endregion
 
         #region ==================================================================================================== Execute
@@ -109,7 +103,7 @@ namespace FORM.SADM0104.Logics
                             tradeName = check.ResultDataSet.Tables[0].Rows[0]["NM_TRADE_AFTER"].ToString();
                             acctitKey = check.ResultDataSet.Tables[0].Rows[1]["KEY_ACCTIT_AFTER"].ToString();
 
-                            object[] formatValues = Array.ConvertAll<object, object>(values, EscapeSqlValue);
+                            object[] formatValues = Array.ConvertAll<object, object>(values, v => v is string ? QueriesString_SDB.EscapeLiteral((string)v) : v);
                             string qry = string.Format(QueriesString_SDB.FADM0104_ZU_ACTTAX_COMMON(values[6].ToString(), values[13].ToString(), acctitKey, tradeName, tradeLike, isRange), formatValues);
 
                             DatabaseHelper.BeginTransaction(base.WorkspaceContext.Connection);

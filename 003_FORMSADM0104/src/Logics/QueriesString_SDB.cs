@@ -2652,7 +2652,7 @@ WHERE (SELECT COUNT(NAME) AS CNT_NM FROM SQLITE_MASTER WHERE NAME = 'SBO_JUNGHA'
 	    }
 
 		//문자열 리터럴 이스케이프
-	    private static string EscapeLiteral(string value)
+	    internal static string EscapeLiteral(string value)
 	    {
 		    // Doubling each single quote keeps a value inside one SQL string literal: O'Neil
 		    // becomes O''Neil. Null becomes an empty string.

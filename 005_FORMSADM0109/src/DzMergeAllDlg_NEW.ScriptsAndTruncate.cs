@@ -103,10 +103,7 @@ namespace FORM.SADM0109
                     }
                     catch (Exception ex)
                     {
-                        // The file is copied into the application folder, replacing any earlier
-                        // copy, unless it already is that copy.
-                        string copyPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile));
-                        if (string.Compare(Path.GetFullPath(strFile), Path.GetFullPath(copyPath), true) != 0) File.Copy(strFile, copyPath, true);
+                        CopyIntoApplicationFolder(strFile);
 
                         string msg = string.Format("# 예외 발생 : {0} 테이블 - {1} 파일", strTableName, strFile);
                         Write(msg);
@@ -194,8 +191,7 @@ namespace FORM.SADM0109
                     }
                     catch (Exception ex)
                     {
-                        string copyPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile));
-                        if (string.Compare(Path.GetFullPath(strFile), Path.GetFullPath(copyPath), true) != 0) File.Copy(strFile, copyPath, true);
+                        CopyIntoApplicationFolder(strFile);
 
                         string msg = string.Format("# 예외 발생 : {0} 테이블 - {1} 파일", strTableName, strFile);
                         Write(msg);
@@ -274,6 +270,15 @@ namespace FORM.SADM0109
                 // written by the line above.
                 throw ex;
             }
+        }
+        /// <summary>
+        /// Copies the file into the application folder, replacing any earlier copy, unless it
+        /// already is that copy.
+        /// </summary>
+        private static void CopyIntoApplicationFolder(string strFile)
+        {
+            string copyPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(strFile));
+            if (string.Compare(Path.GetFullPath(strFile), Path.GetFullPath(copyPath), true) != 0) File.Copy(strFile, copyPath, true);
         }
         /// <summary>
         /// Runs a script file through dbisqlc.exe. If the repository lookup fails, the bare file

@@ -101,6 +101,13 @@ namespace FORM.SuperPlus.Browser {
             }
         }
 
+        private static WaitHandle[] CompletedEvents(List<RefreshContext> threads) {
+            var handles = new WaitHandle[threads.Count];
+            for (var i = 0; i < threads.Count; i++)
+                handles[i] = threads[i].CompletedEvent;
+            return handles;
+        }
+
         private static void DoWork(object parameter) {
             var aborted = false;
             var completed = false;
@@ -125,13 +132,8 @@ namespace FORM.SuperPlus.Browser {
 
                 // The refresh threads are waited on here rather than in the finally block, so an
                 // abort from Load can still end the wait within the time limit.
-                if (threads.Count > 0) {
-                    var waitHandles = new WaitHandle[threads.Count];
-                    for (var i = 0; i < threads.Count; i++)
-                        waitHandles[i] = threads[i].CompletedEvent;
-
-                    WaitHandle.WaitAll(waitHandles);
-                }
+                if (threads.Count > 0)
+                    WaitHandle.WaitAll(CompletedEvents(threads));
                 completed = true;
             }
             catch (ThreadAbortException exception) {
@@ -155,9 +157,7 @@ namespace FORM.SuperPlus.Browser {
                         }
                     }
                     else {
-                        var handles = new WaitHandle[threads.Count];
-                        for (var i = 0; i < threads.Count; i++)
-                            handles[i] = threads[i].CompletedEvent;
+                        var handles = CompletedEvents(threads);
 
                         // WaitHandle.WaitAll takes at most 64 handles, so the number of objects
                         // needing a refresh must stay within that.

@@ -337,6 +337,20 @@ INSERT INTO FTA_RCVBILL2 (PRD_ACCOUNTS, SQ_RCVBILL, CD_TRADE, NO_BILL) VALUES (5
         }
 
         [Fact]
+        public void FundRepair_DeletesTheDetailsOfAHeaderlessDuplicateBillOnly()
+        {
+            Sql(@"
+INSERT INTO FTA_PRDBILL (PRD_ACCOUNTS, SQ_PRDBILL, NO_PBILL, TY_PKIND, DA_PRDRCV) VALUES (5, 1, 'D010', 2, '20240301');
+INSERT INTO FTA_PRDBILL2 (PRD_ACCOUNTS, SQ_PRDBILL, NO_PBILL, NM_PSBILL, KEY_PBILL) VALUES (5, 1, 'D010', 1, 1), (5, 1, 'D010', 1, 2);
+INSERT INTO FTA_PRDBILL2 (PRD_ACCOUNTS, SQ_PRDBILL, NO_PBILL, NM_PSBILL) VALUES (5, 2, 'D011', 1), (5, 2, 'D011', 1);");
+            Open();
+            AnswerDialogs();
+            ((TabControl)Field(form, "MainTab")).SelectedIndex = 1;
+            Key(Keys.F4);
+            Assert.Equal("D010,D010", Scalar("SELECT GROUP_CONCAT(NO_PBILL) FROM FTA_PRDBILL2"));
+        }
+
+        [Fact]
         public void FundRepair_SkipsTheItemsUntickedInTheRepairTree()
         {
             Open();

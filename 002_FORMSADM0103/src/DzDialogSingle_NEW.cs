@@ -1390,6 +1390,7 @@ namespace FORM.SADM0103 {
                         try {
                             argResult = ExecuteProcedureB(m_strServer2, m_strPort2, "FADM0103_ZU_CDCOM_CHANGE", m_strCorpCode2, strWorkCode, Melralia.Interface.Business.DB.DatabaseTypeEnum.Miprime, new string[] { }, m_strCorpCode1, m_strCorpCode2);
                         } catch {
+                            throw;
                         }
                     }
                     ProgressStepit();

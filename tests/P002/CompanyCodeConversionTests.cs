@@ -190,6 +190,19 @@ namespace Tests.P002
         }
 
         [Fact]
+        public void ConvertAllFailsWhenAPeriodKeepsTheOldCode()
+        {
+            // 1001's period 4 DB lacks FTA_PAYMNT, so its company code can't be changed: the conversion reports the error, not success.
+            using (var con = SdbDatabase.OpenFile(SdbDatabase.GetFile("1001", "4", 2)))
+                SdbDatabase.NonQuery(con, null, "DROP TABLE FTA_PAYMNT;");
+            Open();
+            Search("dzCompositeControl3_CodeSearch", "1001");
+            Search("dzCompositeControl10_CodeSearch", "2001");
+            Assert.ThrowsAny<Exception>(() => Call("Execute"));
+            Assert.DoesNotContain("회사 코드 변환을 완료 하였습니다.", messages);
+        }
+
+        [Fact]
         public void ConvertAllOverUnregisteredFilesDeletesThemFirst()
         {
             // 2001 is not in FTB_COM but a folder of files is left under its code: it is deleted before the copy.

@@ -334,6 +334,8 @@ namespace FORM.SADM0109
                             qq = qq.Replace("'", "''");
                         result += "'" + qq + "'";
                     }
+                    else if (dr[column.ColumnName] is DateTime)
+                        result += "'" + ((DateTime)dr[column.ColumnName]).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     else
                         result += dr[column.ColumnName].ToString();
                 }

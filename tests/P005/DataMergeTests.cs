@@ -269,6 +269,22 @@ namespace Tests.P005
         }
 
         [Fact]
+        public void UploadWritesADateValueAsQuotedText()
+        {
+            // A branch row with a date value, written by the merge dialog's upload into the period database.
+            DataTable table = new DataTable("FTA_PAYMNT");
+            table.Columns.Add("CD_COM", typeof(string));
+            table.Columns.Add("DT_PAY", typeof(DateTime));
+            table.Rows.Add("1101", new DateTime(2024, 3, 5, 14, 30, 0));
+            form = (Form)Activator.CreateInstance(Assembly.Load("FORM.SADM0109").GetType("FORM.SADM0109.DzMergeAllDlg_NEW"));
+            IntPtr handle = form.Handle; // its progress labels are set through Invoke
+            MethodInfo upload = form.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == "UploadData" && m.GetParameters().Length == 8);
+            upload.Invoke(form, new object[] { "127.0.0.1", "0", "FTA_PAYMNT", "1001", "5", Melralia.Interface.Business.DB.DatabaseTypeEnum.Gisu, table, false });
+
+            Assert.Equal("2024-03-05 14:30:00", Select(SdbDatabase.GetFile("1001", "5", 2), "SELECT DT_PAY FROM FTA_PAYMNT WHERE CD_COM = '1101'").Rows[0][0]);
+        }
+
+        [Fact]
         public void CarExampleDialogShowsTheExample()
         {
             Open();

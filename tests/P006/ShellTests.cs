@@ -239,6 +239,22 @@ namespace Tests.P006
         }
 
         [Fact]
+        public void UpInAPopupOfTwoEntriesMovesToTheOtherEntry()
+        {
+            File.Delete(FuzzyFramework.BaseDirectory + "\\Config\\RecentForms.xml");
+            Shell.Framework.RunMenu(Menu("SADM0103"), false);
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+            Invoke(main._menuToolBar.ModuleInfo["FS"], "OnClick", EventArgs.Empty);
+            var big = Field<Shell.Controls.BigMenuPanel>(main._menuToolBar, "_bigMenuPanel");
+            Invoke(big, "_recentBtn_Click", Field<Control>(big, "_recentBtn"), EventArgs.Empty);
+            var popup = main._menuToolBar._popupMenu;
+            Assert.Equal(2, popup.MidMenuList.Count);
+            popup.KeyProc(Keys.Down);
+            popup.KeyProc(Keys.Up);
+            Assert.Equal(new[] { true, false }, popup.MidMenuList.Select(b => Field<bool>(b, "_lastClick")));
+        }
+
+        [Fact]
         public void FullMenuPageShowsTheSiteMapAndItsButtonRunsTheProgram()
         {
             var tabs = main.TabController.TabSingle;

@@ -75,8 +75,8 @@ namespace FORM.SuperPlus.Browser.Menu
                     // Moving only shifts the LastClick mark to the neighbour; Up from the first
                     // entry wraps to the last because of the links made in MakeMidMenu.
                     targetBtn.LastClick     = false;
-                    targetBtn._upBtn.LastClick = true;
                     targetBtn._downBtn.LastClick = false;
+                    targetBtn._upBtn.LastClick = true;
                     break;
 
                 case Keys.Down:

@@ -505,6 +505,16 @@ namespace Tests.P006
             Assert.False(program.TopLevel);
         }
 
+        [Fact]
+        public void TheSelectedFormInTheSplitViewIsTheScreenShownLast()
+        {
+            Shell.Framework.RunMenu(Menu("SADM0103"), false);
+            Shell.Framework.RunMenu(Menu("SADM0104"), false);
+            main.DivideWindows(false);
+            main.TabController.TabMulti.tabMain.SelectMenu(TabOf2("SADM0103"));
+            Assert.StartsWith("SADM0103/", main.TabController.SelectedForm.Name);
+        }
+
         private string TabOf2(string menuID)
         {
             return menuID + "/127.0.0.1/1001/G5";

@@ -286,14 +286,14 @@ namespace FORM.SuperPlus.Browser.Controls
 
         #region + property SelectedForm
         /// <summary>
-        /// Always reads the single strip, even while the split panes are shown; assignments are
-        /// ignored.
+        /// The single strip's screen, or while the split panes are shown the screen shown last in
+        /// either pane; assignments are ignored.
         /// </summary>
         public Form SelectedForm
         {
             get
             {
-                return this.tabSingle.CurForm;
+                return this.Splitter ? MainForm._curForm : this.tabSingle.CurForm;
             }
             set
             {

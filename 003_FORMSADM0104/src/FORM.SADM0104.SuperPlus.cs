@@ -45,7 +45,9 @@ namespace FORM.SADM0104
                 this._IsTargetMove = true;
                 this.dzChekJunja.Checked = false;
             }
-            else if (clickedControl.Name != "txtTargetName")
+            // Finishing an edit of the target name raises this search too. It is skipped whether
+            // the focus is still in the name box or a click has already moved it on.
+            else if (clickedControl.Name != "txtTargetName" && sender != this.txtTargetName)
             {
                 // The context is cloned before it is changed. The connection edits below then
                 // target the selected server, company and period without altering the caller's

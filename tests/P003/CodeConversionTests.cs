@@ -485,5 +485,18 @@ namespace Tests.P003
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FTA_ACTTAX2 WHERE CD_ACCTIT = '81100'"));
             Assert.DoesNotContain(messages, m => m.Contains("변환하였습니다"));
         }
+
+        [Fact]
+        public void NewPartnersNameIsKeptWhenTheFocusMovesOnByClick()
+        {
+            Open();
+            Type("txtSourceCode", "101", "comCodeType");
+            // 00555 is not registered: a new partner, whose name the user may then type.
+            Type("txtTargetCode", "555", "comCodeType");
+            messages.Clear();
+            Type("txtTargetName", "새 거래처", "comCodeType");
+            Assert.Empty(messages);
+            Assert.Equal("00555", Field<TextBox>("txtTargetCode").Text);
+        }
     }
 }

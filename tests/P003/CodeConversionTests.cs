@@ -242,6 +242,7 @@ namespace Tests.P003
         [Fact]
         public void GoodsCodeIsConvertedInTheLogisticsData()
         {
+            Query("INSERT INTO FTH_GDSPDUTCS (CD_GOODS, DT_MM, DT_YYYY) VALUES ('G001', '03', '2024');", DatabaseTypeEnum.Logistics);
             Open();
             SelectType(5);
             Type("dzTextEditor7", "1", "comCodeType");
@@ -253,6 +254,7 @@ namespace Tests.P003
             Assert.Contains("물품코드 [G001]를 [G009]로 변환하였습니다.", messages);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM FTH_GOODS WHERE CD_GOODS = 'G009'", DatabaseTypeEnum.Logistics));
             Assert.Equal("G009", Query("SELECT CD_GOODS FROM FTA_BUDGET").Rows[0][0]);
+            Assert.Equal("G009", Query("SELECT CD_GOODS FROM FTH_GDSPDUTCS", DatabaseTypeEnum.Logistics).Rows[0][0]);
             AssertBackupAndHistory(6);
         }
 

@@ -234,8 +234,11 @@ BEGIN TRANSACTION
                     INNER JOIN #TEMP_NO_TAX2 AS B ON --T3.SQ_ACTTAX2 = B.SQ_ACTTAX2 
                                                         T3.DA_DATE = B.DA_DATE
                                                     AND T3.NO_ACCT = B.NO_ACCT                        
+                    LEFT OUTER JOIN FTA_ACTTAX1 AS C ON T3.DA_DATE = C.DA_DATE
+                                                    AND T3.NO_ACCT = C.NO_ACCT
             SET T3.DA_DATE = @DA_DATE_AFTER, T3.NO_ACCT = B.NO_ACCT_AFTER
             WHERE T3.DA_DATE = @DA_DATE 
+               AND (C.CD_ELCKIND NOT IN ('2','3','4')OR C.CD_ELCKIND IS NULL) -- 전자분 등 포함 여부가 부일 경우
 
             IF @@ERROR <> 0 
                 BEGIN
@@ -301,6 +304,7 @@ BEGIN TRANSACTION
                                                        AND T3.DA_DATE = B.DA_DATE
             SET T3.DA_DATE = @DA_DATE_AFTER, T3.NO_ACCT = B.NO_ACCT_AFTER
             WHERE T3.DA_DATE = @DA_DATE 
+               AND (@GU2 = 1 OR T3.CD_ELCKIND NOT IN ('2','3','4')OR T3.CD_ELCKIND IS NULL) -- 전자분 등 포함 여부가 부일 경우
 
             IF @@ERROR <> 0 
                 BEGIN

@@ -444,5 +444,27 @@ namespace Tests.P001
                 Assert.Equal(0L, SdbDatabase.Scalar(con, null, "SELECT COUNT(*) FROM FTA_EXCTRDACCTCD"));
             Assert.Equal(0L, Scalar("SELECT COALESCE(MAX(TY_EAF), 0) FROM FTS_EAF WHERE ID_MODULE = 'FA' AND ID_GROUP = 0"));
         }
+
+        [Fact]
+        public void RestoreWhoseCopyFailsAfterTheDeletesTellsTheUser()
+        {
+            Open("SABM0117");
+            Call("OnPropertiesSetting");
+            form.GetType().GetMethod("OnCreateDatabase").Invoke(form, null);            // a first run made period 6
+            string period = Path.GetDirectoryName(SdbDatabase.GetFile("1001", "6", 2));
+
+            WhenOpen("PropertyDialog", dialog => dialog.DialogResult = DialogResult.OK);
+            WhenOpen("ErrorDialog_NEW", dialog =>
+            {
+                // a second backup file of period 6 whose copy back fails: a folder stands in its way
+                File.WriteAllText(Path.Combine(Path.Combine(root, "BACKUP/DATA_LAYER/EAF/1001/6"), "FUZZY2.A"), "");
+                Directory.CreateDirectory(Path.Combine(period, "FUZZY2.A/FUZZY2.A"));
+                dialog.Close();                                                       // closing asks whether to restore: Yes
+            });
+            PressF4();
+
+            Assert.False(File.Exists(Path.Combine(period, "FUZZY2.DDF")));            // deleted before the failed copy
+            Assert.Contains(messages, m => m.StartsWith("이월 기수 데이터베이스 복원 중 오류가 발생되었습니다."));
+        }
     }
 }

@@ -403,8 +403,10 @@ namespace FORM.SABM0117
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // The files deleted above may not all be back: the user is told before the error ends the restore.
+                    DzSpMessageBox.Show("이월 기수 데이터베이스 복원 중 오류가 발생되었습니다.\r\n\r\n" + ex.Message, "오류", DzSpMessageBoxButtons.OK, DzSpMessageBoxIcon.Error);
                     throw;
                 }
                 finally
@@ -413,7 +415,7 @@ namespace FORM.SABM0117
                 }
 
                 // Restore reports true only when every matching file was copied. Any exception in
-                // the whole method sets it back to false, and the error is not shown to the user.
+                // the whole method sets it back to false; only a failed delete or copy is shown to the user.
                 _restore = true;
             }
             catch
